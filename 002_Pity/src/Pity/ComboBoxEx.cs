@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace Pity
+{
+    public class ComboBoxEx : ComboBox
+    {
+        public ComboBoxEx()
+        {
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using System;
+
+using System.Drawing;
+
+namespace Pity.Fields
+{
+    /// <summary>
+    /// Grid text field whose character cells sit 28 units apart at scale 1.
+    /// </summary>
+    public class PagePrzelewField : PageGridField
+    {
+        public PagePrzelewField(Document doc, RectangleF r, Page p)
+            : base(doc, r, p, "")
+        {
+            m_type = FieldType.String;
+        }
+
+        protected override float GetCharOffset(float scale)
+        {
+            // The offset is divided by the scale, so it shrinks as scale grows; at scale 2 it is
+            // 14.
+            float xoffset = 28f / scale;
+            return xoffset;
+        }
+    }
+}

@@ -1,0 +1,59 @@
+using System.Drawing;
+using System.Windows.Forms;
+using XFont = PdfSharp.Drawing.XFont;
+
+namespace Pity
+{
+    /// <summary>
+    /// Summary description for PageGridField.
+    /// </summary>
+    public abstract class PageGridField : PageTextField
+    {
+        public PageGridField(string regex) : base(regex)
+        {
+            m_type = FieldType.Integer;
+        }
+        public PageGridField(Document doc, RectangleF r, Page p, string regex) :
+            base(doc, r, p, regex)
+        {
+            m_type = FieldType.Integer;
+        }
+
+        protected override void FieldXDraw(PdfSharp.Drawing.XGraphics g, float scale)
+        {
+            RectangleF _r = m_rect;
+
+            _r = ScaleRectF(scale);
+
+            float fontSize = GetXFontSize(scale);
+            XFont xfont = new XFont("Arial", fontSize,
+                                        PdfSharp.Drawing.XFontStyle.Regular, new PdfSharp.Drawing.XPdfFontOptions(true, true));
+            PdfSharp.Drawing.XBrush brush = PdfSharp.Drawing.XBrushes.Black;
+            float xoffset = GetCharOffset(scale);
+            string sInput = ValueFormat();
+            for (int i = 0; i < sInput.Length; i++)
+            {
+                // The offset is truncated to an int, so the gap is rounded down. The 3 and 10
+                // nudge the glyphs inside the PDF boxes.
+                g.DrawString(sInput[i].ToString(), xfont, brush, 3 + _r.Left + i * (int)xoffset, _r.Top + 10);
+            }
+        }
+
+        protected override void FieldDraw(Graphics g, float scale)
+        {
+            RectangleF _r = m_rect;
+
+            _r = ScaleRectF(scale);
+
+            float fontSize = GetFontSize(scale);
+            float xoffset = GetCharOffset(scale);
+            string sInput = ValueFormat();
+            for (int i = 0; i < sInput.Length; i++)
+            {
+                g.DrawString(sInput[i].ToString(), new Font("Arial", fontSize,
+                   GraphicsUnit.Pixel), Brushes.Black, _r.Left + i * (int)xoffset, _r.Top );
+            }
+        }
+
+    }
+}

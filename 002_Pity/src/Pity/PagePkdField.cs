@@ -1,0 +1,57 @@
+using System;
+using System.Drawing;
+using PdfSharp.Drawing;
+
+namespace Pity
+{
+    public class PagePkdField : PageTextField
+    {
+        public PagePkdField()
+            : base("^[0-9][0-9]-[0-9][0-9]-[a-zA-Z]$")
+        {
+            m_type = Field.FieldType.String;
+            m_strValidationErrorMessage = "Wpisz kod PKD np: 00-00-A";
+        }
+
+        public PagePkdField(Document doc, RectangleF r, Page p)
+            : base(doc, r, p, "^[0-9][0-9]-[0-9][0-9]-[a-zA-Z]$")
+        {
+            m_type = Field.FieldType.String;
+            m_strValidationErrorMessage = "Wpisz kod PKD np: 00-00-A";
+        }
+
+        protected override float GetCharOffset(float scale)
+        {
+            float offset = 26f / scale;
+            return offset;
+        }
+
+        protected override void FieldXDraw(XGraphics g, float scale)
+        {
+            RectangleF rect = ScaleRectF(scale);
+            float fontSize = GetXFontSize(scale);
+            XFont font = new XFont("Arial", fontSize, XFontStyle.Regular, new XPdfFontOptions(true, true));
+            XBrush brush = XBrushes.Black;
+            g.DrawRectangle(XBrushes.White, rect);
+            float charOffset = GetCharOffset(scale);
+            string text = ValueFormat();
+            for (int i = 0; i < text.Length; i++)
+            {
+                g.DrawString(text[i].ToString(), font, brush, 3f + rect.Left + i * (int)charOffset, rect.Top + 10f);
+            }
+        }
+
+        protected override void FieldDraw(Graphics g, float scale)
+        {
+            RectangleF rect = ScaleRectF(scale);
+            float fontSize = GetFontSize(scale);
+            float charOffset = GetCharOffset(scale);
+            string text = ValueFormat();
+            g.FillRectangle(Brushes.White, rect);
+            for (int i = 0; i < text.Length; i++)
+            {
+                g.DrawString(text[i].ToString(), new Font("Arial", fontSize, GraphicsUnit.Pixel), Brushes.Black, rect.Left + i * (int)charOffset, rect.Top);
+            }
+        }
+    }
+}

@@ -1,0 +1,62 @@
+using System;
+using PdfSharp.Drawing;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Globalization;
+
+
+namespace Pity
+{
+	/// <summary>
+	/// waluta ze znakiem
+	/// </summary>
+	public class PageSignedCurrencyField :PageCurrencyField
+	{
+		public PageSignedCurrencyField(Document doc,RectangleF r,Page p,string regex):
+			base(doc,r,p,regex)
+		{
+			m_type = Field.FieldType.SignedCurrency;
+			double v = 0;
+			SetValue(v);
+		}
+		public PageSignedCurrencyField(Document doc,RectangleF r,Page p):
+			base(doc,r,p,@"^-?[0-9]{1,7}(,[0-9]{0,2})?$")
+		{
+			m_type = Field.FieldType.SignedCurrency;
+			double v = 0;
+			SetValue(v);
+		}
+		public override void SetValue(object v) 
+		{
+			// Strings are parsed first with "." and then with "," as the decimal separator.
+			// NumberStyles.Float allows no thousands separator, so "-12,5" fails the first parse
+			// and gives -12.5 on the second.
+			if(v.GetType() == typeof(string))
+			{
+				double a;
+				NumberFormatInfo nfi = new NumberFormatInfo();
+				nfi.NumberDecimalSeparator = ".";
+				string s = Convert.ToString(v);
+				if(Double.TryParse(s,NumberStyles.Float,nfi,out a))
+				{
+					m_value = a;
+					return;
+				}
+				nfi.NumberDecimalSeparator = ",";
+				s = Convert.ToString(v);
+				if(Double.TryParse(s,NumberStyles.Float,nfi,out a))
+				{
+					m_value = a;
+					return;
+				}
+			}
+			else
+			{
+				double w = Convert.ToDouble(v);
+				m_value  = w;
+			}
+			UpdateTagFields(m_tag,m_value);
+		}
+		
+	}
+}
