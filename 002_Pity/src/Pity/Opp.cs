@@ -53,7 +53,7 @@ namespace Pity
 
             try
             {
-                string path = Document.GetPathToSoftware() + @"opp\opp.xml";
+                string path = Document.GetPathToSoftware() + @"opp\opp.xml".Replace('\\', Path.DirectorySeparatorChar);
 
                 // Load document.
                 XmlDocument document = new XmlDocument();

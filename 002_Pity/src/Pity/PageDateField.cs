@@ -54,7 +54,7 @@ namespace Pity
 			rect = ScaleRectF(scale);
 
 			float fi_FontSize = (float)GetXFontSize(scale);
-			XFont fi_xfont = new XFont("Arial", fi_FontSize, XFontStyle.Regular, new XPdfFontOptions(true, true));
+			XFont fi_xfont = new XFont("Arial", fi_FontSize, XFontStyleEx.Regular, new XPdfFontOptions(PdfSharp.Pdf.PdfFontEncoding.Unicode));
             XBrush brush = XBrushes.Black;
 			
 			float char_offset = GetCharOffset(scale);

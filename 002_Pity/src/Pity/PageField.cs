@@ -182,7 +182,7 @@ namespace Pity
 
         private void m_helpButton_Click(object sender, EventArgs e)
         {
-            Help.ShowHelp(m_panel, @"TaxHelp\Tax.chm",
+            Help.ShowHelp(m_panel, @"TaxHelp\Tax.chm".Replace('\\', System.IO.Path.DirectorySeparatorChar),
                     HelpNavigator.KeywordIndex, string.Format("{0}.{1}",
                                                     m_document.GetFriendlyName(), Name));
         }
@@ -284,14 +284,13 @@ namespace Pity
 
             float fontSize = GetXFontSize(scale);
             PdfSharp.Drawing.XFont xfont = new PdfSharp.Drawing.XFont("Arial", fontSize,
-                                        PdfSharp.Drawing.XFontStyle.Regular, new PdfSharp.Drawing.XPdfFontOptions(true, true));
+                                        PdfSharp.Drawing.XFontStyleEx.Regular, new PdfSharp.Drawing.XPdfFontOptions(PdfSharp.Pdf.PdfFontEncoding.Unicode));
             PdfSharp.Drawing.XBrush brush = PdfSharp.Drawing.XBrushes.Black;
 
             PdfSharp.Drawing.XStringFormat stringFormat = PdfSharp.Drawing.XStringFormat.TopLeft;
-            stringFormat.FormatFlags = PdfSharp.Drawing.XStringFormatFlags.MeasureTrailingSpaces;
             stringFormat.Alignment = PdfSharp.Drawing.XStringAlignment.Near;
             stringFormat.LineAlignment = PdfSharp.Drawing.XLineAlignment.Near;
-            g.DrawString(ValueFormat(), xfont, brush, _r, stringFormat);
+            g.DrawString(ValueFormat(), xfont, brush, new PdfSharp.Drawing.XRect(_r.X, _r.Y, _r.Width, _r.Height), stringFormat);
         }
 
         protected virtual void FieldDraw(Graphics g, float scale)

@@ -27,7 +27,7 @@ namespace Pity
 
             float fontSize = GetXFontSize(scale);
             XFont xfont = new XFont("Arial", fontSize,
-                                        PdfSharp.Drawing.XFontStyle.Regular, new PdfSharp.Drawing.XPdfFontOptions(true, true));
+                                        PdfSharp.Drawing.XFontStyleEx.Regular, new PdfSharp.Drawing.XPdfFontOptions(PdfSharp.Pdf.PdfFontEncoding.Unicode));
             PdfSharp.Drawing.XBrush brush = PdfSharp.Drawing.XBrushes.Black;
             float xoffset = GetCharOffset(scale);
             string sInput = ValueFormat();

@@ -53,10 +53,10 @@ namespace Pity
 			rect = ScaleRectF(scale);
 
 			float fi_FontSize = (float) GetXFontSize(scale);			 
-			XFont fi_xfont = new XFont("Arial", fi_FontSize, XFontStyle.Regular, new XPdfFontOptions(true,true));
+			XFont fi_xfont = new XFont("Arial", fi_FontSize, XFontStyleEx.Regular, new XPdfFontOptions(PdfSharp.Pdf.PdfFontEncoding.Unicode));
             XBrush brush = XBrushes.Black;
 
-			g.DrawRectangle(XBrushes.White, rect);
+			g.DrawRectangle(XBrushes.White, new XRect(rect.X, rect.Y, rect.Width, rect.Height));
 				
 			string value = ValueFormat();
 			// The offsets shift the text up and left inside the box for the PDF output; the screen

@@ -28,7 +28,7 @@ namespace Pity
             rSc = ScaleRectF(scale);
             float size = GetXFontSize(scale);
             PdfSharp.Drawing.XFont f = new PdfSharp.Drawing.XFont(
-                "Arial", size, PdfSharp.Drawing.XFontStyle.Regular, new PdfSharp.Drawing.XPdfFontOptions(true, true));
+                "Arial", size, PdfSharp.Drawing.XFontStyleEx.Regular, new PdfSharp.Drawing.XPdfFontOptions(PdfSharp.Pdf.PdfFontEncoding.Unicode));
             PdfSharp.Drawing.XBrush b = PdfSharp.Drawing.XBrushes.Black;
             string s = ValueFormat();
 

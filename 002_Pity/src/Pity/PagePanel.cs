@@ -75,12 +75,12 @@ namespace Pity
 
             //exceptions will be rethrown to panel parent
 
-            string    uri = Document.GetPathToSoftware() + m_page.ImageName;
+            string    uri = Document.GetPathToSoftware() + m_page.ImageName.Replace('\\', System.IO.Path.DirectorySeparatorChar);
 
             // The cached scaled image sits next to the source image, named with the panel's
             // editable flag as a prefix, so the editable and non-editable panels each keep their
             // own cache file.
-            String tileUri = m_page.ImageName.Replace("Png\\", string.Format("{0}Png\\{1}_", Document.GetPathToSoftware(), m_bEditablePanel));
+            String tileUri = m_page.ImageName.Replace("Png\\", string.Format("{0}Png\\{1}_", Document.GetPathToSoftware(), m_bEditablePanel)).Replace('\\', System.IO.Path.DirectorySeparatorChar);
             int width = 0;
             
             if (System.IO.File.Exists(tileUri))

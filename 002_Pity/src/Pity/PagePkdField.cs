@@ -30,9 +30,9 @@ namespace Pity
         {
             RectangleF rect = ScaleRectF(scale);
             float fontSize = GetXFontSize(scale);
-            XFont font = new XFont("Arial", fontSize, XFontStyle.Regular, new XPdfFontOptions(true, true));
+            XFont font = new XFont("Arial", fontSize, XFontStyleEx.Regular, new XPdfFontOptions(PdfSharp.Pdf.PdfFontEncoding.Unicode));
             XBrush brush = XBrushes.Black;
-            g.DrawRectangle(XBrushes.White, rect);
+            g.DrawRectangle(XBrushes.White, new XRect(rect.X, rect.Y, rect.Width, rect.Height));
             float charOffset = GetCharOffset(scale);
             string text = ValueFormat();
             for (int i = 0; i < text.Length; i++)

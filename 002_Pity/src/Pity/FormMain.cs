@@ -1,0 +1,286 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Pity
+{
+    /// <summary>
+    /// The main window: the statement's documents on the left, the chosen one's pages in the
+    /// middle, and the forms' messages below.
+    /// </summary>
+    public class FormMain : Form
+    {
+        private Documents m_documents = new Documents();
+        private MenuStrip m_menu = new MenuStrip();
+        private ToolStripMenuItem m_menuFile = new ToolStripMenuItem("&Plik");
+        private ToolStripMenuItem m_menuFileNew = new ToolStripMenuItem("&Nowy");
+        private ListBox m_listDocuments = new ListBox();
+        private DocItemView m_docItemView = new DocItemView();
+        private ListView m_listViewMessages = new ListView();
+        private Panel m_panelDocuments = new Panel();
+
+        public FormMain()
+        {
+            Size = new Size(1024, 768);
+            StartPosition = FormStartPosition.CenterScreen;
+
+            foreach (DocType t in Enum.GetValues(typeof(DocType)))
+            {
+                if (Document.IsMaster(t.ToString()))
+                {
+                    ToolStripMenuItem item = new ToolStripMenuItem(DocName.GetFriendlyName(t));
+                    item.Tag = t;
+                    item.Click += new EventHandler(m_menuFileNewItem_Click);
+                    m_menuFileNew.DropDownItems.Add(item);
+                }
+            }
+            m_menuFile.DropDownItems.Add(m_menuFileNew);
+            m_menuFile.DropDownItems.Add("&Otwórz...", null, new EventHandler(m_menuFileOpen_Click));
+            m_menuFile.DropDownItems.Add("&Zapisz", null, new EventHandler(m_menuFileSave_Click));
+            m_menuFile.DropDownItems.Add("Zapisz &jako...", null, new EventHandler(m_menuFileSaveAs_Click));
+            m_menuFile.DropDownItems.Add(new ToolStripSeparator());
+            m_menuFile.DropDownItems.Add("Za&kończ", null, delegate { Close(); });
+            m_menu.Items.Add(m_menuFile);
+
+            m_listDocuments.Dock = DockStyle.Fill;
+            m_listDocuments.IntegralHeight = false;
+            m_listDocuments.SelectedIndexChanged += new EventHandler(m_listDocuments_SelectedIndexChanged);
+            m_panelDocuments.Dock = DockStyle.Left;
+            m_panelDocuments.Width = 160;
+            m_panelDocuments.Controls.Add(m_listDocuments);
+
+            m_listViewMessages.Dock = DockStyle.Bottom;
+            m_listViewMessages.Height = 130;
+            m_listViewMessages.View = View.Details;
+            m_listViewMessages.FullRowSelect = true;
+            m_listViewMessages.Columns.Add("Dokument", 110);
+            m_listViewMessages.Columns.Add("Pole", 150);
+            m_listViewMessages.Columns.Add("Rodzaj", 90);
+            m_listViewMessages.Columns.Add("Komunikat", 600);
+
+            Controls.Add(m_docItemView);
+            Controls.Add(m_panelDocuments);
+            Controls.Add(m_listViewMessages);
+            Controls.Add(m_menu);
+            MainMenuStrip = m_menu;
+
+            m_docItemView.Visible = false;
+            Text = m_documents.GetTitle();
+        }
+
+        public Documents Documents { get { return m_documents; } }
+        public DocItemView DocItemView { get { return m_docItemView; } }
+        public ListView MessagesView { get { return m_listViewMessages; } }
+
+        public void ClearViewMessages()
+        {
+            m_listViewMessages.Items.Clear();
+        }
+
+        /// <summary>
+        /// Replaces the rows of this document in the messages view by its current messages.
+        /// </summary>
+        public void ShowDocumentMessages(Document doc)
+        {
+            m_listViewMessages.BeginUpdate();
+            for (int i = m_listViewMessages.Items.Count - 1; i >= 0; --i)
+            {
+                if (m_listViewMessages.Items[i].Tag == doc)
+                    m_listViewMessages.Items.RemoveAt(i);
+            }
+            foreach (Document.ErrorMessage m in doc.ErrorMessages)
+            {
+                ListViewItem item = new ListViewItem(new string[] { doc.GetFriendlyName(), m.FieldName, WarningName(m.Type), m.Text });
+                item.Tag = doc;
+                if (m.Type == Document.WarningType.Error)
+                    item.ForeColor = Color.Red;
+                m_listViewMessages.Items.Add(item);
+            }
+            m_listViewMessages.EndUpdate();
+        }
+
+        private static string WarningName(Document.WarningType type)
+        {
+            switch (type)
+            {
+                case Document.WarningType.Error: return "Błąd";
+                case Document.WarningType.Warning: return "Ostrzeżenie";
+                default: return "Informacja";
+            }
+        }
+
+        /// <summary>
+        /// Shows a message of the program itself, such as a refused save, in the messages view.
+        /// </summary>
+        public void ShowMessage(string text)
+        {
+            ListViewItem item = new ListViewItem(new string[] { "", "", WarningName(Document.WarningType.Error), text });
+            item.ForeColor = Color.Red;
+            m_listViewMessages.Items.Add(item);
+            MessageBox.Show(this, text, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+
+        /// <summary>
+        /// Commits the field being edited in the shown document; false when its value is refused.
+        /// </summary>
+        public bool CommitEdit()
+        {
+            Document doc = m_docItemView.GetDocument();
+            int p, f;
+            if (doc != null && doc.FindEditField(out p, out f))
+            {
+                PageField field = doc.Pages[p].GetField(f);
+                try
+                {
+                    field.UpdateField();
+                }
+                catch (Exception ex)
+                {
+                    field.Panel.SetError(field.EditControl, ex.Message);
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Lists the statement's documents and shows the one at index.
+        /// </summary>
+        public void RefreshDocuments(int index)
+        {
+            m_listDocuments.BeginUpdate();
+            m_listDocuments.Items.Clear();
+            foreach (Document doc in m_documents.DocItems)
+            {
+                string name = doc.GetFriendlyName();
+                if (!doc.IsMaster() && !doc.Podatnik)
+                    name += " (małżonek)";
+                m_listDocuments.Items.Add(name);
+            }
+            m_listDocuments.EndUpdate();
+
+            m_docItemView.Visible = m_listDocuments.Items.Count > 0;
+            if (index >= 0 && index < m_listDocuments.Items.Count)
+                m_listDocuments.SelectedIndex = index;
+        }
+
+        private void m_listDocuments_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            int index = m_listDocuments.SelectedIndex;
+            if (index < 0)
+                return;
+
+            Document doc = m_documents.DocItems[index];
+            if (doc == m_docItemView.GetDocument())
+                return;
+            if (!CommitEdit())
+            {
+                m_listDocuments.SelectedIndex = m_documents.GetDocumentIndex(m_docItemView.GetDocument());
+                return;
+            }
+            m_docItemView.SetDocument(doc);
+        }
+
+        /// <summary>
+        /// File > New > form: a new statement holding that form.
+        /// </summary>
+        public Document NewStatement(DocType type)
+        {
+            m_documents.Clear();
+            Document doc = m_documents.AddDocument(true, type, true);
+            doc.Validate(null);
+            RefreshDocuments(0);
+            return doc;
+        }
+
+        private void m_menuFileNewItem_Click(object sender, EventArgs e)
+        {
+            if (!CommitEdit())
+                return;
+            NewStatement((DocType)((ToolStripItem)sender).Tag);
+        }
+
+        private void m_menuFileOpen_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog dlg = new OpenFileDialog())
+            {
+                dlg.Filter = FileFilter;
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                    OpenStatement(dlg.FileName);
+            }
+        }
+
+        public void OpenStatement(string path)
+        {
+            try
+            {
+                m_documents.Open(path);
+            }
+            catch (Exception ex)
+            {
+                ShowMessage(ex.Message);
+            }
+            RefreshDocuments(0);
+        }
+
+        private void m_menuFileSave_Click(object sender, EventArgs e)
+        {
+            if (!m_documents.HasPath())
+                m_menuFileSaveAs_Click(sender, e);
+            else
+                SaveStatement(null);
+        }
+
+        private void m_menuFileSaveAs_Click(object sender, EventArgs e)
+        {
+            if (m_documents.GetDocumentCount() == 0 || !CommitEdit())
+                return;
+
+            using (SaveFileDialog dlg = new SaveFileDialog())
+            {
+                dlg.Filter = FileFilter;
+                dlg.FileName = m_documents.GetDefaultFileName() + ".pit";
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                    SaveStatement(dlg.FileName);
+            }
+        }
+
+        /// <summary>
+        /// Saves to path, or to the statement's own file when path is null.
+        /// </summary>
+        public void SaveStatement(string path)
+        {
+            if (!CommitEdit())
+                return;
+            try
+            {
+                if (path == null)
+                    m_documents.Save();
+                else
+                    m_documents.Save(path);
+            }
+            catch (Exception ex)
+            {
+                ShowMessage(ex.Message);
+            }
+        }
+
+        private const string FileFilter = "Zeznania podatkowe (*.pit)|*.pit|Wszystkie pliki (*.*)|*.*";
+
+        /// <summary>
+        /// Hands an address to the system's browser.
+        /// </summary>
+        public static void OpenUrl(string url)
+        {
+            try
+            {
+                Process.Start(url);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
+        }
+    }
+}
