@@ -36,6 +36,7 @@ namespace Pity
             options.Load();
 			string fullFileName = Path.Combine(options.Data.DataFolder, fileName);
 
+			Directory.CreateDirectory(options.Data.DataFolder);
 			ds.WriteXml(fullFileName);
 		}
 

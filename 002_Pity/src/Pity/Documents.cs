@@ -516,13 +516,22 @@ namespace Pity
                         if (masterDoc != null)
                         {
                             masterDoc.AddChild(doc);
-                            masterDoc.Validate(null);
                         }
                     }
                     
                     // Content is read after the document is added and linked, continuing from the
                     // current reader position.
                     doc.DocumentOpen();
+                }
+
+                // The masters sum their attachments and recompute once every value is read.
+                foreach (Document doc in m_docItems)
+                {
+                    if (doc.IsMaster())
+                    {
+                        doc.UpdateFromChilds();
+                        doc.Validate(null);
+                    }
                 }
             }
             finally

@@ -11,7 +11,7 @@ namespace Pity.Options
     public class OptionsData
     {
         //Folder domyślny
-        private string m_DataFolder = Document.GetPathToSoftware() + "Data\\";
+        private string m_DataFolder = Document.GetPathToSoftware() + "Data" + Path.DirectorySeparatorChar;
 
         /// <summary>
         /// Default is the Data folder under the program's own path.
@@ -19,13 +19,13 @@ namespace Pity.Options
         public string DataFolder
         {
             get { return m_DataFolder; }
-            // Always ends with a backslash, so callers can append a file name directly. For
-            // example "C:\Data" is stored as "C:\Data\".
+            // Always ends with a directory separator, so callers can append a file name directly.
+            // For example "C:\Data" is stored as "C:\Data\", and "/home/jan/Data" as "/home/jan/Data/".
             set {
                 m_DataFolder = value;
-                if (m_DataFolder[m_DataFolder.Length - 1] != '\\')
+                if (m_DataFolder[m_DataFolder.Length - 1] != Path.DirectorySeparatorChar)
                 {
-                    m_DataFolder += @"\";
+                    m_DataFolder += Path.DirectorySeparatorChar;
                 }
             }
         }
