@@ -15,6 +15,7 @@ namespace Pity
         private MenuStrip m_menu = new MenuStrip();
         private ToolStripMenuItem m_menuFile = new ToolStripMenuItem("&Plik");
         private ToolStripMenuItem m_menuFileNew = new ToolStripMenuItem("&Nowy");
+        private ToolStripMenuItem m_menuStatement = new ToolStripMenuItem("&Zeznanie");
         private ListBox m_listDocuments = new ListBox();
         private DocItemView m_docItemView = new DocItemView();
         private ListView m_listViewMessages = new ListView();
@@ -42,6 +43,9 @@ namespace Pity
             m_menuFile.DropDownItems.Add(new ToolStripSeparator());
             m_menuFile.DropDownItems.Add("Za&kończ", null, delegate { Close(); });
             m_menu.Items.Add(m_menuFile);
+
+            m_menuStatement.DropDownItems.Add("&Sprawdź", null, delegate { CheckStatement(); });
+            m_menu.Items.Add(m_menuStatement);
 
             m_listDocuments.Dock = DockStyle.Fill;
             m_listDocuments.IntegralHeight = false;
@@ -84,11 +88,7 @@ namespace Pity
         public void ShowDocumentMessages(Document doc)
         {
             m_listViewMessages.BeginUpdate();
-            for (int i = m_listViewMessages.Items.Count - 1; i >= 0; --i)
-            {
-                if (m_listViewMessages.Items[i].Tag == doc)
-                    m_listViewMessages.Items.RemoveAt(i);
-            }
+            RemoveViewMessages(doc);
             foreach (Document.ErrorMessage m in doc.ErrorMessages)
             {
                 ListViewItem item = new ListViewItem(new string[] { doc.GetFriendlyName(), m.FieldName, WarningName(m.Type), m.Text });
@@ -98,6 +98,15 @@ namespace Pity
                 m_listViewMessages.Items.Add(item);
             }
             m_listViewMessages.EndUpdate();
+        }
+
+        private void RemoveViewMessages(object owner)
+        {
+            for (int i = m_listViewMessages.Items.Count - 1; i >= 0; --i)
+            {
+                if (m_listViewMessages.Items[i].Tag == owner)
+                    m_listViewMessages.Items.RemoveAt(i);
+            }
         }
 
         private static string WarningName(Document.WarningType type)
@@ -111,14 +120,16 @@ namespace Pity
         }
 
         /// <summary>
-        /// Shows a message of the program itself, such as a refused save, in the messages view.
+        /// Shows a message of the program itself, such as a refused save, in the messages view in
+        /// place of the previous one.
         /// </summary>
         public void ShowMessage(string text)
         {
+            RemoveViewMessages(this);
             ListViewItem item = new ListViewItem(new string[] { "", "", WarningName(Document.WarningType.Error), text });
             item.ForeColor = Color.Red;
+            item.Tag = this;
             m_listViewMessages.Items.Add(item);
-            MessageBox.Show(this, text, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         /// <summary>
@@ -255,6 +266,7 @@ namespace Pity
                 return;
             try
             {
+                RemoveViewMessages(this);
                 if (path == null)
                     m_documents.Save();
                 else
@@ -264,6 +276,15 @@ namespace Pity
             {
                 ShowMessage(ex.Message);
             }
+        }
+
+        /// <summary>
+        /// Statement > Check: lists in the messages view what is wrong in every document.
+        /// </summary>
+        public void CheckStatement()
+        {
+            if (CommitEdit())
+                m_documents.CheckDocuments();
         }
 
         private const string FileFilter = "Zeznania podatkowe (*.pit)|*.pit|Wszystkie pliki (*.*)|*.*";

@@ -161,8 +161,8 @@ namespace Pity
 		private void EnableMalzonek()
 		{
 			Field.FieldAttribute fieldAttribute;
-			// For the taxpayer's own document the spouse NIP and fields 17 to 31 are read-only;
-			// the range also covers 31, not only the spouse fields.
+			// For the taxpayer's own document the spouse NIP and the spouse fields 17 to 30 are
+			// read-only.
 			if (m_bPodatnik)
 				fieldAttribute = Field.FieldAttribute.ReadOnly;
 			else

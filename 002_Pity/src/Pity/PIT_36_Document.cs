@@ -88,7 +88,7 @@ namespace Pity
             this["99"] = 0.0;
             this["101"] = 0.0;
             this["168"] = 0.0; 
-            this["167"] = 0.0;
+            this["169"] = 0.0;
             this["173"] = 0.0;
             this["174"] = 0.0;
             GetField("45").SetAddedValue(0.0);
@@ -533,8 +533,8 @@ namespace Pity
 		}
 
         /// <summary>
-        /// Spouse fields are read-only when m_bPodatnik is set and editable otherwise. The ranges
-        /// are inclusive position numbers.
+        /// Spouse fields are read-only when m_bPodatnik is set and editable otherwise. Each range
+        /// runs up to, not including, its second number.
         /// </summary>
         private void EnableMalzonek()
         {
@@ -808,6 +808,12 @@ namespace Pity
 
             #region Strona 5
             pTmp = new Page(this, pageCnt++);
+
+            // 207 (tax to pay) and 208 (overpayment) head the page, above the grid.
+            y = 139;
+            f = pTmp.AddCurrencyField(string.Format("{0}", kName++), new System.Drawing.RectangleF(x1, y, wdthFull, 26));
+            y += mY;
+            f = pTmp.AddCurrencyField(string.Format("{0}", kName++), new System.Drawing.RectangleF(x1, y, wdthFull, 26));
 
 			y = 260;
 			mX = 139.5f;

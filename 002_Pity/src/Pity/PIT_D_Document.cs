@@ -204,7 +204,7 @@ namespace Pity
                         if (doc["32"] > 0 && doc["33"] == 0)
                         {
                             doc["33"] = doc["32"];
-                            UpdateErrorMessage(WarningType.Info, "32", "Zmieniono kwotę");
+                            UpdateErrorMessage(WarningType.Info, "33", "Zmieniono kwotę");
                         }
                         if (doc["35"] > 0)
                         {
@@ -464,7 +464,7 @@ namespace Pity
         }
 
         /// <summary>
-        /// The spouse's fields (2 and the range from 18 to 32) can only be edited when the document
+        /// The spouse's fields (2 and the range from 18 to 31) can only be edited when the document
         /// is not marked as the taxpayer's own.
         /// </summary>
         private void EnableMalzonek()

@@ -150,7 +150,7 @@ namespace Pity
             doc["22"] = doc["14"] - doc["18"];
 
             doc["30"] = doc["27"] - doc["29"];
-            doc["31"] = doc["27"] - doc["29"];
+            doc["31"] = doc["29"] - doc["27"];
 
             // Reads 31, so it must follow the line that sets 31.
             doc["32"] = doc["26"] - doc["31"];

@@ -334,8 +334,6 @@ namespace Pity
 			}
 			else
 			{
-				f = AddTextField(name, r);
-
 				float length = r.Width * 0.081632f;
 
 				f = new PageTextField(m_document, r, this, (int)length);

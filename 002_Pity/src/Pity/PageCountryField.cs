@@ -171,7 +171,7 @@ namespace Pity
 		/// <param name="input">New input value</param>
 		protected override void Validate(string input)
 		{
-            if (String.IsNullOrEmpty(Value.ToString()))
+            if (String.IsNullOrEmpty(input))
                 throw new Exception("Wybierz właściwy kraj");
 		}
 

@@ -128,7 +128,7 @@ namespace Pity
         {
             // An empty value blocks the field, because an account number cannot be looked up
             // without a chosen office.
-            if (string.IsNullOrEmpty(Value.ToString()))
+            if (string.IsNullOrEmpty(input))
                 throw new Exception("Wybierz właściwy urząd skarbowy");
         }
 

@@ -151,8 +151,7 @@ namespace Pity
 			p.ImageName = "Png\\pit-40-2008_3.png";
 			m_pages.Add(p);
 
-			// Makes the computed fields 64 to 68 read-only, including the totals that Validate
-			// fills in.
+			// Makes the computed fields 64 to 67 read-only; 68 is typed in.
 			SetFieldAttribute(64, 68, Field.FieldAttribute.ReadOnly);
 			string[] cnames = {
 				"73",
