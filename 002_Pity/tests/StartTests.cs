@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Windows.Forms;
 using Xunit;
 
@@ -22,6 +23,11 @@ namespace Pity.Tests
                 Assert.Equal(3, doc.Pages.Count);
                 Assert.NotNull(doc.Pages[0].PagePanel);
                 Assert.Equal("2009", doc.GetField("5").Value);
+
+                // A new statement disposes every page panel of the one before.
+                List<PagePanel> panels = doc.Pages.ConvertAll(page => page.PagePanel);
+                form.NewStatement(DocType.PIT_37_Document);
+                Assert.All(panels, panel => Assert.True(panel.IsDisposed));
             }
             finally
             {

@@ -211,13 +211,13 @@ namespace Pity
         {
             m_docItem = doc;
             
-            foreach (var item in m_panelView.Controls)
+            foreach (var item in new System.Collections.ArrayList(m_panelView.Controls))
             {
                 Control ctrl = (Control)item;
                 ctrl.Dispose();
             }
 
-            foreach (var item in m_panelPreview.Controls)
+            foreach (var item in new System.Collections.ArrayList(m_panelPreview.Controls))
             {
                 Control ctrl = (Control)item;
                 ctrl.Dispose();

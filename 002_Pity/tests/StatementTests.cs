@@ -1,0 +1,144 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Pity.Tests
+{
+    /// <summary>
+    /// The main forms' jobs: typing with checks, computed boxes, check, save and open.
+    /// </summary>
+    public class StatementTests : PityTest, IDisposable
+    {
+        private readonly string m_path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pit");
+        private readonly string m_registry = Path.Combine(Document.GetPathToSoftware(), "Data", "Podatnicy.xml");
+
+        public void Dispose()
+        {
+            File.Delete(m_path);
+            File.Delete(m_registry);
+        }
+
+        [Fact]
+        public void TypedPeselIsRefusedWithItsMessage()
+        {
+            FormMain form = new FormMain();
+            try
+            {
+                form.Show();
+                Document doc = form.NewStatement(DocType.PIT_37_Document);
+                PageField pesel = doc.GetField("14");
+                PagePanel panel = pesel.Panel;
+
+                panel.EditField(FieldIndex(doc, pesel), null);
+                pesel.EditControl.Text = "44051401459";
+                Exception ex = Assert.Throws<Exception>(() => panel.EditField(-1, pesel));
+
+                Assert.Equal("Wpisany numer PESEL jest nieprawidłowy", ex.Message);
+                Assert.Equal("", pesel.Value);
+
+                pesel.EditControl.Text = "44051401458";
+                panel.EditField(-1, pesel);
+                Assert.Equal("44051401458", pesel.Value);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        private static int FieldIndex(Document doc, PageField f)
+        {
+            for (int i = 0; i < doc.Pages[0].GetFieldCount(); ++i)
+            {
+                if (doc.Pages[0].GetField(i) == f)
+                    return i;
+            }
+            return -1;
+        }
+
+        [Fact]
+        public void Pit37ComputesIncomeTaxAndAmountDue()
+        {
+            Document doc = NewStatement(DocType.PIT_37_Document).DocItems[0];
+            doc.GetField("6.1").SetValue(true);
+            doc.GetField("39").SetValue("50000,00");
+            doc.GetField("40").SetValue("813,00");
+            doc.GetField("43").SetValue("2000,00");
+            doc.Validate(doc.GetField("43"));
+
+            Assert.Equal(49187.0, doc["41"]);
+            Assert.Equal(49187.0, doc["106"]);
+            Assert.Equal(8297.64, doc["107"]);
+            Assert.Equal(6297.64, doc["122"]);
+            // 1% of the tax, rounded down to full 10 groszy.
+            Assert.Equal(82.9, doc["126"]);
+        }
+
+        [Fact]
+        public void TaxScaleOf2009()
+        {
+            Assert.Equal(0.0, Document.CalcTax(3000));
+            Assert.Equal(4843.98, Document.CalcTax(30000));
+            Assert.Equal(14839.02, Document.CalcTax(85528));
+            Assert.Equal(18039.02, Document.CalcTax(95528));
+        }
+
+        [Fact]
+        public void CheckListsTheEmptyRequiredPesel()
+        {
+            FormMain form = new FormMain();
+            Program.m_formMain = form;
+            try
+            {
+                form.NewStatement(DocType.PIT_37_Document);
+                form.CheckStatement();
+
+                bool found = false;
+                foreach (ListViewItem item in form.MessagesView.Items)
+                    found |= item.SubItems[1].Text == "14" && item.SubItems[3].Text == "Wpisz PESEL";
+                Assert.True(found);
+            }
+            finally
+            {
+                Program.m_formMain = null;
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void SavedStatementOpensWithTheSameValues()
+        {
+            Documents docs = NewStatement(DocType.PIT_37_Document);
+            Document doc = docs.DocItems[0];
+            doc.GetField("14").SetValue("44051401458");
+            doc.GetField("11").SetValue("Kowalski");
+            doc.GetField("6.1").SetValue(true);
+            doc.GetField("39").SetValue("12345,67");
+            doc.Validate(null);
+            docs.Save(m_path);
+
+            Documents opened = new Documents();
+            opened.Open(m_path);
+            Document again = opened.DocItems[0];
+
+            Assert.Equal(12345.67, again["39"]);
+            Assert.Equal(doc["107"], again["107"]);
+            Assert.Equal("KOWALSKI", again.GetField("11").Value);
+            Assert.True((bool)again.GetField("6.1").Value);
+            Assert.Contains("44051401458", File.ReadAllText(m_registry));
+        }
+
+        [Fact]
+        public void SaveWithoutPeselIsRefusedButWritesTheFile()
+        {
+            Documents docs = NewStatement(DocType.PIT_37_Document);
+
+            Exception ex = Assert.Throws<Exception>(() => docs.Save(m_path));
+
+            Assert.Equal("Proszę wpisać na głównym formularzu PESEL Podatnika", ex.Message);
+            Assert.True(File.Exists(m_path));
+            Assert.False(File.Exists(m_registry));
+        }
+    }
+}
