@@ -47,6 +47,30 @@ namespace Pity.Tests
             }
         }
 
+        [Fact]
+        public void ChosenOrganisationFillsTheKrsBox()
+        {
+            FormMain form = new FormMain();
+            try
+            {
+                form.Show();
+                Document doc = form.NewStatement(DocType.PIT_37_Document);
+                PageOppField opp = (PageOppField)doc.GetField("124");
+                ComboBox combo = (ComboBox)opp.EditControl;
+
+                opp.EditField(opp.Panel.ScaleFactor);
+                combo.SelectedIndex = 1;
+                opp.UpdateField();
+
+                Assert.Equal(OppSettings.GetOpp()[1].Opp.ToUpper(), opp.Value);
+                Assert.Equal(OppSettings.GetOpp()[1].Krs, doc.GetField("125").Value);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
         private static int FieldIndex(Document doc, PageField f)
         {
             for (int i = 0; i < doc.Pages[0].GetFieldCount(); ++i)

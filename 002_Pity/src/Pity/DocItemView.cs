@@ -183,9 +183,9 @@ namespace Pity
             String name = e.ClickedItem.Name;
             // Name holds the zero-based page index set when the links are built.
             index = Convert.ToInt32(e.ClickedItem.Name);
-            m_panelView.Controls[index].Select();
+            m_panelView.ScrollControlIntoView(m_panelView.Controls[index]);
             // AutoScrollPosition reads negative but is set positive. Reading -1200 sets 1180,
-            // moving the view 20 pixels back up after Select scrolled the page into view.
+            // moving the view 20 pixels back up after the page was scrolled into view.
             m_panelView.AutoScrollPosition = new Point(0, -m_panelView.AutoScrollPosition.Y - PAGE_MARGIN);
             // The scroll was set in code, so the outlines are refreshed here.
             m_panelView.FireDocumentScroll();

@@ -56,8 +56,9 @@ namespace Pity
         public void SetDataSource(object datasource, string valuemember, string displaymember)
         {
             m_krsMember = displaymember;
-            m_combo.DataSource = datasource;
             m_combo.DisplayMember = valuemember;
+            foreach (object item in (System.Collections.IEnumerable)datasource)
+                m_combo.Items.Add(item);
         }
 
         public void SetKrsFieldName(PageField krsField)
