@@ -62,6 +62,9 @@ namespace Pity
 			m_bEditablePanel = bEditable;
 			
 			m_error = new ErrorProvider();
+			// The edit control leaves the panel when its value is committed; under Mono a
+			// blinking error icon left without its parent then fails on its next blink.
+			m_error.BlinkStyle = ErrorBlinkStyle.NeverBlink;
             m_toolTip = new ToolTip();
             m_toolTip.ShowAlways = true;
             m_toolTip.ToolTipIcon = ToolTipIcon.Error;
