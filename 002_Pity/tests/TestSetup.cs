@@ -12,6 +12,11 @@ namespace Pity.Tests
     /// </summary>
     public abstract class PityTest
     {
+        static PityTest()
+        {
+            PdfSharp.Fonts.GlobalFontSettings.FontResolver = new PdfSharp.Snippets.Font.FailsafeFontResolver();
+        }
+
         protected PityTest()
         {
             CultureInfo culture = new CultureInfo("pl-PL");

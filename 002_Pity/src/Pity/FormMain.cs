@@ -1,7 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.Windows.Forms;
+using Pity.Properties;
 
 namespace Pity
 {
@@ -39,6 +41,9 @@ namespace Pity
             m_menuFile.DropDownItems.Add("&Otwórz...", null, new EventHandler(m_menuFileOpen_Click));
             m_menuFile.DropDownItems.Add("&Zapisz", null, new EventHandler(m_menuFileSave_Click));
             m_menuFile.DropDownItems.Add("Zapisz &jako...", null, new EventHandler(m_menuFileSaveAs_Click));
+            m_menuFile.DropDownItems.Add(new ToolStripSeparator());
+            m_menuFile.DropDownItems.Add("&Eksportuj do PDF...", null, new EventHandler(m_menuFileExportPdf_Click));
+            m_menuFile.DropDownItems.Add("&Drukuj...", null, new EventHandler(m_menuFilePrint_Click));
             m_menuFile.DropDownItems.Add(new ToolStripSeparator());
             m_menuFile.DropDownItems.Add("Za&kończ", null, delegate { Close(); });
             m_menu.Items.Add(m_menuFile);
@@ -263,6 +268,81 @@ namespace Pity
             catch (Exception ex)
             {
                 ShowMessage(ex.Message);
+            }
+        }
+
+        private void m_menuFileExportPdf_Click(object sender, EventArgs e)
+        {
+            if (m_documents.GetDocumentCount() == 0 || !CommitEdit())
+                return;
+
+            using (SaveFileDialog dlg = new SaveFileDialog())
+            {
+                dlg.Filter = "Pliki PDF (*.pdf)|*.pdf";
+                dlg.FileName = m_documents.GetDefaultFileName() + ".pdf";
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                    return;
+                try
+                {
+                    ExportPdf(dlg.FileName);
+                }
+                catch (Exception ex)
+                {
+                    ShowMessage(ex.Message);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Writes every page of the statement, over its blank PDF form, to path.
+        /// </summary>
+        public void ExportPdf(string path)
+        {
+            DocumentsPrint.ExportPdf(m_documents, path);
+        }
+
+        private void m_menuFilePrint_Click(object sender, EventArgs e)
+        {
+            if (m_documents.GetDocumentCount() == 0 || !CommitEdit())
+                return;
+
+            using (PrintDialog dlg = new PrintDialog())
+            {
+                PrinterSettings settings = new PrinterSettings();
+                if (Settings.Default.DefaultPrinterName.Length > 0)
+                    settings.PrinterName = Settings.Default.DefaultPrinterName;
+                if (!settings.IsValid)
+                    settings = new PrinterSettings();
+                settings.Duplex = (Duplex)Settings.Default.DefaultPrinterDuplex;
+                dlg.PrinterSettings = settings;
+                dlg.UseEXDialog = true;
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                    return;
+                try
+                {
+                    PrintStatement(dlg.PrinterSettings);
+                }
+                catch (Exception ex)
+                {
+                    ShowMessage(ex.Message);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Prints every page of the statement on the printer chosen, and remembers the printer and
+        /// its duplex for the next time.
+        /// </summary>
+        public void PrintStatement(PrinterSettings settings)
+        {
+            Settings.Default.DefaultPrinterName = settings.PrinterName;
+            Settings.Default.DefaultPrinterDuplex = (int)settings.Duplex;
+            Settings.Default.Save();
+
+            using (DocumentsPrint print = new DocumentsPrint(m_documents))
+            {
+                print.PrinterSettings = settings;
+                print.Print();
             }
         }
 
