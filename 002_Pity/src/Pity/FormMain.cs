@@ -42,6 +42,7 @@ namespace Pity
             m_menuFile.DropDownItems.Add("&Zapisz", null, new EventHandler(m_menuFileSave_Click));
             m_menuFile.DropDownItems.Add("Zapisz &jako...", null, new EventHandler(m_menuFileSaveAs_Click));
             m_menuFile.DropDownItems.Add(new ToolStripSeparator());
+            m_menuFile.DropDownItems.Add("&Blankiet przelewu", null, delegate { NewPrzelew(); });
             m_menuFile.DropDownItems.Add("&Eksportuj do PDF...", null, new EventHandler(m_menuFileExportPdf_Click));
             m_menuFile.DropDownItems.Add("&Drukuj...", null, new EventHandler(m_menuFilePrint_Click));
             m_menuFile.DropDownItems.Add(new ToolStripSeparator());
@@ -269,6 +270,22 @@ namespace Pity
             {
                 ShowMessage(ex.Message);
             }
+        }
+
+        /// <summary>
+        /// File > Blankiet przelewu: a new payment slip of the main form's tax, in place of the
+        /// one made before, attached to the main form and shown.
+        /// </summary>
+        public Document NewPrzelew()
+        {
+            Document master = m_documents.GetMasterDocument();
+            if (master == null || !CommitEdit())
+                return null;
+            m_documents.RemoveDocuments(DocType.Przelew_Document.ToString());
+            Document doc = m_documents.AddDocument(false, DocType.Przelew_Document, true);
+            master.AddChild(doc);
+            RefreshDocuments(m_documents.GetDocumentIndex(doc));
+            return doc;
         }
 
         private void m_menuFileExportPdf_Click(object sender, EventArgs e)

@@ -13,6 +13,8 @@ namespace Pity.Fields
             : base(doc, r, p, "")
         {
             m_type = FieldType.String;
+            // One character a cell: a value is cut to the cells the rectangle holds.
+            m_maxLength = (int)(r.Width / 28f);
         }
 
         protected override float GetCharOffset(float scale)
