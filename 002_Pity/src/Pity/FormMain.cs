@@ -2,6 +2,8 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
+using Pity.Options;
+using Pity.Properties;
 
 namespace Pity
 {
@@ -15,6 +17,12 @@ namespace Pity
         private MenuStrip m_menu = new MenuStrip();
         private ToolStripMenuItem m_menuFile = new ToolStripMenuItem("&Plik");
         private ToolStripMenuItem m_menuFileNew = new ToolStripMenuItem("&Nowy");
+        private ToolStripMenuItem m_menuView = new ToolStripMenuItem("&Widok");
+        private ToolStripMenuItem m_menuViewPageThumbs = new ToolStripMenuItem("&Miniatury stron");
+        private ToolStripMenuItem m_menuViewPageLink = new ToolStripMenuItem("&Odnośniki do stron");
+        private ToolStripMenuItem m_menuViewMessages = new ToolStripMenuItem("&Komunikaty");
+        private ToolStripMenuItem m_menuTools = new ToolStripMenuItem("&Narzędzia");
+        private ToolStripMenuItem m_menuHelp = new ToolStripMenuItem("Pomo&c");
         private ListBox m_listDocuments = new ListBox();
         private DocItemView m_docItemView = new DocItemView();
         private ListView m_listViewMessages = new ListView();
@@ -43,6 +51,28 @@ namespace Pity
             m_menuFile.DropDownItems.Add("Za&kończ", null, delegate { Close(); });
             m_menu.Items.Add(m_menuFile);
 
+            // The View items start from the user settings and store each change in them.
+            m_menuViewPageThumbs.Name = "m_menuViewPageThumbs";
+            m_menuViewPageThumbs.Checked = Settings.Default.PageThumbsVisible;
+            m_menuViewPageLink.Checked = Settings.Default.PageLinkVisible;
+            m_menuViewMessages.Checked = Settings.Default.MessageToolVisible;
+            foreach (ToolStripMenuItem item in new ToolStripMenuItem[] { m_menuViewPageThumbs, m_menuViewPageLink, m_menuViewMessages })
+            {
+                item.CheckOnClick = true;
+                item.CheckedChanged += new EventHandler(m_menuViewItem_CheckedChanged);
+                m_menuView.DropDownItems.Add(item);
+            }
+            m_menu.Items.Add(m_menuView);
+
+            m_menuTools.DropDownItems.Add("&Ustawienia...", null, new EventHandler(m_menuToolsSettings_Click)).Name = "m_menuToolsSettings";
+            m_menu.Items.Add(m_menuTools);
+
+            m_menuHelp.DropDownItems.Add("Pomoc &online", null, delegate { OpenUrl(Settings.Default.HelpOnline_URL); });
+            m_menuHelp.DropDownItems.Add("&Kalkulator podatkowy", null, delegate { OpenUrl(Settings.Default.TaxCalculator_URL); });
+            m_menuHelp.DropDownItems.Add(new ToolStripSeparator());
+            m_menuHelp.DropDownItems.Add("&O programie...", null, new EventHandler(m_menuHelpAbout_Click)).Name = "m_menuHelpAbout";
+            m_menu.Items.Add(m_menuHelp);
+
             m_listDocuments.Dock = DockStyle.Fill;
             m_listDocuments.IntegralHeight = false;
             m_listDocuments.SelectedIndexChanged += new EventHandler(m_listDocuments_SelectedIndexChanged);
@@ -66,7 +96,50 @@ namespace Pity
             MainMenuStrip = m_menu;
 
             m_docItemView.Visible = false;
+            ApplyView();
             Text = m_documents.GetTitle();
+        }
+
+        /// <summary>
+        /// Shows or hides the page thumbnails, the page links and the messages view as the View
+        /// menu is checked.
+        /// </summary>
+        private void ApplyView()
+        {
+            m_docItemView.SetPageThumbsVisible(m_menuViewPageThumbs.Checked);
+            m_docItemView.SetPagelinkVisible(m_menuViewPageLink.Checked);
+            m_listViewMessages.Visible = m_menuViewMessages.Checked;
+        }
+
+        private void m_menuViewItem_CheckedChanged(object sender, EventArgs e)
+        {
+            ApplyView();
+            Settings.Default.PageThumbsVisible = m_menuViewPageThumbs.Checked;
+            Settings.Default.PageLinkVisible = m_menuViewPageLink.Checked;
+            Settings.Default.MessageToolVisible = m_menuViewMessages.Checked;
+            Settings.Default.Save();
+        }
+
+        /// <summary>
+        /// Tools > Settings: the options are written to appData.xml on Save, and the data folder is
+        /// read from there on every registry access, so a change holds from the next save on.
+        /// </summary>
+        private void m_menuToolsSettings_Click(object sender, EventArgs e)
+        {
+            ApplicationOptions options = new ApplicationOptions();
+            options.Load();
+            using (SettingsDialog dlg = new SettingsDialog())
+            {
+                dlg.SetReportOptionsData(options);
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                    options.Save();
+            }
+        }
+
+        private void m_menuHelpAbout_Click(object sender, EventArgs e)
+        {
+            using (AboutBox about = new AboutBox())
+                about.ShowDialog(this);
         }
 
         public Documents Documents { get { return m_documents; } }

@@ -1,0 +1,147 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Pity.Options;
+using Xunit;
+
+namespace Pity.Tests
+{
+    /// <summary>
+    /// The main window's Tools, View and Help menus.
+    /// </summary>
+    public class SettingsTests : PityTest
+    {
+        /// <summary>
+        /// The item of that name under one of the main menus (Mono's Find does not search drop-downs).
+        /// </summary>
+        private static ToolStripMenuItem MenuItem(FormMain form, string name)
+        {
+            foreach (ToolStripMenuItem menu in form.MainMenuStrip.Items)
+            {
+                foreach (ToolStripItem item in menu.DropDownItems.Find(name, false))
+                    return (ToolStripMenuItem)item;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Clicks a menu item that opens a modal dialog of type T and runs act on it once shown.
+        /// </summary>
+        private static void WithDialog<T>(FormMain form, string item, Action<T> act) where T : Form
+        {
+            using (Timer timer = new Timer())
+            {
+                timer.Interval = 100;
+                timer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        if (f is T)
+                        {
+                            timer.Stop();
+                            act((T)f);
+                            return;
+                        }
+                    }
+                };
+                timer.Start();
+                MenuItem(form, item).PerformClick();
+            }
+        }
+
+        [Fact]
+        public void DataFolderSetInSettingsIsWhereTheNextSaveRegistersTheTaxpayer()
+        {
+            // Settings and Save write these beside the exe; they are put back afterwards.
+            string[] files = { Document.GetPathToSoftware() + "appData.xml", Document.GetPathToSoftware() + "AutoComplete.txt" };
+            string[] saved = Array.ConvertAll(files, f => File.Exists(f) ? File.ReadAllText(f) : null);
+            string dir = Path.Combine(Path.GetTempPath(), "pity-settings-test");
+            string statement = Path.Combine(Path.GetTempPath(), "pity-settings-test.pit");
+            FormMain form = new FormMain();
+            Program.m_formMain = form;
+            try
+            {
+                form.Show();
+                WithDialog<SettingsDialog>(form, "m_menuToolsSettings", delegate(SettingsDialog dlg)
+                {
+                    dlg.Controls.Find("m_textBoxDataFolder", true)[0].Text = dir;
+                    ((Button)dlg.AcceptButton).PerformClick();
+                });
+
+                Document doc = form.NewStatement(DocType.PIT_37_Document);
+                doc.GetTagField("Podatnik.Pesel").SetValue("44051401458");
+                form.Documents.Save(statement);
+
+                Assert.Contains("<Pesel>44051401458</Pesel>", File.ReadAllText(Path.Combine(dir, "Podatnicy.xml")));
+            }
+            finally
+            {
+                Program.m_formMain = null;
+                form.Close();
+                for (int i = 0; i < files.Length; ++i)
+                {
+                    if (saved[i] == null)
+                        File.Delete(files[i]);
+                    else
+                        File.WriteAllText(files[i], saved[i]);
+                }
+                if (Directory.Exists(dir))
+                    Directory.Delete(dir, true);
+                File.Delete(statement);
+            }
+        }
+
+        [Fact]
+        public void ViewToggleHidesThePageThumbsAndIsKeptForTheNextStart()
+        {
+            FormMain form = new FormMain();
+            FormMain next = null;
+            Program.m_formMain = form;
+            ToolStripMenuItem item = MenuItem(form, "m_menuViewPageThumbs");
+            try
+            {
+                form.Show();
+                form.NewStatement(DocType.PIT_37_Document);
+                Assert.True(form.DocItemView.Controls["m_panelPreview"].Visible);
+
+                item.PerformClick();
+                Assert.False(form.DocItemView.Controls["m_panelPreview"].Visible);
+
+                // Reload drops the values held in memory and reads the saved user settings back.
+                ((System.Configuration.ApplicationSettingsBase)typeof(FormMain).Assembly.GetType("Pity.Properties.Settings").GetProperty("Default").GetValue(null)).Reload();
+                next = new FormMain();
+                Assert.False(MenuItem(next, "m_menuViewPageThumbs").Checked);
+            }
+            finally
+            {
+                if (!item.Checked)
+                    item.PerformClick();
+                Program.m_formMain = null;
+                form.Close();
+                if (next != null)
+                    next.Dispose();
+            }
+        }
+
+        [Fact]
+        public void AboutShowsTheTitle()
+        {
+            FormMain form = new FormMain();
+            string text = null;
+            try
+            {
+                form.Show();
+                WithDialog<AboutBox>(form, "m_menuHelpAbout", delegate(AboutBox about)
+                {
+                    text = about.Text + "|" + about.Controls[0].Text;
+                    about.Close();
+                });
+                Assert.StartsWith("O programie Pity|Pity 1.", text);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+    }
+}
