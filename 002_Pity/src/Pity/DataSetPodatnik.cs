@@ -48,6 +48,8 @@ namespace Pity
                 AddColumns(this, typeof(string), "", "Name", "Surname", "BirdthDate", "Nip", "Pesel",
                     "Country", "Wojewodztwo", "Powiat", "Gmina", "Street", "NrDomu", "NrLokalu", "City",
                     "PostCode", "Poczta");
+                // The editor's country box is read-only: a taxpayer it adds lives in Poland.
+                Columns["Country"].DefaultValue = "Polska";
                 AddColumns(this, typeof(string), null, "DrugieImie", "ImieOjca", "ImieMatki", "NazwiskoRodowe",
                     "MiejsceUrodzenia", "NumerDokumentu", "RodzajDokumentu", "Obywatelstwo");
                 AddColumns(this, typeof(bool), null, "SexIsMen");

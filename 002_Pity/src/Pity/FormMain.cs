@@ -39,6 +39,7 @@ namespace Pity
             m_menuFile.DropDownItems.Add("&Otwórz...", null, new EventHandler(m_menuFileOpen_Click));
             m_menuFile.DropDownItems.Add("&Zapisz", null, new EventHandler(m_menuFileSave_Click));
             m_menuFile.DropDownItems.Add("Zapisz &jako...", null, new EventHandler(m_menuFileSaveAs_Click));
+            m_menuFile.DropDownItems.Add("Po&datnicy...", null, new EventHandler(m_menuFilePodatnicy_Click));
             m_menuFile.DropDownItems.Add(new ToolStripSeparator());
             m_menuFile.DropDownItems.Add("Za&kończ", null, delegate { Close(); });
             m_menu.Items.Add(m_menuFile);
@@ -264,6 +265,17 @@ namespace Pity
             {
                 ShowMessage(ex.Message);
             }
+        }
+
+        /// <summary>
+        /// File > Taxpayers: the registry, which can also fill the statement's taxpayer data.
+        /// </summary>
+        private void m_menuFilePodatnicy_Click(object sender, EventArgs e)
+        {
+            if (!CommitEdit())
+                return;
+            using (PodatnicyForm form = new PodatnicyForm(this))
+                form.ShowDialog(this);
         }
 
         private const string FileFilter = "Zeznania podatkowe (*.pit)|*.pit|Wszystkie pliki (*.*)|*.*";
