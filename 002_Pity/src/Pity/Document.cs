@@ -451,6 +451,22 @@ namespace Pity
             pf.Tag = person + ".Pesel";
         }
 
+        /// <summary>
+        /// Amount boxes named first..last, four to a row from y on the attachments' blank pages;
+        /// returns the y of the row after them.
+        /// </summary>
+        protected float AddCurrencyRows(Page p, int first, int last, float y)
+        {
+            for (int i = first; i <= last; ++i)
+            {
+                int col = (i - first) % 4;
+                if (col == 0 && i > first)
+                    y += 46.6f;
+                p.AddCurrencyField(i.ToString(), new RectangleF(106 + col * 250, y, 230, 26));
+            }
+            return y + 46.6f;
+        }
+
         public static void SetKrsRegex(PageField field)
         {
             // The KRS number has 10 digits; the box may stay empty.
