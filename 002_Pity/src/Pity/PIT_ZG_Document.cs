@@ -160,9 +160,9 @@ namespace Pity
 
 
 		/// <summary>
-		/// Builds the single page. Fields 9–26 form six rows of three columns with the totals row
-		/// 27–29 under them, and 30–35 follow as single wide fields: the PIT-36L, PIT-38 and
-		/// PIT-39 pairs. The currentFieldIndex counter assigns the names, so adding or
+		/// Builds the single page. Fields 9–29 form seven rows of three columns, the last being the
+		/// totals 27–29, and 30–35 follow as single wide fields: the PIT-36L, PIT-38 and PIT-39
+		/// pairs. The currentFieldIndex counter assigns the names, so adding or
 		/// removing a field shifts every later name.
 		/// </summary>
 		public override void DocumentNew()
@@ -214,11 +214,6 @@ namespace Pity
 			pf = currentPage.AddCurrencyField(String.Format("{0}", currentFieldIndex++), new RectangleF(income1X,fY, fWidth,26));
 			pf = currentPage.AddCurrencyField(String.Format("{0}", currentFieldIndex++), new RectangleF(income2X,fY, fWidth,26));
 			pf = currentPage.AddCurrencyField(String.Format("{0}", currentFieldIndex++), new RectangleF(income3X,fY, fWidth,26));
-			fY += ySpace;
-			pf = currentPage.AddCurrencyField(String.Format("{0}", currentFieldIndex++), new RectangleF(income1X,fY, fWidth,26));
-			pf = currentPage.AddCurrencyField(String.Format("{0}", currentFieldIndex++), new RectangleF(income2X,fY, fWidth,26));
-			pf = currentPage.AddCurrencyField(String.Format("{0}", currentFieldIndex++), new RectangleF(income3X,fY, fWidth,26));
-			// The totals row 27..29 under the three columns; Validate sums the columns into it.
 			fY += ySpace;
 			pf = currentPage.AddCurrencyField(String.Format("{0}", currentFieldIndex++), new RectangleF(income1X,fY, fWidth,26));
 			pf = currentPage.AddCurrencyField(String.Format("{0}", currentFieldIndex++), new RectangleF(income2X,fY, fWidth,26));
