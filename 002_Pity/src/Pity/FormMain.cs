@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
@@ -15,6 +16,9 @@ namespace Pity
         private MenuStrip m_menu = new MenuStrip();
         private ToolStripMenuItem m_menuFile = new ToolStripMenuItem("&Plik");
         private ToolStripMenuItem m_menuFileNew = new ToolStripMenuItem("&Nowy");
+        private ToolStripMenuItem m_menuAttachments = new ToolStripMenuItem("&Załączniki");
+        private ToolStripMenuItem m_menuAttachmentsAdd = new ToolStripMenuItem("&Dodaj załącznik");
+        private ToolStripMenuItem m_menuAttachmentsRemove = new ToolStripMenuItem("&Usuń załącznik");
         private ListBox m_listDocuments = new ListBox();
         private DocItemView m_docItemView = new DocItemView();
         private ListView m_listViewMessages = new ListView();
@@ -42,6 +46,11 @@ namespace Pity
             m_menuFile.DropDownItems.Add(new ToolStripSeparator());
             m_menuFile.DropDownItems.Add("Za&kończ", null, delegate { Close(); });
             m_menu.Items.Add(m_menuFile);
+            m_menuAttachments.DropDownItems.Add(m_menuAttachmentsAdd);
+            m_menuAttachments.DropDownItems.Add(m_menuAttachmentsRemove);
+            m_menuAttachments.DropDownOpening += new EventHandler(m_menuAttachments_DropDownOpening);
+            m_menuAttachmentsRemove.Click += new EventHandler(m_menuAttachmentsRemove_Click);
+            m_menu.Items.Add(m_menuAttachments);
 
             m_listDocuments.Dock = DockStyle.Fill;
             m_listDocuments.IntegralHeight = false;
@@ -264,6 +273,123 @@ namespace Pity
             {
                 ShowMessage(ex.Message);
             }
+        }
+
+        /// <summary>
+        /// The attachments a main form takes: those it counts (SetFieldChildCount) or sums
+        /// (UpdateFromChilds); NIP-1 and NIP-3 are only counted and have no form here.
+        /// </summary>
+        private static DocType[] GetAttachmentTypes(DocType master)
+        {
+            switch (master)
+            {
+                case DocType.PIT_28_Document:
+                    return new DocType[] { DocType.PIT_28A_Document, DocType.PIT_28B_Document, DocType.PIT_D_Document,
+                                           DocType.PIT_O_Document, DocType.PIT_2K_Document };
+                case DocType.PIT_36_Document:
+                    return new DocType[] { DocType.PIT_B_Document, DocType.PIT_D_Document, DocType.PIT_2K_Document,
+                                           DocType.PIT_M_Document, DocType.PIT_O_Document, DocType.PIT_ZG_Document,
+                                           DocType.PIT_Z_Document, DocType.PIT_SSER_Document };
+                case DocType.PIT_36L_Document:
+                    return new DocType[] { DocType.PIT_B_Document, DocType.PIT_Z_Document, DocType.PIT_ZG_Document };
+                case DocType.PIT_37_Document:
+                    return new DocType[] { DocType.PIT_O_Document, DocType.PIT_D_Document, DocType.PIT_2K_Document };
+                case DocType.PIT_38_Document:
+                case DocType.PIT_39_Document:
+                    return new DocType[] { DocType.PIT_ZG_Document };
+            }
+            return new DocType[0];
+        }
+
+        /// <summary>
+        /// Adds an attachment for the taxpayer or the spouse to the statement's main form, carries
+        /// the main form's tagged values to it, and has the main form sum and count again.
+        /// </summary>
+        public Document AddAttachment(DocType type, bool bPodatnik)
+        {
+            Document master = m_documents.GetMasterDocument();
+            if (master == null)
+                return null;
+
+            Document doc = m_documents.AddDocument(false, type, bPodatnik);
+            master.AddChild(doc);
+            m_documents.UpdateTagFields();
+            doc.Validate(null);
+            master.UpdateFromChilds();
+            master.Validate(null);
+            RefreshDocuments(m_documents.GetDocumentIndex(doc));
+            return doc;
+        }
+
+        /// <summary>
+        /// Removes an attachment (never the main form); the main form stops counting it and sums
+        /// the rest again.
+        /// </summary>
+        public void RemoveAttachment(Document doc)
+        {
+            if (doc.IsMaster())
+                return;
+
+            Document master = doc.MasterDocument;
+            m_documents.RemoveDocument(doc);
+            if (master != null)
+            {
+                master.UpdateFromChilds();
+                master.Validate(null);
+            }
+            RefreshDocuments(Math.Max(0, m_documents.GetDocumentIndex(master)));
+        }
+
+        /// <summary>
+        /// Offers the attachments of the current main form; PIT-36 and PIT-37 are filed jointly,
+        /// so there each is offered for the taxpayer and for the spouse.
+        /// </summary>
+        private void m_menuAttachments_DropDownOpening(object sender, EventArgs e)
+        {
+            Document master = m_documents.GetMasterDocument();
+            Document shown = m_docItemView.GetDocument();
+            m_menuAttachmentsAdd.DropDownItems.Clear();
+            if (master != null)
+            {
+                bool bJoint = master.DocType == DocType.PIT_36_Document || master.DocType == DocType.PIT_37_Document;
+                foreach (DocType t in GetAttachmentTypes(master.DocType))
+                {
+                    if (!bJoint)
+                    {
+                        AddAttachmentItem(m_menuAttachmentsAdd, DocName.GetFriendlyName(t), t, true);
+                        continue;
+                    }
+                    ToolStripMenuItem item = new ToolStripMenuItem(DocName.GetFriendlyName(t));
+                    AddAttachmentItem(item, "&Podatnika", t, true);
+                    AddAttachmentItem(item, "&Małżonka", t, false);
+                    m_menuAttachmentsAdd.DropDownItems.Add(item);
+                }
+            }
+            m_menuAttachmentsAdd.Enabled = m_menuAttachmentsAdd.DropDownItems.Count > 0;
+            m_menuAttachmentsRemove.Enabled = shown != null && !shown.IsMaster();
+        }
+
+        private void AddAttachmentItem(ToolStripMenuItem parent, string text, DocType type, bool bPodatnik)
+        {
+            ToolStripMenuItem item = new ToolStripMenuItem(text);
+            item.Tag = new KeyValuePair<DocType, bool>(type, bPodatnik);
+            item.Click += new EventHandler(m_menuAttachmentsAddItem_Click);
+            parent.DropDownItems.Add(item);
+        }
+
+        private void m_menuAttachmentsAddItem_Click(object sender, EventArgs e)
+        {
+            if (!CommitEdit())
+                return;
+            KeyValuePair<DocType, bool> choice = (KeyValuePair<DocType, bool>)((ToolStripItem)sender).Tag;
+            AddAttachment(choice.Key, choice.Value);
+        }
+
+        private void m_menuAttachmentsRemove_Click(object sender, EventArgs e)
+        {
+            Document doc = m_docItemView.GetDocument();
+            if (doc != null)
+                RemoveAttachment(doc);
         }
 
         private const string FileFilter = "Zeznania podatkowe (*.pit)|*.pit|Wszystkie pliki (*.*)|*.*";
