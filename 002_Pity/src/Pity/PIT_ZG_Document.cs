@@ -160,8 +160,9 @@ namespace Pity
 
 
 		/// <summary>
-		/// Builds the single page. Fields 9–26 form six rows of three columns, and 27–32 follow as
-		/// single wide fields. The currentFieldIndex counter assigns the names, so adding or
+		/// Builds the single page. Fields 9–29 form seven rows of three columns, the last being the
+		/// totals 27–29, and 30–35 follow as single wide fields: the PIT-36L, PIT-38 and PIT-39
+		/// pairs. The currentFieldIndex counter assigns the names, so adding or
 		/// removing a field shifts every later name.
 		/// </summary>
 		public override void DocumentNew()
