@@ -1,4 +1,6 @@
 namespace PIT_36 {
+    using PIT_36L;
+    using PIT_37;
     
     
     /// <remarks/>

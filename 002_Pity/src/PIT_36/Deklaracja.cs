@@ -1,5 +1,6 @@
 namespace PIT_36 {
     using System.Xml.Serialization;
+    using PIT_36L;
     
     
     /// <remarks/>

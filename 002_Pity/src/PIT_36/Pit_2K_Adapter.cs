@@ -1,4 +1,5 @@
 using System;
+using PIT_37;
 
 namespace PIT_36
 {

@@ -3,6 +3,8 @@ using System.Xml.Serialization;
 using System.Collections.Generic;
 using Pity;
 using Pity.eDek;
+using PIT_36L;
+using PIT_37;
 
 namespace PIT_36
 {
@@ -264,7 +266,7 @@ namespace PIT_36
                 dek.PozycjeSzczegolowe.P_315 = value_i;
                 dek.PozycjeSzczegolowe.P_315Specified = true;
             }
-            dek.PozycjeSzczegolowe.P_316 = doc.GetField("315").Value.ToString();
+            dek.PozycjeSzczegolowe.P_316 = doc.GetField("316").Value.ToString();
             value_i = Convert.ToSByte(doc.GetField("317").Value);
             if (value_i > 0)
             {
@@ -303,23 +305,28 @@ namespace PIT_36
             if ((bool)doc.GetField("323.1").Value)
             {
                 dek.PozycjeSzczegolowe.P_323 = 1;
+                dek.PozycjeSzczegolowe.P_323Specified = true;
             }
             if ((bool)doc.GetField("323.2").Value)
             {
                 dek.PozycjeSzczegolowe.P_323 = 2;
+                dek.PozycjeSzczegolowe.P_323Specified = true;
             }
             // For the three 324 boxes the later ones override, so 324.3 wins over the others.
             if ((bool)doc.GetField("324.1").Value)
             {
                 dek.PozycjeSzczegolowe.P_324 = 1;
+                dek.PozycjeSzczegolowe.P_324Specified = true;
             }
             if ((bool)doc.GetField("324.2").Value)
             {
                 dek.PozycjeSzczegolowe.P_324 = 2;
+                dek.PozycjeSzczegolowe.P_324Specified = true;
             }
             if ((bool)doc.GetField("324.3").Value)
             {
                 dek.PozycjeSzczegolowe.P_324 = 3;
+                dek.PozycjeSzczegolowe.P_324Specified = true;
             }
             if (!String.IsNullOrEmpty(doc.GetField("325").Value.ToString()))
             {

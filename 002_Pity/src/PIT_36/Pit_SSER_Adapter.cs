@@ -47,6 +47,7 @@ namespace PIT_36
             sser.PozycjeSzczegolowe.P_9 = Pity.eDek.PitAdapter.GetDate(doc.GetField("9").Value.ToString());
             sser.PozycjeSzczegolowe.P_10 = Pity.eDek.PitAdapter.GetDate(doc.GetField("10").Value.ToString());
             sser.PozycjeSzczegolowe.P_11 = Pity.eDek.PitAdapter.GetDate(doc.GetField("11").Value.ToString());
+            sser.PozycjeSzczegolowe.P_11Specified = !doc.GetField("11").IsEmpty();
 
             // If both boxes are ticked, the later check wins and P_12 becomes 2; if neither is
             // ticked, P_12 stays unset.

@@ -1,4 +1,5 @@
 using System;
+using PIT_36L;
 
 namespace PIT_36
 {

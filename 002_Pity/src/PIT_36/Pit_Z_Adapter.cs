@@ -4,6 +4,7 @@ using System.Web.Services.Protocols;
 using System.Data.SqlClient;
 
 using Pity.eDek;
+using PIT_36L;
 
 namespace PIT_36
 {

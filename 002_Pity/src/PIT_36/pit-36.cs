@@ -195,6 +195,10 @@ namespace PIT_36 {
             "d wykazanych i nieuiszczonych w obowiązujących terminach lub uiszczonych w niepeł" +
             "nej wysokości kwot z poz.257-304.")]
         W,
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("Pouczenie o rodzajach załączników, instrukcja wypełnienia deklaracji")]
+        Pouczenieorodzajachzałącznikówinstrukcjawypełnieniadeklaracji,
     }
 
     /// <remarks/>

@@ -40,7 +40,7 @@ namespace PIT_36L
             if ((bool)doc.GetField("22").Value)
             {
                 dek.PozycjeSzczegolowe.P_22 = 1;
-                dek.PozycjeSzczegolowe.P_21Specified = true;
+                dek.PozycjeSzczegolowe.P_22Specified = true;
                 string temp = doc.GetField("23").Value.ToString();
                 if (!string.IsNullOrEmpty(temp))
                 {

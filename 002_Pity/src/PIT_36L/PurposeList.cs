@@ -1,6 +1,8 @@
 using System;
 using System.Xml.Serialization;
 using System.Xml;
+using TKodFormularza_ZG = PIT_36.TKodFormularza_ZG;
+using TKodKraju = Pity.eDek.TKodKraju;
 
 
 
@@ -92,6 +94,7 @@ namespace PIT_36L
         public TNaglowek_PIT_ZKodFormularza()
         {
             this.kodSystemowy = "PIT/Z (2)";
+            this.Value = "PIT/Z";
         }
     }
 
@@ -146,6 +149,7 @@ namespace PIT_36L
         public TNaglowek_PIT_BKodFormularza()
         {
             this.kodSystemowy = "PIT/B (10)"; 
+            this.Value = "PIT/B";
         }
     }
 
@@ -299,6 +303,7 @@ namespace PIT_36L
         public TNaglowek_ORDZUKodFormularza()
         {
             this.kodSystemowy = "ORD-ZU (2)";
+            this.Value = "ORD-ZU";
         }
     }
 

@@ -1,5 +1,7 @@
 namespace PIT_37 {
     using System.Xml.Serialization;
+    using PIT_36;
+    using PIT_36L;
     
     
     /// <remarks/>

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
+using PIT_36;
+using PIT_36L;
 
 namespace PIT_37
 {

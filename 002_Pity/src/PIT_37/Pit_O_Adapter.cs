@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Web.Services.Protocols;
 using System.Data.SqlClient;
+using Pity.eDek;
 
 namespace PIT_37
 {

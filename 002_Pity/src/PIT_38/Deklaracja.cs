@@ -1,5 +1,6 @@
 namespace PIT_38 {
     using System.Xml.Serialization;
+    using PIT_36L;
     
     
     /// <remarks/>

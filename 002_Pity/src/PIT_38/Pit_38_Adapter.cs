@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Pity;
 using Pity.eDek;
 using Pity.Facade;
+using PIT_36L;
 
 namespace PIT_38
 {

@@ -1,6 +1,7 @@
 using System.Data;
 using System.Web.Services.Protocols;
 using System.Data.SqlClient;
+using PIT_36L;
 
 namespace PIT_38
 {

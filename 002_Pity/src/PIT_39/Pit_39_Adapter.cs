@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Pity;
 using Pity.eDek;
+using PIT_36L;
 
 namespace PIT_39
 {
