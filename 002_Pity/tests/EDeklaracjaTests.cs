@@ -12,13 +12,13 @@ namespace Pity.Tests
     {
         /// <summary>
         /// A new statement of the type with its taxpayer, tax office (field usField) and the
-        /// attachment, if any, belonging to it.
+        /// taxpayer's attachments.
         /// </summary>
-        private static Document NewFilledStatement(Documents docs, DocType type, string usField, DocType? attachment)
+        private static Document NewFilledStatement(Documents docs, DocType type, string usField, params DocType[] attachments)
         {
             Document master = docs.AddDocument(true, type, true);
-            if (attachment != null)
-                master.AddChild(docs.AddDocument(false, attachment.Value, true));
+            foreach (DocType attachment in attachments)
+                master.AddChild(docs.AddDocument(false, attachment, true));
 
             master.GetField("1").SetValue("123-456-32-18");
             master.GetField(usField).SetValue("Pierwszy Urząd Skarbowy w Białymstoku");
@@ -64,6 +64,58 @@ namespace Pity.Tests
         }
 
         [Fact]
+        public void Pit37WithPitOGivesItsDeclaration()
+        {
+            Documents docs = new Documents();
+            Document pit = NewFilledStatement(docs, DocType.PIT_37_Document, "9", DocType.PIT_O_Document);
+            pit.GetField("6.2").SetValue(true);
+            pit.GetTagField("Malzonek.Name").SetValue("Kowalska");
+            pit.GetField("39").SetValue("40000");
+            Document o = pit.ChildDocuments[0];
+            o.GetField("13").SetValue("150");
+            o.GetField("E1.1").SetValue("Anna");
+            o.GetField("E1.5.3").SetValue(true);
+
+            XmlDocument xml = Serialize(new PIT_37.Pit_37_Adapter(), docs);
+
+            AssertHeaderAndTaxpayer(xml, "PIT-37");
+            Assert.Equal("14", Text(xml, "Naglowek/WariantFormularza"));
+            Assert.Equal("2", Text(xml, "PozycjeSzczegolowe/P_6"));
+            Assert.Equal("KOWALSKA", Text(xml, "Podmiot2/OsobaFizyczna/Nazwisko"));
+            Assert.Equal("40000", Text(xml, "PozycjeSzczegolowe/P_39"));
+            string zal = "Zalaczniki/Zalacznik_PIT_O/PozycjeSzczegolowe/";
+            Assert.Equal("150", Text(xml, zal + "P_13"));
+            Assert.Equal("ANNA", Text(xml, zal + "P_E/P_E1"));
+            Assert.Equal("1", Text(xml, zal + "P_E/P_E5_3"));
+            Assert.Null(Text(xml, zal + "P_E/P_E5_4"));
+        }
+
+        [Fact]
+        public void Pit36WithPitBGivesItsDeclaration()
+        {
+            Documents docs = new Documents();
+            Document pit = NewFilledStatement(docs, DocType.PIT_36_Document, "9",
+                DocType.PIT_B_Document, DocType.PIT_ZG_Document, DocType.PIT_SSER_Document);
+            pit.GetField("45").SetValue("80000");
+            pit.GetField("323.2").SetValue(true);
+            pit.GetField("324.1").SetValue(true);
+            pit.ChildDocuments[0].GetField("11").SetValue("1200");
+            pit.ChildDocuments[2].GetField("11").SetValue("31-12-2009");
+
+            XmlDocument xml = Serialize(new PIT_36.Pit_36_Adapter(), docs);
+
+            AssertHeaderAndTaxpayer(xml, "PIT-36");
+            Assert.Equal("80000", Text(xml, "PozycjeSzczegolowe/P_45"));
+            Assert.Equal("1", Text(xml, "PozycjeSzczegolowe/P_311"));
+            Assert.Equal("1", Text(xml, "PozycjeSzczegolowe/P_316"));
+            Assert.Equal("2", Text(xml, "PozycjeSzczegolowe/P_323"));
+            Assert.Equal("1", Text(xml, "PozycjeSzczegolowe/P_324"));
+            Assert.Equal("1234563218", Text(xml, "Zalaczniki/Zalacznik_PIT_B/Podmiot1/NIP"));
+            Assert.Equal("1200", Text(xml, "Zalaczniki/Zalacznik_PIT_B/PozycjeSzczegolowe/P_11"));
+            Assert.Equal("2009-12-31", Text(xml, "Zalaczniki/Zalacznik_SSE-R/PozycjeSzczegolowe/P_11"));
+        }
+
+        [Fact]
         public void Pit38WithPitZgGivesItsDeclaration()
         {
             Documents docs = new Documents();
@@ -86,7 +138,7 @@ namespace Pity.Tests
         public void Pit39GivesItsDeclaration()
         {
             Documents docs = new Documents();
-            Document pit = NewFilledStatement(docs, DocType.PIT_39_Document, "5", null);
+            Document pit = NewFilledStatement(docs, DocType.PIT_39_Document, "5");
             pit.GetField("21").SetValue("5000");
 
             XmlDocument xml = Serialize(new PIT_39.Pit_39_Adapter(), docs);

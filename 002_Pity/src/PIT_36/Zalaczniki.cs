@@ -140,7 +140,7 @@ namespace PIT_36
     }
 
     /// <summary>
-    /// PIT/M attachment.
+    /// PIT/M attachment (income of minor children): the child 7..9, then the amounts.
     /// </summary>
     [Serializable]
     [XmlType(AnonymousType = true)]
@@ -191,9 +191,10 @@ namespace PIT_36
     [XmlType(AnonymousType = true)]
     public class Zalacznik_PIT_MPozycjeSzczegolowe
     {
-        public decimal P_7;
-        public decimal P_8;
-        public decimal P_9;
+        public string P_7;
+        public string P_8;
+        [XmlElement(DataType = "date")]
+        public DateTime P_9;
         public decimal P_10;
         public decimal P_11;
         public decimal P_12;

@@ -13,7 +13,8 @@ namespace Pity.eDek
         /// Copies field "position" of the document into member P_position of target, converted to
         /// the member's type, and sets P_positionSpecified to whether the field is filled. A
         /// position that the document or the target lacks is skipped. An empty text goes in as
-        /// null, so its element is left out; a ticked box goes into a text member as "1".
+        /// null, so its element is left out; a ticked box goes into a text member as "1"; a date
+        /// member takes the field's dd-mm-rrrr text.
         /// </summary>
         public static void SetField(Document doc, object target, int position)
         {
@@ -34,6 +35,10 @@ namespace Pity.eDek
                     member.SetValue(target, "1");
                 else
                     member.SetValue(target, Convert.ToString(value, CultureInfo.InvariantCulture));
+            }
+            else if (type == typeof(DateTime))
+            {
+                member.SetValue(target, PitAdapter.GetDate(Convert.ToString(value)));
             }
             else if (value is string && !entered)
             {
