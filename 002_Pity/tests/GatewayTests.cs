@@ -1,8 +1,6 @@
 using System;
 using System.Net;
 using System.Net.Sockets;
-using System.Text;
-using Pity.edeklaracje;
 using Xunit;
 
 namespace Pity.Tests
@@ -32,25 +30,56 @@ namespace Pity.Tests
         }
 
         [Fact]
-        public void ClientSendsAndGetsReceipt()
+        public void Pit37SentFromMainWindowGetsNumberAndReceipt()
         {
-            GateService gate = new GateService();
-            gate.Url = m_url;
-            byte[] xml = Encoding.UTF8.GetBytes("<Deklaracja><DaneAutoryzujace><Kwota>100.00</Kwota></DaneAutoryzujace></Deklaracja>");
-            int status;
-            string opis;
-            string refId = gate.sendUnsignDocument(xml, "pl", "PIT", out status, out opis);
-            Assert.NotNull(refId);
-            Assert.Equal(100, status);
-            string upo = gate.requestUPO(refId, "pl", out status, out opis);
-            Assert.Equal(200, status);
-            Assert.Contains(refId, upo);
-            Assert.Equal(refId, gate.sendUnsignDocument(xml, "pl", "PIT", out status, out opis));
+            FormMain form = new FormMain();
+            try
+            {
+                form.GateService.Url = m_url;
+                Document pit = form.NewStatement(DocType.PIT_37_Document);
+                pit.GetField("1").SetValue("123-456-32-18");
+                pit.GetTagField("Podatnik.Name").SetValue("Kowalski");
 
-            Assert.Null(gate.sendUnsignDocument(Encoding.UTF8.GetBytes("<Deklaracja/>"), "pl", "PIT", out status, out opis));
-            Assert.Equal(401, status);
-            Assert.Null(gate.requestUPO("0000", "pl", out status, out opis));
-            Assert.Equal(300, status);
+                string sent = form.SendDeclaration(45000.50m);
+                string refId = form.RefId;
+                Assert.NotNull(refId);
+                Assert.Contains(refId, sent);
+
+                string receipt = form.RequestUpo();
+                Assert.Contains("Status: 200", receipt);
+                Assert.Contains("<NumerReferencyjny>" + refId + "</NumerReferencyjny>", receipt);
+
+                form.SendDeclaration(45000.50m);
+                Assert.Equal(refId, form.RefId);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void RefusedUnreachableAndUnsendableGiveMessages()
+        {
+            FormMain form = new FormMain();
+            try
+            {
+                form.GateService.Url = m_url;
+                form.NewStatement(DocType.PIT_37_Document);
+                // No NIP or PESEL: no authorisation data.
+                Assert.StartsWith("Bramka odrzuciła e-deklarację.\nStatus: 401", form.SendDeclaration(100m));
+                Assert.Null(form.RefId);
+
+                m_gateway.Stop();
+                Assert.StartsWith("Brak połączenia z bramką", form.SendDeclaration(100m));
+
+                form.NewStatement(DocType.PIT_28_Document);
+                Assert.Contains("nie można wysłać", form.SendDeclaration(100m));
+            }
+            finally
+            {
+                form.Close();
+            }
         }
     }
 }

@@ -3,10 +3,10 @@
 // It answers the two SOAP 1.1 calls Pity makes, sendUnsignDocument and requestUPO (namespace
 // https://bramka.e-deklaracje.mf.gov.pl/xsd), on 127.0.0.1 at the port given on the command line.
 // A sent document is accepted when its base64 decodes to well-formed XML whose root is a
-// Deklaracja carrying DaneAutoryzujace with an amount (Kwota); an accepted document gets a
-// reference number made from its SHA-256 hash and is kept in memory, and requestUPO returns a
-// receipt (UPO) for a known number and "Brak dokumentu" for an unknown one. Nothing is signed,
-// checked against tax records or written to disk.
+// Deklaracja carrying DaneAutoryzujace with a NIP or PESEL and an amount (Kwota); an accepted
+// document gets a reference number made from its SHA-256 hash and is kept in memory, and
+// requestUPO returns a receipt (UPO) for a known number and "Brak dokumentu" for an unknown one.
+// Nothing is signed, checked against tax records or written to disk.
 // Start: mono stubs/GatewayStub/bin/Debug/net48/GatewayStub.exe 8089
 using System;
 using System.Collections.Generic;
@@ -169,9 +169,10 @@ namespace GatewayStub
             if (root.LocalName != "Deklaracja")
                 return Refusal(401, "Weryfikacja negatywna – dokument nie jest deklaracją (" + root.Name + ").");
             XmlNode kwota = root.SelectSingleNode("*[local-name()='DaneAutoryzujace']/*[local-name()='Kwota']");
+            XmlNode id = root.SelectSingleNode("*[local-name()='DaneAutoryzujace']/*[(local-name()='NIP' or local-name()='PESEL') and normalize-space()!='']");
             decimal amount;
-            if (kwota == null || !decimal.TryParse(kwota.InnerText, NumberStyles.Number, CultureInfo.InvariantCulture, out amount))
-                return Refusal(401, "Weryfikacja negatywna – brak danych autoryzujących (DaneAutoryzujace z kwotą).");
+            if (kwota == null || id == null || !decimal.TryParse(kwota.InnerText, NumberStyles.Number, CultureInfo.InvariantCulture, out amount))
+                return Refusal(401, "Weryfikacja negatywna – brak danych autoryzujących (NIP lub PESEL i kwota).");
 
             byte[] hash;
             using (SHA256 sha = SHA256.Create())

@@ -2,6 +2,9 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
+using Controls;
+using Pity.eDek;
+using Pity.edeklaracje;
 
 namespace Pity
 {
@@ -20,6 +23,9 @@ namespace Pity
         private DocItemView m_docItemView = new DocItemView();
         private ListView m_listViewMessages = new ListView();
         private Panel m_panelDocuments = new Panel();
+        private ToolStripMenuItem m_menuEDek = new ToolStripMenuItem("&e-Deklaracja");
+        private GateService m_gateService = new GateService();
+        private string m_refId;
 
         public FormMain()
         {
@@ -46,6 +52,9 @@ namespace Pity
 
             m_menuStatement.DropDownItems.Add("&Sprawdź", null, delegate { CheckStatement(); });
             m_menu.Items.Add(m_menuStatement);
+            m_menuEDek.DropDownItems.Add("&Wyślij e-deklarację...", null, new EventHandler(m_menuEDekSend_Click));
+            m_menuEDek.DropDownItems.Add("&Pobierz UPO", null, new EventHandler(m_menuEDekUpo_Click));
+            m_menu.Items.Add(m_menuEDek);
 
             m_listDocuments.Dock = DockStyle.Fill;
             m_listDocuments.IntegralHeight = false;
@@ -76,6 +85,12 @@ namespace Pity
         public Documents Documents { get { return m_documents; } }
         public DocItemView DocItemView { get { return m_docItemView; } }
         public ListView MessagesView { get { return m_listViewMessages; } }
+        public GateService GateService { get { return m_gateService; } }
+
+        /// <summary>
+        /// The reference number the gateway gave the last e-declaration sent, or null.
+        /// </summary>
+        public string RefId { get { return m_refId; } }
 
         public void ClearViewMessages()
         {
@@ -285,6 +300,124 @@ namespace Pity
         {
             if (CommitEdit())
                 m_documents.CheckDocuments();
+        }
+
+        /// <summary>
+        /// The e-declaration adapter of a main form, or null for a form that can't be sent.
+        /// </summary>
+        private static PitAdapter GetAdapter(Document doc)
+        {
+            switch (doc.DocType)
+            {
+                case DocType.PIT_36_Document: return new PIT_36.Pit_36_Adapter();
+                case DocType.PIT_36L_Document: return new PIT_36L.Pit_36L_Adapter();
+                case DocType.PIT_37_Document: return new PIT_37.Pit_37_Adapter();
+                case DocType.PIT_38_Document: return new PIT_38.Pit_38_Adapter();
+                case DocType.PIT_39_Document: return new PIT_39.Pit_39_Adapter();
+                default: return null;
+            }
+        }
+
+        private const string GateError = "Brak połączenia z bramką e-Deklaracji: ";
+
+        /// <summary>
+        /// Sends the statement to the gateway as an e-declaration authorised by kwota (the income
+        /// from last year's return). Returns the text shown to the user.
+        /// </summary>
+        public string SendDeclaration(decimal kwota)
+        {
+            Document master = m_documents.GetMasterDocument();
+            PitAdapter adapter = GetAdapter(master);
+            if (adapter == null)
+                return "Formularza " + master.GetFriendlyName() + " nie można wysłać jako e-deklaracji.";
+            byte[] xml = adapter.SerializeDocument(master, m_documents.GetDocumentCount(), kwota);
+            try
+            {
+                int status;
+                string opis;
+                string refId = m_gateService.sendUnsignDocument(xml, "pl", "PIT", out status, out opis);
+                if (refId == null)
+                    return String.Format("Bramka odrzuciła e-deklarację.\nStatus: {0} {1}", status, opis);
+                m_refId = refId;
+                return String.Format("Wysłano e-deklarację.\nNumer referencyjny: {0}\nStatus: {1} {2}", refId, status, opis);
+            }
+            catch (Exception ex)
+            {
+                return GateError + ex.Message;
+            }
+        }
+
+        /// <summary>
+        /// Asks the gateway for the receipt (UPO) of the last e-declaration sent. Returns the text
+        /// shown to the user: the status, and the receipt when there is one.
+        /// </summary>
+        public string RequestUpo()
+        {
+            if (m_refId == null)
+                return "Nie wysłano jeszcze e-deklaracji.";
+            try
+            {
+                int status;
+                string opis;
+                string upo = m_gateService.requestUPO(m_refId, "pl", out status, out opis);
+                return String.Format("Numer referencyjny: {0}\nStatus: {1} {2}\n\n{3}", m_refId, status, opis, upo);
+            }
+            catch (Exception ex)
+            {
+                return GateError + ex.Message;
+            }
+        }
+
+        /// <summary>
+        /// Asks for the authorisation amount: the income from last year's return.
+        /// </summary>
+        private bool AskKwota(out decimal kwota)
+        {
+            using (Form dlg = new Form())
+            {
+                Label label = new Label();
+                label.Text = "Przychód z zeznania za poprzedni rok (kwota autoryzująca):";
+                label.SetBounds(12, 12, 360, 20);
+                CurrencyControl box = new CurrencyControl();
+                box.SetBounds(12, 36, 150, 20);
+                Button ok = new Button();
+                ok.Text = "Wyślij";
+                ok.DialogResult = DialogResult.OK;
+                ok.SetBounds(216, 72, 75, 25);
+                Button cancel = new Button();
+                cancel.Text = "Anuluj";
+                cancel.DialogResult = DialogResult.Cancel;
+                cancel.CausesValidation = false;
+                cancel.SetBounds(297, 72, 75, 25);
+
+                dlg.Text = "Wyślij e-deklarację";
+                dlg.FormBorderStyle = FormBorderStyle.FixedDialog;
+                dlg.MinimizeBox = false;
+                dlg.MaximizeBox = false;
+                dlg.StartPosition = FormStartPosition.CenterParent;
+                dlg.ClientSize = new Size(384, 109);
+                dlg.Controls.AddRange(new Control[] { label, box, ok, cancel });
+                dlg.AcceptButton = ok;
+                dlg.CancelButton = cancel;
+                bool accepted = dlg.ShowDialog(this) == DialogResult.OK;
+                kwota = box.Value;
+                return accepted;
+            }
+        }
+
+        private void m_menuEDekSend_Click(object sender, EventArgs e)
+        {
+            decimal kwota;
+            if (m_documents.GetDocumentCount() == 0 || !CommitEdit() || !AskKwota(out kwota))
+                return;
+            WaitCursor.Show();
+            MessageBox.Show(this, SendDeclaration(kwota), Text);
+        }
+
+        private void m_menuEDekUpo_Click(object sender, EventArgs e)
+        {
+            WaitCursor.Show();
+            MessageBox.Show(this, RequestUpo(), Text);
         }
 
         private const string FileFilter = "Zeznania podatkowe (*.pit)|*.pit|Wszystkie pliki (*.*)|*.*";
