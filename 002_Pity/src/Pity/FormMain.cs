@@ -407,8 +407,11 @@ namespace Pity
 
         private void m_menuEDekSend_Click(object sender, EventArgs e)
         {
-            decimal kwota;
-            if (m_documents.GetDocumentCount() == 0 || !CommitEdit() || !AskKwota(out kwota))
+            decimal kwota = 0;
+            if (m_documents.GetDocumentCount() == 0 || !CommitEdit())
+                return;
+            // A form that can't be sent says so before the amount is asked for.
+            if (GetAdapter(m_documents.GetMasterDocument()) != null && !AskKwota(out kwota))
                 return;
             WaitCursor.Show();
             MessageBox.Show(this, SendDeclaration(kwota), Text);
