@@ -1,10 +1,13 @@
 using System;
 using System.Diagnostics;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.Windows.Forms;
 using Controls;
 using Pity.eDek;
 using Pity.edeklaracje;
+using Pity.Options;
+using Pity.Properties;
 
 namespace Pity
 {
@@ -19,6 +22,12 @@ namespace Pity
         private ToolStripMenuItem m_menuFile = new ToolStripMenuItem("&Plik");
         private ToolStripMenuItem m_menuFileNew = new ToolStripMenuItem("&Nowy");
         private ToolStripMenuItem m_menuStatement = new ToolStripMenuItem("&Zeznanie");
+        private ToolStripMenuItem m_menuView = new ToolStripMenuItem("&Widok");
+        private ToolStripMenuItem m_menuViewPageThumbs = new ToolStripMenuItem("&Miniatury stron");
+        private ToolStripMenuItem m_menuViewPageLink = new ToolStripMenuItem("&Odnośniki do stron");
+        private ToolStripMenuItem m_menuViewMessages = new ToolStripMenuItem("&Komunikaty");
+        private ToolStripMenuItem m_menuTools = new ToolStripMenuItem("&Narzędzia");
+        private ToolStripMenuItem m_menuHelp = new ToolStripMenuItem("Pomo&c");
         private ListBox m_listDocuments = new ListBox();
         private DocItemView m_docItemView = new DocItemView();
         private ListView m_listViewMessages = new ListView();
@@ -46,6 +55,11 @@ namespace Pity
             m_menuFile.DropDownItems.Add("&Otwórz...", null, new EventHandler(m_menuFileOpen_Click));
             m_menuFile.DropDownItems.Add("&Zapisz", null, new EventHandler(m_menuFileSave_Click));
             m_menuFile.DropDownItems.Add("Zapisz &jako...", null, new EventHandler(m_menuFileSaveAs_Click));
+            m_menuFile.DropDownItems.Add("Po&datnicy...", null, new EventHandler(m_menuFilePodatnicy_Click));
+            m_menuFile.DropDownItems.Add(new ToolStripSeparator());
+            m_menuFile.DropDownItems.Add("&Blankiet przelewu", null, delegate { NewPrzelew(); });
+            m_menuFile.DropDownItems.Add("&Eksportuj do PDF...", null, new EventHandler(m_menuFileExportPdf_Click));
+            m_menuFile.DropDownItems.Add("&Drukuj...", null, new EventHandler(m_menuFilePrint_Click));
             m_menuFile.DropDownItems.Add(new ToolStripSeparator());
             m_menuFile.DropDownItems.Add("Za&kończ", null, delegate { Close(); });
             m_menu.Items.Add(m_menuFile);
@@ -55,6 +69,28 @@ namespace Pity
             m_menuEDek.DropDownItems.Add("&Wyślij e-deklarację...", null, new EventHandler(m_menuEDekSend_Click));
             m_menuEDek.DropDownItems.Add("&Pobierz UPO", null, new EventHandler(m_menuEDekUpo_Click));
             m_menu.Items.Add(m_menuEDek);
+
+            // The View items start from the user settings and store each change in them.
+            m_menuViewPageThumbs.Name = "m_menuViewPageThumbs";
+            m_menuViewPageThumbs.Checked = Settings.Default.PageThumbsVisible;
+            m_menuViewPageLink.Checked = Settings.Default.PageLinkVisible;
+            m_menuViewMessages.Checked = Settings.Default.MessageToolVisible;
+            foreach (ToolStripMenuItem item in new ToolStripMenuItem[] { m_menuViewPageThumbs, m_menuViewPageLink, m_menuViewMessages })
+            {
+                item.CheckOnClick = true;
+                item.CheckedChanged += new EventHandler(m_menuViewItem_CheckedChanged);
+                m_menuView.DropDownItems.Add(item);
+            }
+            m_menu.Items.Add(m_menuView);
+
+            m_menuTools.DropDownItems.Add("&Ustawienia...", null, new EventHandler(m_menuToolsSettings_Click)).Name = "m_menuToolsSettings";
+            m_menu.Items.Add(m_menuTools);
+
+            m_menuHelp.DropDownItems.Add("Pomoc &online", null, delegate { OpenUrl(Settings.Default.HelpOnline_URL); });
+            m_menuHelp.DropDownItems.Add("&Kalkulator podatkowy", null, delegate { OpenUrl(Settings.Default.TaxCalculator_URL); });
+            m_menuHelp.DropDownItems.Add(new ToolStripSeparator());
+            m_menuHelp.DropDownItems.Add("&O programie...", null, new EventHandler(m_menuHelpAbout_Click)).Name = "m_menuHelpAbout";
+            m_menu.Items.Add(m_menuHelp);
 
             m_listDocuments.Dock = DockStyle.Fill;
             m_listDocuments.IntegralHeight = false;
@@ -79,7 +115,50 @@ namespace Pity
             MainMenuStrip = m_menu;
 
             m_docItemView.Visible = false;
+            ApplyView();
             Text = m_documents.GetTitle();
+        }
+
+        /// <summary>
+        /// Shows or hides the page thumbnails, the page links and the messages view as the View
+        /// menu is checked.
+        /// </summary>
+        private void ApplyView()
+        {
+            m_docItemView.SetPageThumbsVisible(m_menuViewPageThumbs.Checked);
+            m_docItemView.SetPagelinkVisible(m_menuViewPageLink.Checked);
+            m_listViewMessages.Visible = m_menuViewMessages.Checked;
+        }
+
+        private void m_menuViewItem_CheckedChanged(object sender, EventArgs e)
+        {
+            ApplyView();
+            Settings.Default.PageThumbsVisible = m_menuViewPageThumbs.Checked;
+            Settings.Default.PageLinkVisible = m_menuViewPageLink.Checked;
+            Settings.Default.MessageToolVisible = m_menuViewMessages.Checked;
+            Settings.Default.Save();
+        }
+
+        /// <summary>
+        /// Tools > Settings: the options are written to appData.xml on Save, and the data folder is
+        /// read from there on every registry access, so a change holds from the next save on.
+        /// </summary>
+        private void m_menuToolsSettings_Click(object sender, EventArgs e)
+        {
+            ApplicationOptions options = new ApplicationOptions();
+            options.Load();
+            using (SettingsDialog dlg = new SettingsDialog())
+            {
+                dlg.SetReportOptionsData(options);
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                    options.Save();
+            }
+        }
+
+        private void m_menuHelpAbout_Click(object sender, EventArgs e)
+        {
+            using (AboutBox about = new AboutBox())
+                about.ShowDialog(this);
         }
 
         public Documents Documents { get { return m_documents; } }
@@ -421,6 +500,108 @@ namespace Pity
         {
             WaitCursor.Show();
             MessageBox.Show(this, RequestUpo(), Text);
+        }
+
+        /// <summary>
+        /// File > Blankiet przelewu: a new payment slip of the main form's tax, in place of the
+        /// one made before, attached to the main form and shown.
+        /// </summary>
+        public Document NewPrzelew()
+        {
+            Document master = m_documents.GetMasterDocument();
+            if (master == null || !CommitEdit())
+                return null;
+            m_documents.RemoveDocuments(DocType.Przelew_Document.ToString());
+            Document doc = m_documents.AddDocument(false, DocType.Przelew_Document, true);
+            master.AddChild(doc);
+            RefreshDocuments(m_documents.GetDocumentIndex(doc));
+            return doc;
+        }
+
+        private void m_menuFileExportPdf_Click(object sender, EventArgs e)
+        {
+            if (m_documents.GetDocumentCount() == 0 || !CommitEdit())
+                return;
+
+            using (SaveFileDialog dlg = new SaveFileDialog())
+            {
+                dlg.Filter = "Pliki PDF (*.pdf)|*.pdf";
+                dlg.FileName = m_documents.GetDefaultFileName() + ".pdf";
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                    return;
+                try
+                {
+                    ExportPdf(dlg.FileName);
+                }
+                catch (Exception ex)
+                {
+                    ShowMessage(ex.Message);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Writes every page of the statement, over its blank PDF form, to path.
+        /// </summary>
+        public void ExportPdf(string path)
+        {
+            DocumentsPrint.ExportPdf(m_documents, path);
+        }
+
+        private void m_menuFilePrint_Click(object sender, EventArgs e)
+        {
+            if (m_documents.GetDocumentCount() == 0 || !CommitEdit())
+                return;
+
+            using (PrintDialog dlg = new PrintDialog())
+            {
+                PrinterSettings settings = new PrinterSettings();
+                if (Settings.Default.DefaultPrinterName.Length > 0)
+                    settings.PrinterName = Settings.Default.DefaultPrinterName;
+                if (!settings.IsValid)
+                    settings = new PrinterSettings();
+                settings.Duplex = (Duplex)Settings.Default.DefaultPrinterDuplex;
+                dlg.PrinterSettings = settings;
+                dlg.UseEXDialog = true;
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                    return;
+                try
+                {
+                    PrintStatement(dlg.PrinterSettings);
+                }
+                catch (Exception ex)
+                {
+                    ShowMessage(ex.Message);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Prints every page of the statement on the printer chosen, and remembers the printer and
+        /// its duplex for the next time.
+        /// </summary>
+        public void PrintStatement(PrinterSettings settings)
+        {
+            Settings.Default.DefaultPrinterName = settings.PrinterName;
+            Settings.Default.DefaultPrinterDuplex = (int)settings.Duplex;
+            Settings.Default.Save();
+
+            using (DocumentsPrint print = new DocumentsPrint(m_documents))
+            {
+                print.PrinterSettings = settings;
+                print.Print();
+            }
+        }
+
+        /// <summary>
+        /// File > Taxpayers: the registry, which can also fill the statement's taxpayer data.
+        /// </summary>
+        private void m_menuFilePodatnicy_Click(object sender, EventArgs e)
+        {
+            if (!CommitEdit())
+                return;
+            using (PodatnicyForm form = new PodatnicyForm(this))
+                form.ShowDialog(this);
         }
 
         private const string FileFilter = "Zeznania podatkowe (*.pit)|*.pit|Wszystkie pliki (*.*)|*.*";
