@@ -26,6 +26,7 @@ namespace Pity
         private ToolStripMenuItem m_menuAttachmentsAdd = new ToolStripMenuItem("&Dodaj załącznik");
         private ToolStripMenuItem m_menuAttachmentsRemove = new ToolStripMenuItem("&Usuń załącznik");
         private ToolStripMenuItem m_menuStatement = new ToolStripMenuItem("&Zeznanie");
+        private ToolStripMenuItem m_menuEDek = new ToolStripMenuItem("&e-Deklaracja");
         private ToolStripMenuItem m_menuView = new ToolStripMenuItem("&Widok");
         private ToolStripMenuItem m_menuViewPageThumbs = new ToolStripMenuItem("&Miniatury stron");
         private ToolStripMenuItem m_menuViewPageLink = new ToolStripMenuItem("&Odnośniki do stron");
@@ -36,7 +37,6 @@ namespace Pity
         private DocItemView m_docItemView = new DocItemView();
         private ListView m_listViewMessages = new ListView();
         private Panel m_panelDocuments = new Panel();
-        private ToolStripMenuItem m_menuEDek = new ToolStripMenuItem("&e-Deklaracja");
         private GateService m_gateService = new GateService();
         private string m_refId;
 
