@@ -19,27 +19,30 @@ namespace Pity.Tests
             File.Delete(m_registry);
         }
 
-        [Fact]
-        public void TypedPeselIsRefusedWithItsMessage()
+        [Theory]
+        [InlineData("14", "44051401459", "Wpisany numer PESEL jest nieprawidłowy", "44051401458")]
+        [InlineData("13", "1-2-1980", "Wpisz datę dd-mm-rrrr", "15-03-1980")]
+        public void TypedValueIsRefusedWithItsMessage(string box, string wrong, string message, string right)
         {
             FormMain form = new FormMain();
             try
             {
                 form.Show();
                 Document doc = form.NewStatement(DocType.PIT_37_Document);
-                PageField pesel = doc.GetField("14");
-                PagePanel panel = pesel.Panel;
+                PageField field = doc.GetField(box);
+                PagePanel panel = field.Panel;
 
-                panel.EditField(FieldIndex(doc, pesel), null);
-                pesel.EditControl.Text = "44051401459";
-                Exception ex = Assert.Throws<Exception>(() => panel.EditField(-1, pesel));
+                panel.EditField(FieldIndex(doc, field), null);
+                field.EditControl.Text = wrong;
+                Exception ex = Assert.Throws<Exception>(() => panel.EditField(-1, field));
 
-                Assert.Equal("Wpisany numer PESEL jest nieprawidłowy", ex.Message);
-                Assert.Equal("", pesel.Value);
+                Assert.Equal(message, ex.Message);
+                Assert.Equal("", field.Value);
 
-                pesel.EditControl.Text = "44051401458";
-                panel.EditField(-1, pesel);
-                Assert.Equal("44051401458", pesel.Value);
+                field.EditControl.Text = right;
+                panel.EditField(-1, field);
+                panel.Refresh();
+                Assert.Equal(right, field.Value);
             }
             finally
             {

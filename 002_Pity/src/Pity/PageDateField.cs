@@ -16,7 +16,7 @@ namespace Pity
 		///// <summary>
 		///// Constructor
 		///// </summary>
-		public PageDateField() : base("^(0?[1-9]|[12][0-9]|3[01])[-](0?[1-9]|1[012])[-](19|20)[0-9][0-9]$")
+		public PageDateField() : base("^(0[1-9]|[12][0-9]|3[01])[-](0[1-9]|1[012])[-](19|20)[0-9][0-9]$")
 		{
 			// The pattern checks only ranges per part, so for example 31-02-2020 passes; the year
 			// must start with 19 or 20.
@@ -35,7 +35,7 @@ namespace Pity
 		///// <param name="r">Boundaries of the field</param>
 		///// <param name="p">Page</param>
 		public PageDateField(Document doc, RectangleF r, Page p)
-			: base(doc, r, p, "^(0?[1-9]|[12][0-9]|3[01])[-](0?[1-9]|1[012])[-](19|20)[0-9][0-9]$")
+			: base(doc, r, p, "^(0[1-9]|[12][0-9]|3[01])[-](0[1-9]|1[012])[-](19|20)[0-9][0-9]$")
 		{
 			m_type = FieldType.Date;
 			this.m_strValidationErrorMessage = "Wpisz datę dd-mm-rrrr";
@@ -60,9 +60,8 @@ namespace Pity
 			float char_offset = GetCharOffset(scale);
 										
 			string value = ValueFormat();
-			// With dashes removed the value must be exactly eight characters ddmmrrrr, which the
-			// pattern only guarantees when day and month are written with two digits; "1-2-2020"
-			// gives six characters and the indexing throws.
+			// With dashes removed the value is exactly eight characters ddmmrrrr: the pattern
+			// asks for two digits of day and month.
 			value = value.Replace("-", "");
 
 			// Date as dd-mm-rrrr
