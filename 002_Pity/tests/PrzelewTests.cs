@@ -23,7 +23,7 @@ namespace Pity.Tests
                 Assert.Equal("PIERWSZY URZĄD SKARBOWY W", slip.GetField("1").Value);
                 Assert.Equal("BIAŁYMSTOKU", slip.GetField("2").Value);
                 Assert.Equal("06101010100001000000001013", slip.GetField("3").Value);
-                Assert.Equal("7887,96", slip.GetField("4").Value);
+                Assert.Equal("7888,00", slip.GetField("4").Value);
                 Assert.StartsWith("WĄSIK JÓZEF", (string)slip.GetField("5").Value);
                 Assert.Equal("09R", slip.GetField("9").Value);
                 Assert.Equal("PIT37", slip.GetField("10").Value);

@@ -89,17 +89,21 @@ namespace Pity.Tests
         {
             Document doc = NewStatement(DocType.PIT_37_Document).DocItems[0];
             doc.GetField("6.1").SetValue(true);
-            doc.GetField("39").SetValue("50000,00");
-            doc.GetField("40").SetValue("813,00");
-            doc.GetField("43").SetValue("2000,00");
-            doc.Validate(doc.GetField("43"));
+            doc.GetField("39").SetValue("60000,50");
+            doc.GetField("40").SetValue("1335,00");
+            doc.GetField("43").SetValue("9000,00");
+            doc.GetField("93").SetValue("8226,00");
+            doc.GetField("110").SetValue("4000,00");
+            doc.Validate(doc.GetField("110"));
 
-            Assert.Equal(49187.0, doc["41"]);
-            Assert.Equal(49187.0, doc["106"]);
-            Assert.Equal(8297.64, doc["107"]);
-            Assert.Equal(6297.64, doc["122"]);
+            Assert.Equal(58665.5, doc["41"]);
+            // The tax base and the tax due are in whole złoty, 50 gr and more rounded up.
+            Assert.Equal(50440.0, doc["106"]);
+            Assert.Equal(8523.18, doc["107"]);
+            Assert.Equal(4523.0, doc["120"]);
+            Assert.Equal(4477.0, doc["123"]);
             // 1% of the tax, rounded down to full 10 groszy.
-            Assert.Equal(82.9, doc["126"]);
+            Assert.Equal(45.2, doc["126"]);
         }
 
         [Fact]

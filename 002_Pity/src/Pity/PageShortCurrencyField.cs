@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 
 namespace Pity
@@ -11,6 +12,16 @@ namespace Pity
             : base(doc, r, p)
         {
             m_type = Field.FieldType.ShortCurrency;
+        }
+
+        /// <summary>
+        /// Rounds as the tax rules do: below 50 gr down, from 50 gr up.
+        /// </summary>
+        public override void SetValue(object v)
+        {
+            base.SetValue(v);
+            if (m_value is double)
+                m_value = Math.Round((double)m_value, MidpointRounding.AwayFromZero);
         }
     }
 }
