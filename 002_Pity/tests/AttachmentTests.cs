@@ -116,16 +116,35 @@ namespace Pity.Tests
         }
 
         [Fact]
-        public void Pit28TakesThePit28AValues()
+        public void Pit28AddsUpItsPit28AAndPit28BAndLetsARemovedOneGo()
         {
             Document pit28 = m_form.NewStatement(DocType.PIT_28_Document);
             Document a = m_form.AddAttachment(DocType.PIT_28A_Document, true);
-            Enter(a, "10", 1200.0);
-            Enter(a, "18", 300.0);
+            Enter(a, "10", 10000.0);
+            Enter(a, "16", 2000.0);
+            Enter(m_form.AddAttachment(DocType.PIT_28B_Document, true), "92", 5000.0);
+            Enter(m_form.AddAttachment(DocType.PIT_28B_Document, true), "92", 3000.0);
 
-            Assert.Equal(1200, pit28["21"]);
-            Assert.Equal(300, pit28["45"]);
-            Assert.Equal(1, pit28["140"]);
+            Assert.Equal(new double[] { 10000, 2000, 8000, 1, 2 }, new[] { pit28["21"], pit28["35"], pit28["28"], pit28["140"], pit28["141"] });
+
+            m_form.RemoveAttachment(a);
+
+            Assert.Equal(new double[] { 0, 0, 8000, 0 }, new[] { pit28["21"], pit28["35"], pit28["28"], pit28["140"] });
+        }
+
+        [Fact]
+        public void RemovedPitDTakesItsDeductionBackFromThePit37()
+        {
+            Document pit37 = m_form.NewStatement(DocType.PIT_37_Document);
+            Enter(pit37, "39", 50000.0);
+            Document d = m_form.AddAttachment(DocType.PIT_D_Document, true);
+            Enter(d, "32", 3000.0);
+
+            Assert.Equal(new double[] { 3000, 47000, 1 }, new[] { pit37["101"], pit37["105"], pit37["131"] });
+
+            m_form.RemoveAttachment(d);
+
+            Assert.Equal(new double[] { 0, 50000, 0 }, new[] { pit37["101"], pit37["105"], pit37["131"] });
         }
 
         [Fact]

@@ -720,6 +720,14 @@ namespace Pity
         /// </summary>
         public void DocumentClear()
         {
+            // An attachment leaving its master first takes back what its Validate wrote there.
+            if (m_masterDocument != null)
+            {
+                for (int i = 0; i < GetFieldsCount(); ++i)
+                    if (GetField(i).Value is double)
+                        GetField(i).SetValue(0d);
+                Validate(null);
+            }
             m_pages.Clear();
             m_errorMessages.Clear();
             ShowMessages();

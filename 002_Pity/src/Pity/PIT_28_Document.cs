@@ -21,8 +21,10 @@ namespace Pity {
         /// </summary>
         public override void UpdateFromChilds() {
             base.UpdateFromChilds();
-            // Fields 45 to 50 are zeroed first because the loops below add to them with +=.
-            // Without the reset, every call would add the attachment totals again.
+            // The fields taken from the attachments are zeroed first because the loops below add
+            // to them with +=. Without the reset, every call would add the attachment totals again.
+            foreach (string name in new string[] { "21", "22", "23", "24", "25", "26", "35", "36", "28", "29", "30", "31", "32", "33" })
+                this[name] = 0.0;
             this["45"] = 0.0;
             this["46"] = 0.0;
             this["47"] = 0.0;
@@ -32,17 +34,15 @@ namespace Pity {
 
             List<Document> docs = GetChildDocuments(this, DocType.PIT_28A_Document);
             foreach (Document doc in docs) {
-                // Fields 21 to 36 are assigned, not summed. With several attachments of this type,
-                // only the values of the last one in the list remain. Fields 45 to 50 accumulate
-                // across all attachments.
-                this["21"] = doc["10"];
-                this["22"] = doc["11"];
-                this["23"] = doc["12"];
-                this["24"] = doc["13"];
-                this["25"] = doc["14"];
-                this["26"] = doc["15"];
-                this["35"] = doc["16"];
-                this["36"] = doc["17"];
+                // Fields 21 to 26, 35, 36 and 45 to 50 accumulate across all attachments.
+                this["21"] += doc["10"];
+                this["22"] += doc["11"];
+                this["23"] += doc["12"];
+                this["24"] += doc["13"];
+                this["25"] += doc["14"];
+                this["26"] += doc["15"];
+                this["35"] += doc["16"];
+                this["36"] += doc["17"];
 
                 this["45"] += doc["18"];
                 this["46"] += doc["19"];
@@ -54,15 +54,14 @@ namespace Pity {
 
             docs = GetChildDocuments(this, DocType.PIT_28B_Document);
             foreach (Document doc in docs) {
-                // The second attachment type fills the second revenue row (fields 28 to 33), again
-                // assigning its values. Its amounts for fields 45 to 50 are added on top of those
-                // from the first type.
-                this["28"] = doc["92"];
-                this["29"] = doc["93"];
-                this["30"] = doc["94"];
-                this["31"] = doc["95"];
-                this["32"] = doc["96"];
-                this["33"] = doc["97"];
+                // The second attachment type adds to the second revenue row (fields 28 to 33). Its
+                // amounts for fields 45 to 50 are added on top of those from the first type.
+                this["28"] += doc["92"];
+                this["29"] += doc["93"];
+                this["30"] += doc["94"];
+                this["31"] += doc["95"];
+                this["32"] += doc["96"];
+                this["33"] += doc["97"];
 
                 this["45"] += doc["98"];
                 this["46"] += doc["99"];
