@@ -723,9 +723,10 @@ namespace Pity
             // An attachment leaving its master first takes back what its Validate wrote there.
             if (m_masterDocument != null)
             {
-                for (int i = 0; i < GetFieldsCount(); ++i)
-                    if (GetField(i).Value is double)
-                        GetField(i).SetValue(0d);
+                foreach (Page p in m_pages)
+                    for (int i = 0; i < p.GetFieldCount(); ++i)
+                        if (p.GetField(i).Value is double)
+                            p.GetField(i).SetValue(0d);
                 Validate(null);
             }
             m_pages.Clear();

@@ -23,14 +23,9 @@ namespace Pity {
             base.UpdateFromChilds();
             // The fields taken from the attachments are zeroed first because the loops below add
             // to them with +=. Without the reset, every call would add the attachment totals again.
-            foreach (string name in new string[] { "21", "22", "23", "24", "25", "26", "35", "36", "28", "29", "30", "31", "32", "33" })
+            foreach (string name in new string[] { "21", "22", "23", "24", "25", "26", "35", "36",
+                "28", "29", "30", "31", "32", "33", "45", "46", "47", "48", "49", "50" })
                 this[name] = 0.0;
-            this["45"] = 0.0;
-            this["46"] = 0.0;
-            this["47"] = 0.0;
-            this["48"] = 0.0;
-            this["49"] = 0.0;
-            this["50"] = 0.0;
 
             List<Document> docs = GetChildDocuments(this, DocType.PIT_28A_Document);
             foreach (Document doc in docs) {
