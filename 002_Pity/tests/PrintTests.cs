@@ -1,9 +1,11 @@
 using System;
+using System.Configuration;
 using System.Diagnostics;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Pity.Tests
@@ -72,6 +74,32 @@ namespace Pity.Tests
                     printed = Directory.GetFiles(outDir).Except(before).Any(f => PdfText(f).Contains("48665,00"));
             }
             Assert.True(printed);
+        }
+
+        /// <summary>
+        /// A remembered printer that is gone gives way to the default one: Drukuj opens on it and prints there.
+        /// </summary>
+        [Fact]
+        public void PrintWithARememberedPrinterThatIsGoneUsesTheDefault()
+        {
+            ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(FormMain).Assembly.GetType("Pity.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings["DefaultPrinterName"] = "Gone";
+            using (FormMain form = NewPit37())
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += delegate
+                {
+                    Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    if (dlg != null)
+                    {
+                        timer.Stop();
+                        dlg.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                ((ToolStripMenuItem)form.MainMenuStrip.Items[0]).DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "&Drukuj...").PerformClick();
+            }
+            Assert.Equal(new PrinterSettings().PrinterName, settings["DefaultPrinterName"]);
         }
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Linq;
 using System.Windows.Forms;
 using Controls;
 using Pity.eDek;
@@ -565,7 +566,7 @@ namespace Pity
             using (PrintDialog dlg = new PrintDialog())
             {
                 PrinterSettings settings = new PrinterSettings();
-                if (Settings.Default.DefaultPrinterName.Length > 0)
+                if (PrinterSettings.InstalledPrinters.Cast<string>().Contains(Settings.Default.DefaultPrinterName))
                     settings.PrinterName = Settings.Default.DefaultPrinterName;
                 if (!settings.IsValid)
                     settings = new PrinterSettings();
@@ -733,13 +734,16 @@ namespace Pity
         private const string FileFilter = "Zeznania podatkowe (*.pit)|*.pit|Wszystkie pliki (*.*)|*.*";
 
         /// <summary>
-        /// Hands an address to the system's browser.
+        /// Hands an address to the system's browser; on Unix through xdg-open.
         /// </summary>
         public static void OpenUrl(string url)
         {
             try
             {
-                Process.Start(url);
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    Process.Start("xdg-open", "\"" + url + "\"");
+                else
+                    Process.Start(url);
             }
             catch (Exception ex)
             {
