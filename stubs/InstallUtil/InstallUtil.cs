@@ -37,7 +37,10 @@ static class InstallUtil
             if (run == null || !run.RunInstaller || !typeof(Installer).IsAssignableFrom(type))
                 continue;
             Installer installer = (Installer)Activator.CreateInstance(type);
-            installer.Context = new InstallContext(null, options.ToArray());
+            // Mono's InstallContext lower-cases the values it parses; they are handed on as typed.
+            installer.Context = new InstallContext();
+            foreach (string option in options)
+                installer.Context.Parameters[option.Substring(0, option.IndexOf('='))] = option.Substring(option.IndexOf('=') + 1);
             Step(installer, "OnBeforeUninstall");
             Step(installer, "OnAfterUninstall");
             Console.WriteLine("Uninstalled: " + type.FullName);
