@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.Diagnostics;
 using System.Drawing.Printing;
 using System.IO;
@@ -82,24 +81,10 @@ namespace Pity.Tests
         [Fact]
         public void PrintWithARememberedPrinterThatIsGoneUsesTheDefault()
         {
-            ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(FormMain).Assembly.GetType("Pity.Properties.Settings").GetProperty("Default").GetValue(null);
-            settings["DefaultPrinterName"] = "Gone";
+            UserSettings["DefaultPrinterName"] = "Gone";
             using (FormMain form = NewPit37())
-            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
-            {
-                timer.Tick += delegate
-                {
-                    Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                    if (dlg != null)
-                    {
-                        timer.Stop();
-                        dlg.DialogResult = DialogResult.OK;
-                    }
-                };
-                timer.Start();
-                ((ToolStripMenuItem)form.MainMenuStrip.Items[0]).DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "&Drukuj...").PerformClick();
-            }
-            Assert.Equal(new PrinterSettings().PrinterName, settings["DefaultPrinterName"]);
+                WithDialog<Form>(form, "m_menuFilePrint", dlg => dlg.DialogResult = DialogResult.OK);
+            Assert.Equal(new PrinterSettings().PrinterName, UserSettings["DefaultPrinterName"]);
         }
     }
 }

@@ -11,44 +11,6 @@ namespace Pity.Tests
     /// </summary>
     public class SettingsTests : PityTest
     {
-        /// <summary>
-        /// The item of that name under one of the main menus (Mono's Find does not search drop-downs).
-        /// </summary>
-        private static ToolStripMenuItem MenuItem(FormMain form, string name)
-        {
-            foreach (ToolStripMenuItem menu in form.MainMenuStrip.Items)
-            {
-                foreach (ToolStripItem item in menu.DropDownItems.Find(name, false))
-                    return (ToolStripMenuItem)item;
-            }
-            return null;
-        }
-
-        /// <summary>
-        /// Clicks a menu item that opens a modal dialog of type T and runs act on it once shown.
-        /// </summary>
-        private static void WithDialog<T>(FormMain form, string item, Action<T> act) where T : Form
-        {
-            using (Timer timer = new Timer())
-            {
-                timer.Interval = 100;
-                timer.Tick += delegate
-                {
-                    foreach (Form f in Application.OpenForms)
-                    {
-                        if (f is T)
-                        {
-                            timer.Stop();
-                            act((T)f);
-                            return;
-                        }
-                    }
-                };
-                timer.Start();
-                MenuItem(form, item).PerformClick();
-            }
-        }
-
         [Fact]
         public void DataFolderSetInSettingsIsWhereTheNextSaveRegistersTheTaxpayer()
         {
@@ -108,7 +70,7 @@ namespace Pity.Tests
                 Assert.False(form.DocItemView.Controls["m_panelPreview"].Visible);
 
                 // Reload drops the values held in memory and reads the saved user settings back.
-                ((System.Configuration.ApplicationSettingsBase)typeof(FormMain).Assembly.GetType("Pity.Properties.Settings").GetProperty("Default").GetValue(null)).Reload();
+                UserSettings.Reload();
                 next = new FormMain();
                 Assert.False(MenuItem(next, "m_menuViewPageThumbs").Checked);
             }

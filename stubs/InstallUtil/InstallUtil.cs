@@ -15,13 +15,13 @@ static class InstallUtil
     {
         bool uninstall = false;
         string path = null;
-        List<string> options = new List<string>();
+        List<string[]> options = new List<string[]>();
         foreach (string arg in args)
         {
             if (arg == "/u" || arg == "/uninstall")
                 uninstall = true;
             else if (arg.StartsWith("/") && arg.Contains("="))
-                options.Add(arg.Substring(1));
+                options.Add(arg.Substring(1).Split(new char[] { '=' }, 2));
             else
                 path = arg;
         }
@@ -39,8 +39,8 @@ static class InstallUtil
             Installer installer = (Installer)Activator.CreateInstance(type);
             // Mono's InstallContext lower-cases the values it parses; they are handed on as typed.
             installer.Context = new InstallContext();
-            foreach (string option in options)
-                installer.Context.Parameters[option.Substring(0, option.IndexOf('='))] = option.Substring(option.IndexOf('=') + 1);
+            foreach (string[] option in options)
+                installer.Context.Parameters[option[0]] = option[1];
             Step(installer, "OnBeforeUninstall");
             Step(installer, "OnAfterUninstall");
             Console.WriteLine("Uninstalled: " + type.FullName);

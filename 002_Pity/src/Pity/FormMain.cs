@@ -64,7 +64,7 @@ namespace Pity
             m_menuFile.DropDownItems.Add(new ToolStripSeparator());
             m_menuFile.DropDownItems.Add("&Blankiet przelewu", null, delegate { NewPrzelew(); });
             m_menuFile.DropDownItems.Add("&Eksportuj do PDF...", null, new EventHandler(m_menuFileExportPdf_Click));
-            m_menuFile.DropDownItems.Add("&Drukuj...", null, new EventHandler(m_menuFilePrint_Click));
+            m_menuFile.DropDownItems.Add("&Drukuj...", null, new EventHandler(m_menuFilePrint_Click)).Name = "m_menuFilePrint";
             m_menuFile.DropDownItems.Add(new ToolStripSeparator());
             m_menuFile.DropDownItems.Add("Za&kończ", null, delegate { Close(); });
             m_menu.Items.Add(m_menuFile);
