@@ -105,6 +105,49 @@ namespace Pity.Tests
         }
 
         [Fact]
+        public void Pit36TakesTheSpousesPitZgOnceHoweverOftenItIsSummed()
+        {
+            Document pit36 = m_form.NewStatement(DocType.PIT_36_Document);
+            Enter(pit36, "6.2", true);
+            Document zg = m_form.AddAttachment(DocType.PIT_ZG_Document, false);
+            Enter(zg, "9", 1000.0);
+            Enter(zg, "12", 500.0);
+            Assert.Equal(1500, pit36["169"]);
+
+            // Joint filing: the rate is the scale tax on half of 167 + 168 + 169, taken on half of 167.
+            Enter(pit36, "45", 30000.0);
+            Assert.Equal(1500, pit36["169"]);
+            Assert.Equal(2 * 15000 * 0.1447, pit36["171"], 2);
+        }
+
+        [Fact]
+        public void PitZTakesItsTypedBoxesAndGivesBothDifferences()
+        {
+            m_form.NewStatement(DocType.PIT_36_Document);
+            Document z = m_form.AddAttachment(DocType.PIT_Z_Document, true);
+            foreach (string box in new[] { "7", "8", "24", "25", "26", "27" })
+                Assert.Equal(Field.FieldAttribute.Normal, z.GetField(box).Attribute);
+            Enter(z, "7", 1000.0);
+            Enter(z, "8", 400.0);
+            Enter(z, "26", 800.0);
+            Enter(z, "27", 300.0);
+            Enter(z, "29", 500.0);
+
+            Assert.Equal(new double[] { 600, 0, 1000, 0, 200, 600 }, new[] { z["9"], z["10"], z["19"], z["30"], z["31"], z["32"] });
+        }
+
+        [Fact]
+        public void PitSserTakesThePercentageOfBox51()
+        {
+            m_form.NewStatement(DocType.PIT_36_Document);
+            Document sser = m_form.AddAttachment(DocType.PIT_SSER_Document, true);
+            Enter(sser, "43", 1000.0);
+            Enter(sser, "53", 20.0);
+
+            Assert.Equal(new double[] { 1000, 200, 800 }, new[] { sser["51"], sser["55"], sser["56"] });
+        }
+
+        [Fact]
         public void Pit38ShowsThePitZgPair()
         {
             Document pit38 = m_form.NewStatement(DocType.PIT_38_Document);

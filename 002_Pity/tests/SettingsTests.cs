@@ -53,6 +53,42 @@ namespace Pity.Tests
             }
         }
 
+        /// <summary>
+        /// The program folder may be read-only for the user. A reader holding the files open keeps
+        /// writers out the same way, so the settings and the organisations must be read without
+        /// asking to write.
+        /// </summary>
+        [Fact]
+        public void SettingsAndOrganisationsAreReadWithoutWriteAccess()
+        {
+            string options = Document.GetPathToSoftware() + "appData.xml";
+            string saved = File.Exists(options) ? File.ReadAllText(options) : null;
+            try
+            {
+                ApplicationOptions written = new ApplicationOptions();
+                written.Data.DataFolder = "/tmp/pity-read-only";
+                written.Save();
+
+                ApplicationOptions read = new ApplicationOptions();
+                using (new FileStream(options, FileMode.Open, FileAccess.Read, FileShare.Read))
+                using (new FileStream(Path.Combine(Document.GetPathToSoftware(), "opp", "opp.xml"), FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
+                    read.Load();
+                    OppSettings.GetOppSettings();
+                }
+
+                Assert.Equal("/tmp/pity-read-only/", read.Data.DataFolder);
+                Assert.Equal(3, OppSettings.GetOpp().Count);
+            }
+            finally
+            {
+                if (saved == null)
+                    File.Delete(options);
+                else
+                    File.WriteAllText(options, saved);
+            }
+        }
+
         [Fact]
         public void ViewToggleHidesThePageThumbsAndIsKeptForTheNextStart()
         {

@@ -24,10 +24,14 @@ namespace Pity.Tests
                 Assert.NotNull(doc.Pages[0].PagePanel);
                 Assert.Equal("2009", doc.GetField("5").Value);
 
-                // A new statement disposes every page panel of the one before.
+                // A new statement disposes every page panel and thumbnail of the one before.
                 List<PagePanel> panels = doc.Pages.ConvertAll(page => page.PagePanel);
+                List<Control> thumbs = new List<Control>();
+                foreach (Control thumb in form.DocItemView.Controls["m_panelPreview"].Controls)
+                    thumbs.Add(thumb);
                 form.NewStatement(DocType.PIT_37_Document);
                 Assert.All(panels, panel => Assert.True(panel.IsDisposed));
+                Assert.All(thumbs, thumb => Assert.True(thumb.IsDisposed));
             }
             finally
             {

@@ -107,6 +107,30 @@ namespace Pity.Tests
         }
 
         [Fact]
+        public void Pit38GivesTheOverpaidForeignTaxTo43()
+        {
+            Document doc = NewStatement(DocType.PIT_38_Document).DocItems[0];
+            doc.GetField("39").SetValue("1000");
+            doc.GetField("40").SetValue("300");
+            doc.GetField("41").SetValue("900");
+            doc.Validate(null);
+
+            Assert.Equal(new double[] { 0, 200, 0, 200 }, new[] { doc["42"], doc["43"], doc["44"], doc["45"] });
+        }
+
+        [Fact]
+        public void Pit39TakesBox33AsTypedUpToBox32()
+        {
+            Document doc = NewStatement(DocType.PIT_39_Document).DocItems[0];
+            doc.GetField("32").SetValue("1000");
+            doc.GetField("33").SetValue("300");
+            doc.Validate(null);
+
+            Assert.Equal(Field.FieldAttribute.Normal, doc.GetField("33").Attribute);
+            Assert.Equal(700.0, doc["35"]);
+        }
+
+        [Fact]
         public void TaxScaleOf2009()
         {
             Assert.Equal(0.0, Document.CalcTax(3000));

@@ -60,7 +60,7 @@ namespace Pity
                 // A null resolver stops the parser from fetching external entities or DTDs
                 // referenced by the file.
                 document.XmlResolver = null;
-                stream = new FileStream(path, FileMode.Open);
+                stream = new FileStream(path, FileMode.Open, FileAccess.Read);
                 document.Load(stream);
 
                 // Retrieve Opp list

@@ -280,9 +280,9 @@ namespace Pity {
             // Field 112 is a three-way choice; 112.3 is checked by default.
             CheckBoxesOnlyOne(pf, new string[] { "112.1", "112.2", "112.3" });
 
-            // Both fields are always written, so one of them is negative whenever the other is
-            // positive. Example: field 109 = 800, field 111 = 0 and field 113 = 1000 gives field
-            // 114 = -200 and field 115 = 200.
+            // Both fields are always written; a negative difference is stored as 0. Example: field
+            // 109 = 800, field 111 = 0 and field 113 = 1000 gives field 114 = 0 and field 115 =
+            // 200.
             this["114"] = this["109"] + this["111"] - this["113"];
 
             this["115"] = this["113"] - this["109"] - this["111"];

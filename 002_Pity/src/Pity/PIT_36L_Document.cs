@@ -480,10 +480,10 @@ namespace Pity
             p2.ImageName = "Png\\pit-36l-2008_3.png";
             m_pages.Add(p2);
 
-            // Boxes 24 to 28 come from the schedules, and 111 to 114 from schedule counts, so the
-            // user cannot edit them.
+            // Boxes 24 to 27 come from the schedules, and 111 to 114 from schedule counts, so the
+            // user cannot edit them; each range leaves out its second number.
             SetFieldAttribute(24, 28, Field.FieldAttribute.ReadOnly);
-            SetFieldAttribute(111, 114, Field.FieldAttribute.ReadOnly);
+            SetFieldAttribute(111, 115, Field.FieldAttribute.ReadOnly);
 
             // These boxes are all computed in Validate.
             string[] ro = { "26", "27", "31", "32", "37", "44", "45", "46", "49", "53", "55", "56", "57", "58", "65", "66", "67", "68" };

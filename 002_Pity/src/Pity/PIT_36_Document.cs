@@ -400,20 +400,20 @@ namespace Pity
 				doc["170"] = doc["167"] / 2;
             double podatek = 0; 
 			// When 168 or 169 is positive, an average rate is applied. It is the scale tax on 167
-			// + 168 divided by that amount, and it is then used on 170. Only the joint case rounds
-			// the rate to 4 decimal places.
+			// + 168 + 169 divided by that amount, and it is then used on 170. Only the joint case
+			// rounds the rate to 4 decimal places.
 			if ((doc["168"] > 0.0) || (doc["169"] > 0.0))
 			{
                 double srednioywazona = 0;
                 if ((bool)GetField("6.1").Value)
                 {
-                    srednioywazona = Document.CalcTax(doc["167"] + doc["168"]);
-                    srednioywazona = srednioywazona / (doc["167"] + doc["168"]);                    
+                    srednioywazona = Document.CalcTax(doc["167"] + doc["168"] + doc["169"]);
+                    srednioywazona = srednioywazona / (doc["167"] + doc["168"] + doc["169"]);                    
                 }
                 else
                 {
-                    srednioywazona = Document.CalcTax((doc["167"] + doc["168"])/2.0);
-                    srednioywazona = srednioywazona / ((doc["167"] + doc["168"])/2.0);
+                    srednioywazona = Document.CalcTax((doc["167"] + doc["168"] + doc["169"])/2.0);
+                    srednioywazona = srednioywazona / ((doc["167"] + doc["168"] + doc["169"])/2.0);
                     srednioywazona = System.Math.Round(srednioywazona, 4);
                 }
                 podatek = doc["170"] * srednioywazona;

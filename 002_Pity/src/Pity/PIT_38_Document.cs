@@ -225,8 +225,8 @@ namespace Pity
             p.ImageName = @"Png\pit-38-2008_2.png";
             m_pages.Add(p);
 
-            // Fields 25 to 29 and the listed ones are read-only because Validate or
-            // UpdateFromChilds overwrite them.
+            // Fields 25 to 28 and the listed ones are read-only because Validate or
+            // UpdateFromChilds overwrite them; 29 is typed in and only capped.
             SetFieldAttribute(25, 29, Field.FieldAttribute.ReadOnly);
             SetReadOnlyFieldAttribute(new string[]
             {"30", "32", "35", "36", "42", "43", "44", "45", "64", "65"
@@ -277,7 +277,7 @@ namespace Pity
             }
 
             document["42"] = document["39"] - document["40"] - document["41"];
-            document["43"] = document["41"] + document["42"] - document["39"];
+            document["43"] = document["40"] + document["41"] - document["39"];
 
             // Fields 44 and 45 are the positive and negative forms of the same net balance.
             document["44"] = document["35"] + document["37"] + document["38"] + document["42"] - document["36"] - document["43"];

@@ -144,14 +144,13 @@ namespace Pity
 				{
 					GetField("55").Visible = true;
 
-					// The 53-based product is overwritten by the branch below in every case, so
-					// only the 54 and 51 comparison decides 55.
+					// A percentage in 53 gives that share of 51; otherwise the amount in 54 is
+					// taken.
 					if (this["53"] > 0)
 					{
-						this["55"] = this["53"] * this["51"];
+						this["55"] = this["53"] * this["51"] / 100;
 					}
-
-					if (this["54"] > 0 && this["54"] > this["51"])
+					else if (this["54"] > 0 && this["54"] > this["51"])
 					{
 						// The amount entered in 54 is capped at 51. For example, 54 = 800 with 51
 						// = 500 gives 55 = 500.

@@ -113,9 +113,9 @@ namespace Pity
             p.ImageName = @"Png\pit-Z-2008_2.png";
             m_pages.Add(p);
             // Boxes the user may not type into; Validate computes them.
-            string[] cf = new string[] { "7","8", "9", "10",
+            string[] cf = new string[] { "9", "10",
                                          "13","14",
-                                         "17", "18", "19","20","21","22","23","24","25","26","27","26","27","30","31","32","33","34","35", "36"
+                                         "17", "18", "19","20","21","22","23","30","31","32","33","34","35", "36"
             };
 
             SetReadOnlyFieldAttribute(cf);

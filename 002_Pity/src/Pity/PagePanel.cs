@@ -91,9 +91,10 @@ namespace Pity
             	//använd tiles
             	try
             	{
-	            	System.IO.FileStream fs = System.IO.File.Open(tileUri, System.IO.FileMode.Open);
-	            	m_image = Image.FromStream(fs);
-	            	fs.Close();
+	            	// The image is copied, so it no longer needs the file once the stream is closed.
+	            	using (System.IO.FileStream fs = System.IO.File.Open(tileUri, System.IO.FileMode.Open))
+	            	using (Image cached = Image.FromStream(fs))
+	            		m_image = new Bitmap(cached);
 	            	width = m_image.Width;
             	}
             	catch{}

@@ -40,6 +40,7 @@ namespace Pity
 				if(Double.TryParse(s,NumberStyles.Float,nfi,out a))
 				{
 					m_value = a;
+					UpdateTagFields(m_tag,m_value);
 					return;
 				}
 				nfi.NumberDecimalSeparator = ",";
@@ -47,6 +48,7 @@ namespace Pity
 				if(Double.TryParse(s,NumberStyles.Float,nfi,out a))
 				{
 					m_value = a;
+					UpdateTagFields(m_tag,m_value);
 					return;
 				}
 			}

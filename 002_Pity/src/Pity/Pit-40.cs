@@ -361,8 +361,7 @@ namespace Pity
 			{
 				doc.CheckSum(d, doc["76"], name);
 			}
-			// 83 and 84 are opposite differences of 82 and 67, so when one is positive the other
-			// is negative.
+			// 83 and 84 are opposite differences of 82 and 67; the negative one is stored as 0.
 			doc["82"] = doc["76"] - doc["79"] - doc["81"];
 			doc["83"] = doc["82"] - doc["67"];
 			doc["84"] = doc["67"] - doc["82"];

@@ -70,20 +70,19 @@ namespace Pity.Options
             // use are the defaults.
             if (File.Exists(filePath))
             {
-                FileStream fs = new FileStream(filePath, FileMode.Open);
-
-                if (fs.Length > 0)
+                using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read))
                 {
-                    XmlSerializer serializer = new XmlSerializer(typeof(OptionsData));
-                    System.Xml.XmlReaderSettings settings = new System.Xml.XmlReaderSettings();
-                    // DTDs are refused and there is no resolver, so the settings file cannot pull
-                    // in external entities or files.
-                    settings.DtdProcessing = System.Xml.DtdProcessing.Prohibit;
-                    settings.XmlResolver = null;
-                    m_Data = (OptionsData)serializer.Deserialize(System.Xml.XmlReader.Create(fs, settings));
+                    if (fs.Length > 0)
+                    {
+                        XmlSerializer serializer = new XmlSerializer(typeof(OptionsData));
+                        System.Xml.XmlReaderSettings settings = new System.Xml.XmlReaderSettings();
+                        // DTDs are refused and there is no resolver, so the settings file cannot
+                        // pull in external entities or files.
+                        settings.DtdProcessing = System.Xml.DtdProcessing.Prohibit;
+                        settings.XmlResolver = null;
+                        m_Data = (OptionsData)serializer.Deserialize(System.Xml.XmlReader.Create(fs, settings));
+                    }
                 }
-
-                fs.Close();
             }
 
         }
