@@ -348,23 +348,31 @@ namespace Pity
         public void Save(string path)
         {   
             System.IO.Stream fs = new System.IO.FileStream(path, System.IO.FileMode.Create);
-            XmlWriterSettings settings = new XmlWriterSettings();
-            settings.Indent = true;
-            settings.OmitXmlDeclaration = false;
-            
-            m_docWriter = XmlWriter.Create(fs, settings);
-            
-            m_docWriter.WriteStartElement("Tax-statement");
-            m_docWriter.WriteAttributeString("Year", "2009");
-            m_docWriter.WriteAttributeString("Version", "1.0.0.2");
-            m_docWriter.WriteStartElement("Documents");
-            m_docWriter.WriteAttributeString("Count", GetDocumentCount().ToString());
-            DocumentsSave();
-            // Only the Documents element is closed explicitly. Close on the writer ends the
-            // still-open Tax-statement element.
-            m_docWriter.WriteEndElement();
-            m_docWriter.Close();
-            fs.Close();
+            try
+            {
+                XmlWriterSettings settings = new XmlWriterSettings();
+                settings.Indent = true;
+                settings.OmitXmlDeclaration = false;
+
+                m_docWriter = XmlWriter.Create(fs, settings);
+
+                m_docWriter.WriteStartElement("Tax-statement");
+                m_docWriter.WriteAttributeString("Year", "2009");
+                m_docWriter.WriteAttributeString("Version", "1.0.0.2");
+                m_docWriter.WriteStartElement("Documents");
+                m_docWriter.WriteAttributeString("Count", GetDocumentCount().ToString());
+                DocumentsSave();
+                // Only the Documents element is closed explicitly. Close on the writer ends the
+                // still-open Tax-statement element.
+                m_docWriter.WriteEndElement();
+            }
+            finally
+            {
+                // The writer and the file are closed also when a document fails to save.
+                if (m_docWriter != null)
+                    m_docWriter.Close();
+                fs.Close();
+            }
 
             // zapisz autouzupelnienie
             PageField.SaveAutoComplete();
@@ -558,8 +566,10 @@ namespace Pity
             }
             catch(Exception ex)
             {
-                m_transaction.Rollback();
-                throw ex;
+                // No transaction, or one already ended, when the connection failed to open.
+                if (m_transaction != null && m_transaction.Connection != null)
+                    m_transaction.Rollback();
+                throw;
             }
             finally
             {
@@ -577,8 +587,10 @@ namespace Pity
             }
             catch(Exception ex)
             {
-                m_transaction.Rollback();
-                throw ex;
+                // No transaction, or one already ended, when the connection failed to open.
+                if (m_transaction != null && m_transaction.Connection != null)
+                    m_transaction.Rollback();
+                throw;
             }
             finally
             {
@@ -607,8 +619,10 @@ namespace Pity
             }
             catch(Exception ex)
             {
-                m_transaction.Rollback();
-                throw ex;
+                // No transaction, or one already ended, when the connection failed to open.
+                if (m_transaction != null && m_transaction.Connection != null)
+                    m_transaction.Rollback();
+                throw;
             }
             finally
             {

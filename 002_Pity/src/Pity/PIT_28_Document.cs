@@ -94,9 +94,9 @@ namespace Pity {
             // 51 as well as the row totals from field 44.
             double podstawaOblTax = this["51"] + this["44"];
 
-            // When the base is zero or negative, fields 52 to 63 are not written, so they keep
-            // whatever values they held before. That prevents a division by zero. Example: field
-            // 38 = 3000 and a base of 10000 gives field 52 = 30.
+            // When the base is zero there is nothing to share, so fields 52 to 63 are 0; this also
+            // prevents a division by zero. Example: field 38 = 3000 and a base of 10000 gives
+            // field 52 = 30.
             if (podstawaOblTax > 0)
             {
                 this["52"] = this["38"] * 100 / podstawaOblTax;
@@ -112,6 +112,9 @@ namespace Pity {
                 this["62"] = this["49"] * 100 / podstawaOblTax;
                 this["63"] = this["50"] * 100 / podstawaOblTax;
             }
+            else
+                for (int i = 52; i <= 63; i++)
+                    this[i.ToString()] = 0;
 
             // Field 66 is capped at field 65 and the user is told with an info message. Field 66
             // is not used again in this method.

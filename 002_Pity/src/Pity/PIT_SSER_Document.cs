@@ -552,7 +552,7 @@ namespace Pity
 			SetFieldAttribute( 36, 39, Field.FieldAttribute.ReadOnly);
 			// These are the remaining fields that Validate computes. Any field newly derived there
 			// should be added to this list, otherwise user input would be overwritten silently.
-			SetReadOnlyFieldAttribute(new string[]{"39", "41", "45", "48", "51","55","56", "60", "61", "64","65", "70", "72", "75","76", "77"});
+			SetReadOnlyFieldAttribute(new string[]{"39", "41", "45", "47", "48", "49", "51","55","56", "60", "61", "64","65", "69", "70", "72", "75","76", "77"});
 
 		}
 

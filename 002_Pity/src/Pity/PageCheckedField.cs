@@ -59,8 +59,11 @@ namespace Pity
 			if(Convert.ToBoolean(Value))
 			{
 				// The screen pen is 2 wide, thicker than the PDF cross.
-				g.DrawLine(new Pen(Color.Black,2),r.Left,r.Top,r.Right,r.Bottom);
-				g.DrawLine(new Pen(Color.Black,2),r.Left,r.Bottom,r.Right,r.Top);
+				using (Pen pen = new Pen(Color.Black,2))
+				{
+					g.DrawLine(pen,r.Left,r.Top,r.Right,r.Bottom);
+					g.DrawLine(pen,r.Left,r.Bottom,r.Right,r.Top);
+				}
 			}
 			
 		}

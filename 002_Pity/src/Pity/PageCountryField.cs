@@ -123,17 +123,19 @@ namespace Pity
 
             // Each line must hold at least two parts separated by ';' (code, then name); a line
             // without ';' throws on res[1]. Extra parts are ignored.
-            StreamReader readDepartments = new StreamReader(path_to_file);
-            string readLine = null;
-
-            while ((readLine = readDepartments.ReadLine()) != null)
+            using (StreamReader readDepartments = new StreamReader(path_to_file))
             {
-                string[] res = readLine.Split(';');
-                DataRow row = m_data.NewRow();
-                row[0] = res[0];
-                row[1] = res[1];
+                string readLine = null;
 
-                m_data.Rows.Add(row);
+                while ((readLine = readDepartments.ReadLine()) != null)
+                {
+                    string[] res = readLine.Split(';');
+                    DataRow row = m_data.NewRow();
+                    row[0] = res[0];
+                    row[1] = res[1];
+
+                    m_data.Rows.Add(row);
+                }
             }
 
             // Drop-Down list box

@@ -67,15 +67,15 @@ namespace Pity
 			// Date as dd-mm-rrrr
 			for (int i = 0; i < 2; ++i)
 				g.DrawString(value[i].ToString(), fi_xfont, brush,
-					3 + rect.Left + i * (int)char_offset, rect.Top + 10);
+					3 + rect.Left + i * char_offset, rect.Top + 10);
 			// Each group of the date is shifted right by a fixed gap (3, 8, 13 points) so the
 			// digits land in the separate boxes of the printed form.
 			for (int i = 2; i < 4; ++i)
 				g.DrawString(value[i].ToString(), fi_xfont, brush,
-					8 + rect.Left + i * (int)char_offset, rect.Top + 10);
+					8 + rect.Left + i * char_offset, rect.Top + 10);
 			for (int i = 4; i < 8; ++i)
 				g.DrawString(value[i].ToString(), fi_xfont, brush,
-					13 + rect.Left + i * (int)char_offset, rect.Top + 10);
+					13 + rect.Left + i * char_offset, rect.Top + 10);
 
 		}
 
@@ -96,23 +96,25 @@ namespace Pity
 			value = value.Replace("-", "");
 
 			// Date as dd-mm-rrrr
+			System.Drawing.Font font = new System.Drawing.Font("Arial", fi_FontSize, GraphicsUnit.Pixel);
 			for (int i = 0; i < 2; ++i)
-                g.DrawString(value[i].ToString(), new System.Drawing.Font("Arial", fi_FontSize, GraphicsUnit.Pixel),
+                g.DrawString(value[i].ToString(), font,
                     Brushes.Black, rect.Left + i * (int)char_offset, rect.Top);
 			for (int i = 2; i < 4; ++i)
 			{
 				// The gap is divided by scale and truncated to whole pixels, so at large zoom it
 				// becomes 0 and the month and year digits sit directly after the day.
 				float count = 14.45f / scale;
-                g.DrawString(value[i].ToString(), new System.Drawing.Font("Arial", fi_FontSize, GraphicsUnit.Pixel),
+                g.DrawString(value[i].ToString(), font,
                     Brushes.Black, (int)count + rect.Left + i * (int)char_offset, rect.Top);
             }
 			for (int i = 4; i < 8; ++i)
 			{
 				float count = 28.9f / scale;
-                g.DrawString(value[i].ToString(), new System.Drawing.Font("Arial", fi_FontSize, GraphicsUnit.Pixel),
+                g.DrawString(value[i].ToString(), font,
                       Brushes.Black, (int)count + rect.Left + i * (int)char_offset, rect.Top);
             }
+			font.Dispose();
 		}
 
 		#endregion

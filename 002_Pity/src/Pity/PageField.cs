@@ -300,8 +300,8 @@ namespace Pity
             _r = ScaleRectF(scale);
 
             float fontSize = GetFontSize(scale);
-            g.DrawString(ValueFormat(), new Font("Arial", fontSize,
-                GraphicsUnit.Pixel), Brushes.Black, _r);
+            using (Font font = new Font("Arial", fontSize, GraphicsUnit.Pixel))
+                g.DrawString(ValueFormat(), font, Brushes.Black, _r);
         }
 
         public void XDraw(PdfSharp.Drawing.XGraphics g, float scale)

@@ -33,9 +33,8 @@ namespace Pity
             string sInput = ValueFormat();
             for (int i = 0; i < sInput.Length; i++)
             {
-                // The offset is truncated to an int, so the gap is rounded down. The 3 and 10
-                // nudge the glyphs inside the PDF boxes.
-                g.DrawString(sInput[i].ToString(), xfont, brush, 3 + _r.Left + i * (int)xoffset, _r.Top + 10);
+                // The 3 and 10 nudge the glyphs inside the PDF boxes.
+                g.DrawString(sInput[i].ToString(), xfont, brush, 3 + _r.Left + i * xoffset, _r.Top + 10);
             }
         }
 
@@ -48,11 +47,12 @@ namespace Pity
             float fontSize = GetFontSize(scale);
             float xoffset = GetCharOffset(scale);
             string sInput = ValueFormat();
+            Font font = new Font("Arial", fontSize, GraphicsUnit.Pixel);
             for (int i = 0; i < sInput.Length; i++)
             {
-                g.DrawString(sInput[i].ToString(), new Font("Arial", fontSize,
-                   GraphicsUnit.Pixel), Brushes.Black, _r.Left + i * (int)xoffset, _r.Top );
+                g.DrawString(sInput[i].ToString(), font, Brushes.Black, _r.Left + i * (int)xoffset, _r.Top );
             }
+            font.Dispose();
         }
 
     }

@@ -81,8 +81,8 @@ namespace Pity
 
 			g.FillRectangle(Brushes.White, rect);
 
-			g.DrawString(value, new System.Drawing.Font("Arial", fi_FontSize, GraphicsUnit.Pixel),
-				Brushes.Black, rect.Left, rect.Top);
+			using (System.Drawing.Font font = new System.Drawing.Font("Arial", fi_FontSize, GraphicsUnit.Pixel))
+				g.DrawString(value, font, Brushes.Black, rect.Left, rect.Top);
 		}
 
 		/// <summary>

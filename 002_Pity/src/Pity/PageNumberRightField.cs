@@ -52,9 +52,8 @@ namespace Pity
             StringFormat sf = new StringFormat();
             sf.Alignment = StringAlignment.Far;
 
-            // A GDI+ font is created on every draw call and never disposed.
-            g.DrawString(s, new Font("Arial",
-                size, GraphicsUnit.Pixel), Brushes.Black, rSc.Right, rSc.Top, sf);
+            using (Font font = new Font("Arial", size, GraphicsUnit.Pixel))
+                g.DrawString(s, font, Brushes.Black, rSc.Right, rSc.Top, sf);
         }
     }
 }

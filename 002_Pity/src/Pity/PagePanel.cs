@@ -49,6 +49,9 @@ namespace Pity
                 m_image.Dispose();
             }
 
+            if (m_graphics != null)
+                m_graphics.Dispose();
+
             base.Dispose(disposing);
         }
 
@@ -115,6 +118,9 @@ namespace Pity
 	            float y = (float)imgWork.Height;
 	            float newY = y / f;
 	            
+	            // A cached image of another width is let go before it is replaced.
+	            if (m_image != null)
+	            	m_image.Dispose();
 	            m_image = imgWork.GetThumbnailImage(Width, (int)newY, callback, IntPtr.Zero);
 	            imgWork.Dispose();
 	            imgWork = null;
@@ -210,9 +216,9 @@ namespace Pity
             if (bContain && !bInEditMode && m_page.LastRectIndex != i)
             {
             	if ((f.Attribute & Field.FieldAttribute.ReadOnly) == Field.FieldAttribute.ReadOnly)
-					m_graphics.DrawRectangle(new Pen(new SolidBrush(Color.Gray), 1), rect);
+					m_graphics.DrawRectangle(Pens.Gray, rect);
             	else
-            		m_graphics.DrawRectangle(new Pen(new SolidBrush(Color.Red), 1), rect);
+            		m_graphics.DrawRectangle(Pens.Red, rect);
             	
             	m_page.LastRectIndex = i;
             }			
@@ -299,9 +305,9 @@ namespace Pity
             }
             catch (Exception ex)
             {
-            	// lastField is null if no field was being edited. In that case this line throws a
-            	// NullReferenceException instead of the original error.
-            	SetError(lastField.EditControl, ex.Message);
+            	// lastField is null if no field was being edited; then there is no control to mark.
+            	if (lastField != null)
+            		SetError(lastField.EditControl, ex.Message);
                 throw;
             }
 		}
@@ -367,17 +373,21 @@ namespace Pity
             	StringFormat f = new StringFormat();
             	f.Alignment = StringAlignment.Center;
             	f.LineAlignment = StringAlignment.Far;
+            	Font font = new Font("Arial", 12, GraphicsUnit.Pixel);
             	e.Graphics.DrawString(
             						  OppSettings.GetManufacturer(), 
-            						  new Font("Arial", 12, GraphicsUnit.Pixel), 
+            						  font, 
             						  Brushes.Black, 
             						  this.ClientRectangle, 
             						  f);
+            	font.Dispose();
+            	f.Dispose();
             }
             
             if(!m_zoomRectangle.IsEmpty)
             {
-            	e.Graphics.DrawRectangle(new Pen(new SolidBrush(Color.Red), 2), m_zoomRectangle);
+            	using (Pen pen = new Pen(Color.Red, 2))
+            		e.Graphics.DrawRectangle(pen, m_zoomRectangle);
             }
 		}
 	}

@@ -37,7 +37,7 @@ namespace Pity
             string text = ValueFormat();
             for (int i = 0; i < text.Length; i++)
             {
-                g.DrawString(text[i].ToString(), font, brush, 3f + rect.Left + i * (int)charOffset, rect.Top + 10f);
+                g.DrawString(text[i].ToString(), font, brush, 3f + rect.Left + i * charOffset, rect.Top + 10f);
             }
         }
 
@@ -48,10 +48,12 @@ namespace Pity
             float charOffset = GetCharOffset(scale);
             string text = ValueFormat();
             g.FillRectangle(Brushes.White, rect);
+            Font font = new Font("Arial", fontSize, GraphicsUnit.Pixel);
             for (int i = 0; i < text.Length; i++)
             {
-                g.DrawString(text[i].ToString(), new Font("Arial", fontSize, GraphicsUnit.Pixel), Brushes.Black, rect.Left + i * (int)charOffset, rect.Top);
+                g.DrawString(text[i].ToString(), font, Brushes.Black, rect.Left + i * (int)charOffset, rect.Top);
             }
+            font.Dispose();
         }
     }
 }

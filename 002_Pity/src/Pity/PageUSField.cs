@@ -91,18 +91,20 @@ namespace Pity
             m_data.Columns.Add("Code");
             m_dv = new DataView(m_data);
             // Every line needs at least three fields; a shorter line makes tmp[1] or tmp[2] throw.
-            StreamReader STRead = new StreamReader(usPath);
-            while (true)
+            using (StreamReader STRead = new StreamReader(usPath))
             {
-                string stype = null;
-                stype = STRead.ReadLine();
-                if (stype == null) break;
-                string[] tmp = stype.Split(';');
-                DataRow newRow = m_data.NewRow();
-                newRow[0] = tmp[0];
-                newRow[1] = tmp[1];
-                newRow[2] = tmp[2];
-                m_data.Rows.Add(newRow);
+                while (true)
+                {
+                    string stype = null;
+                    stype = STRead.ReadLine();
+                    if (stype == null) break;
+                    string[] tmp = stype.Split(';');
+                    DataRow newRow = m_data.NewRow();
+                    newRow[0] = tmp[0];
+                    newRow[1] = tmp[1];
+                    newRow[2] = tmp[2];
+                    m_data.Rows.Add(newRow);
+                }
             }
             m_itemSelector.m_comboBox.DisplayMember = "Item";
             m_itemSelector.m_comboBox.ValueMember = "Account";

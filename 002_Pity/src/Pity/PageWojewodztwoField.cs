@@ -27,12 +27,14 @@ namespace Pity
             // Each line of the source file, read from the software folder, becomes one combo item.
             // An empty file leaves the list empty, and a missing file throws before base.Init
             // runs.
-            System.IO.StreamReader file = new System.IO.StreamReader(path);
-            string line = null;
-                
-            while ((line = file.ReadLine()) != null)
+            using (System.IO.StreamReader file = new System.IO.StreamReader(path))
             {
-                m_combo.Items.Add(line);
+                string line = null;
+
+                while ((line = file.ReadLine()) != null)
+                {
+                    m_combo.Items.Add(line);
+                }
             }
                 
             // Items are loaded before base.Init so that the base setup already sees the filled

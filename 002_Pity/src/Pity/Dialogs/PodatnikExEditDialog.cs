@@ -178,6 +178,8 @@ namespace Pity.Dialogs
             // The base Save runs before any row is touched.
             base.Save();
 
+            // The registered address is found under the PESEL the taxpayer had before this edit.
+            string oldPesel = m_row.Pesel;
             m_row.Name = nameTextBox.Text;
             m_row.Pesel = peselTextBox.Text;
             m_row.Nip = nipTextBox.Text;
@@ -213,10 +215,9 @@ namespace Pity.Dialogs
                 ((DataSetPodatnik.PodatnikDataTable)m_row.Table).AddPodatnikRow(m_row);
             }
 
-            // The lookup runs after m_row.Pesel is overwritten, so it uses the PESEL just typed.
-            // If the PESEL was changed, no row is found under the new value and a new address row
-            // is created, while the row stored under the old PESEL is left as it was.
-            DataSetPodatnik.AdresZameldowaniaRow row = ((DataSetPodatnik)m_row.Table.DataSet).AdresZameldowania.FindByPesel(m_row.Pesel);          
+            // The address row kept under the old PESEL moves to the PESEL just typed; a new one is
+            // created when there is none.
+            DataSetPodatnik.AdresZameldowaniaRow row = ((DataSetPodatnik)m_row.Table.DataSet).AdresZameldowania.FindByPesel(oldPesel);          
             if (row==null)
             {
                 row = ((DataSetPodatnik)m_row.Table.DataSet).AdresZameldowania.NewAdresZameldowaniaRow();
@@ -225,6 +226,7 @@ namespace Pity.Dialogs
                 row.Pesel = m_row.Pesel;
                 ((DataSetPodatnik)m_row.Table.DataSet).AdresZameldowania.AddAdresZameldowaniaRow(row);
             }
+            row.Pesel = m_row.Pesel;
 
             row.Country = countryTextBoxMeldunek.Text;
             row.Powiat = powiatTextBoxMeldunek.Text;

@@ -46,6 +46,12 @@ namespace Pity.Fields
                 int Regon_7 = Convert.ToInt32(regon.Substring(6, 1));
                 int SumRegon = Regon_1 * 2 + Regon_2 * 3 + Regon_3 * 4 + Regon_4 * 5 + Regon_5 * 6 + Regon_6 * 7;
 
+                // As for the other lengths, a remainder of 10 pairs with a check digit of 0.
+                if (SumRegon % 11 == 10 && Regon_7 == 0)
+                {
+                    return true;
+                }
+
                 if (SumRegon % 11 != Regon_7)
                 {
                     return res;

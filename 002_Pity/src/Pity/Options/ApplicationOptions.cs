@@ -96,10 +96,11 @@ namespace Pity.Options
 
             // FileMode.Create truncates an existing file, so the whole settings object is written
             // each time.
-            FileStream fs = new FileStream(filePath, FileMode.Create);
-            XmlSerializer serializer = new XmlSerializer(typeof(OptionsData));
-            serializer.Serialize(fs, m_Data);
-            fs.Close();
+            using (FileStream fs = new FileStream(filePath, FileMode.Create))
+            {
+                XmlSerializer serializer = new XmlSerializer(typeof(OptionsData));
+                serializer.Serialize(fs, m_Data);
+            }
         }
 
     }

@@ -194,8 +194,10 @@ namespace Pity.Options
             if (m_GroupBitmap[e.Index] != null)
                 e.Graphics.DrawImage(m_GroupBitmap[e.Index], new Rectangle(rect1.Left, rect1.Top, m_GroupBitmap[e.Index].Width, m_GroupBitmap[e.Index].Height),
                                       0, 0, m_GroupBitmap[e.Index].Width, m_GroupBitmap[e.Index].Height, GraphicsUnit.Pixel, imageAttributes);
-            e.Graphics.DrawString(m_listBoxGroup.Items[e.Index].ToString(), e.Font,
-                                new SolidBrush(e.ForeColor), rect, StringFormat.GenericDefault);
+            using (SolidBrush brush = new SolidBrush(e.ForeColor))
+                e.Graphics.DrawString(m_listBoxGroup.Items[e.Index].ToString(), e.Font,
+                                    brush, rect, StringFormat.GenericDefault);
+            imageAttributes.Dispose();
             e.DrawFocusRectangle();
 
         }
