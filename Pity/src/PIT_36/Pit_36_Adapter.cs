@@ -118,8 +118,8 @@ namespace PIT_36
             #endregion
 
             #region P43, 44
-            dek.PozycjeSzczegolowe.P_43 = AdapterHelper.SetString(doc, "43");
-            dek.PozycjeSzczegolowe.P_44 = AdapterHelper.SetString(doc, "44");
+            dek.PozycjeSzczegolowe.P_43 = AdapterHelper.GetFieldText(doc, "43");
+            dek.PozycjeSzczegolowe.P_44 = AdapterHelper.GetFieldText(doc, "44");
             #endregion
             #region P45 - P304
             // The bounds are inclusive, so this covers 260 positions, 45 through 304. Positions

@@ -495,7 +495,7 @@ namespace Pity
         /// <summary>
         /// 1% of the tax for the public-benefit organisation, rounded down to full 10 groszy.
         /// </summary>
-        protected double SetOPPValue(double tax)
+        protected double CalcOPPValue(double tax)
         {
             if (tax <= 0)
                 return 0;

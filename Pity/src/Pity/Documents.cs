@@ -138,7 +138,7 @@ namespace Pity
         /// Returns the index of the first master at or after start. If there is none, it returns
         /// Count, which callers must not use as an index.
         /// </summary>
-        public int GetMasterDocument(int start)
+        public int GetMasterDocumentIndex(int start)
         {
             int i = start;
 

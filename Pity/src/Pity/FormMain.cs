@@ -159,7 +159,7 @@ namespace Pity
             options.Load();
             using (SettingsDialog dlg = new SettingsDialog())
             {
-                dlg.SetReportOptionsData(options);
+                dlg.SetOptionsData(options);
                 if (dlg.ShowDialog(this) == DialogResult.OK)
                     options.Save();
             }

@@ -293,7 +293,7 @@ namespace Pity {
             this["127"] = this["116"] + this["117"] + this["118"] + this["119"] + this["120"] + this["121"] + this["122"] + this["123"] + this["124"] + this["125"] + this["126"];
 
             // The value derived from field 109 goes into field 131, which is read-only on page 4.
-            this["131"] = SetOPPValue(this["109"]);
+            this["131"] = CalcOPPValue(this["109"]);
 
             CheckBoxesOnlyOne(pf, new string[] { "142.1", "142.2" });
             CheckBoxesOnlyOne(pf, new string[] { "143.1", "143.2", "143.3" });
@@ -628,10 +628,10 @@ namespace Pity {
             if (oppField.GetType() == typeof(PageOppField))
             {
                 PageOppField krsOppField = (PageOppField)oppField;
-                krsOppField.SetKrsFieldName(fld);
+                krsOppField.SetKrsField(fld);
             }
 
-            // This is field 131, which Validate fills from SetOPPValue. The fields before it are
+            // This is field 131, which Validate fills from CalcOPPValue. The fields before it are
             // 129, the OPP selector, and 130, the KRS text. The seven read-only number fields
             // further down are 135 to 141, which hold the attachment counts set in Validate.
             fld = pg.AddCurrencyField(string.Format("{0}", fieldId++), new RectangleF(902, fieldYAnchor, 170, 26));

@@ -198,8 +198,8 @@ namespace Pity
             doc["67"] = doc["55"] + doc["60"] + doc["61"] + doc["65"] - doc["59"] - doc["66"];
             doc["68"] = doc["59"] + doc["66"] - doc["55"] - doc["60"] - doc["61"] - doc["65"];
 
-            // The charity amount in box 107 is derived from box 55 by SetOPPValue.
-            doc["107"] = SetOPPValue(doc["55"]);
+            // The charity amount in box 107 is derived from box 55 by CalcOPPValue.
+            doc["107"] = CalcOPPValue(doc["55"]);
 
             // Boxes 111 to 114 record how many schedules of each type are attached; box 114 counts
             // NIP_1 and NIP_3 together.
@@ -452,7 +452,7 @@ namespace Pity
             if (oppField.GetType() == typeof(PageOppField))
             {
                 PageOppField of = (PageOppField)oppField;
-                of.SetKrsFieldName(field);
+                of.SetKrsField(field);
             }
 
             field = p2.AddCurrencyField(string.Format("{0}", ile++), new RectangleF(912, y, 170, 26)); // 107

@@ -507,7 +507,7 @@ namespace Pity
 						- doc["195"] - doc["196"] - doc["203"] - doc["204"];
 
             // The OPP amount is derived from 188.
-            doc["307"] = SetOPPValue(doc["188"]);
+            doc["307"] = CalcOPPValue(doc["188"]);
             SetFieldChildCount(DocType.PIT_B_Document, "311");
             SetFieldChildCount(DocType.PIT_D_Document, "312");
             SetFieldChildCount(DocType.PIT_2K_Document, "313");
@@ -1002,7 +1002,7 @@ namespace Pity
             if (pOpp.GetType() == typeof(PageOppField))
             {
                 PageOppField pOppTmp = (PageOppField)pOpp;
-                pOppTmp.SetKrsFieldName(f);
+                pOppTmp.SetKrsField(f);
             }
 			f = pTmp.AddCurrencyField( string.Format("{0}",kName++), new System.Drawing.RectangleF(902, y, 170, 26));
             f.Attribute = Field.FieldAttribute.ReadOnly;

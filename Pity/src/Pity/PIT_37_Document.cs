@@ -202,7 +202,7 @@ namespace Pity
             if (pfn.GetType() == typeof(PageOppField))
             {
                 PageOppField poppf = (PageOppField)pfn;
-                poppf.SetKrsFieldName(pf);
+                poppf.SetKrsField(pf);
             }
             // Read-only because Validate fills field 126 from the tax due in 120.
             pf = p.AddCurrencyField(String.Format("{0}", inc++), new RectangleF(921, y2, 170, 26));
@@ -496,7 +496,7 @@ namespace Pity
             d["122"] = d["120"] - d["121"];
             d["123"] = d["121"] - d["120"];
 
-            d["126"] = SetOPPValue(d["120"]);
+            d["126"] = CalcOPPValue(d["120"]);
 
             // Fields 130–133 count the attached PIT/O, PIT/D, PIT-2K and NIP-3 documents.
             SetFieldChildCount(DocType.PIT_O_Document, "130");

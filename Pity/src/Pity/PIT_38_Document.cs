@@ -203,7 +203,7 @@ namespace Pity
             if (op.GetType() == typeof(PageOppField))
             {
                 PageOppField opx = (PageOppField)op;
-                opx.SetKrsFieldName(f);
+                opx.SetKrsField(f);
             }
 
             // Field 62 is made read-only here rather than in the lists below.
@@ -284,7 +284,7 @@ namespace Pity
             document["45"] = document["36"] + document["43"] - document["35"] - document["37"] - document["38"] - document["42"];
 
             // The charity amount is derived from field 35.
-            document["60"] = SetOPPValue(document["35"]);
+            document["60"] = CalcOPPValue(document["35"]);
 
             // Fields 64 and 65 count the attached NIP-3 and PIT-ZG documents.
             SetFieldChildCount(DocType.NIP_3_Document, "64");

@@ -171,7 +171,7 @@ namespace Pity
             if (opp.GetType() == typeof(PageOppField))
             {
                 PageOppField oppField = (PageOppField)opp;
-                oppField.SetKrsFieldName(field);
+                oppField.SetKrsField(field);
             }
 
             field = page.AddCurrencyField(String.Format("{0}", countY++), new RectangleF(902, y0, 192, 26));
@@ -245,7 +245,7 @@ namespace Pity
 
             // The value of 53 is derived from the tax in field 30, and 58 and 57 hold the counts
             // of PIT-ZG and NIP-3 children.
-            doc["53"] = SetOPPValue(doc["30"]);
+            doc["53"] = CalcOPPValue(doc["30"]);
             SetFieldChildCount(DocType.PIT_ZG_Document, "58");
             SetFieldChildCount(DocType.NIP_3_Document, "57");
         

@@ -319,17 +319,17 @@ namespace Pity
             m_fields.Add(f);
             return f;
         }
-		public PageField AddOppField(string name, System.Drawing.RectangleF r, PageOppField.OppAttribute att, object datasource, string valuemember, string displaymember)
+		public PageField AddOppField(string name, System.Drawing.RectangleF r, PageOppField.OppAttribute att, object datasource, string nameMember, string krsMember)
 		{
 			PageField f = null;
-			// The data source and its value and display members are applied only when the List bit
+			// The data source and its name and KRS members are applied only when the List bit
 			// is set. Other bits in att do not choose this branch.
 			if ((att & PageOppField.OppAttribute.List) == PageOppField.OppAttribute.List)
 			{
 				PageOppField of = new PageOppField(m_document, r, this);
 				of.Name = name;
 				of.SetOppAttribute(att);
-				of.SetDataSource(datasource, valuemember, displaymember);
+				of.SetDataSource(datasource, nameMember, krsMember);
 				f = of;
 			}
 			else

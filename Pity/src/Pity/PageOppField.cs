@@ -49,19 +49,19 @@ namespace Pity
         }
 
         /// <summary>
-        /// The box holds the valuemember of the chosen item (the organisation's name); the
-        /// displaymember (its KRS) goes to the linked KRS box. Empty members list the items
+        /// The box holds the nameMember of the chosen item (the organisation's name); the
+        /// krsMember (its KRS) goes to the linked KRS box. Empty members list the items
         /// themselves.
         /// </summary>
-        public void SetDataSource(object datasource, string valuemember, string displaymember)
+        public void SetDataSource(object datasource, string nameMember, string krsMember)
         {
-            m_krsMember = displaymember;
-            m_combo.DisplayMember = valuemember;
+            m_krsMember = krsMember;
+            m_combo.DisplayMember = nameMember;
             foreach (object item in (System.Collections.IEnumerable)datasource)
                 m_combo.Items.Add(item);
         }
 
-        public void SetKrsFieldName(PageField krsField)
+        public void SetKrsField(PageField krsField)
         {
             m_krsField = krsField;
         }

@@ -57,7 +57,7 @@ namespace Pity.eDek
         /// <summary>
         /// The field's text, or null when it is empty so that its element is left out.
         /// </summary>
-        public static string SetString(Document doc, string fieldName)
+        public static string GetFieldText(Document doc, string fieldName)
         {
             string text = doc.GetField(fieldName).Value.ToString();
             return text.Length == 0 ? null : text;

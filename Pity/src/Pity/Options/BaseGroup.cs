@@ -32,10 +32,10 @@ namespace Pity.Options
                 group.UpdateData(save);
         }
 
-        public static void SetOptionsData(BaseGroup[] groups, ApplicationOptions data)
+        public static void SetOptionsData(BaseGroup[] groups, ApplicationOptions options)
         {
             foreach (BaseGroup group in groups)
-                group.m_options = data;
+                group.m_options = options;
         }
     }
 }

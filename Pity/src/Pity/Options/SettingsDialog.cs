@@ -125,13 +125,13 @@ namespace Pity.Options
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Ustawienia PIT-OPP 2009";
-            this.Load += new System.EventHandler(this.FormReportParameterDialog_Load);
+            this.Load += new System.EventHandler(this.SettingsDialog_Load);
             this.ResumeLayout(false);
 
         }
         #endregion
 
-        private void FormReportParameterDialog_Load(object sender, System.EventArgs e)
+        private void SettingsDialog_Load(object sender, System.EventArgs e)
         {
             UpdateControlsText.Update(this);
             // 40 pixels leaves room for the icon and text, which are both drawn 10 pixels below
@@ -221,9 +221,9 @@ namespace Pity.Options
         /// <summary>
         /// Passes the same options object to every group.
         /// </summary>
-        public void SetReportOptionsData(ApplicationOptions data)
+        public void SetOptionsData(ApplicationOptions options)
         {
-            BaseGroup.SetOptionsData(m_GroupViewer, data);
+            BaseGroup.SetOptionsData(m_GroupViewer, options);
         }
     }
 }
