@@ -30,11 +30,11 @@ namespace Controls
         {
             get
             {
-                decimal f = 0;
+                decimal amount = 0;
                 // When the text does not parse, the result is 0. Parsing and formatting use the
                 // current culture.
-                decimal.TryParse(Text, out f);
-                return f;
+                decimal.TryParse(Text, out amount);
+                return amount;
             }
             set
             {

@@ -53,19 +53,19 @@ namespace PIT_36
 
             zal.PozycjeSzczegolowe.P_33 = Convert.ToDecimal(doc.GetField("33").Value);
             // Empty text leaves P_34 and P_35 unset rather than writing them out as empty values.
-            string temp = doc.GetField("34").Value.ToString();
-            if (!string.IsNullOrEmpty(temp))
+            string rok = doc.GetField("34").Value.ToString();
+            if (!string.IsNullOrEmpty(rok))
             {
-                zal.PozycjeSzczegolowe.P_34 = temp;
+                zal.PozycjeSzczegolowe.P_34 = rok;
             }
-            temp  = doc.GetField("35").Value.ToString();
-            if (!string.IsNullOrEmpty(temp))
+            rok = doc.GetField("35").Value.ToString();
+            if (!string.IsNullOrEmpty(rok))
             {
-                zal.PozycjeSzczegolowe.P_35 = temp;
+                zal.PozycjeSzczegolowe.P_35 = rok;
             }
             // Unlike 34 and 35, P_36 is always assigned, even when the field is empty.
-            temp = doc.GetField("36").Value.ToString();
-            zal.PozycjeSzczegolowe.P_36 = temp;
+            rok = doc.GetField("36").Value.ToString();
+            zal.PozycjeSzczegolowe.P_36 = rok;
             zal.PozycjeSzczegolowe.P_37 = Convert.ToDecimal(doc.GetField("37").Value);
             
             return zal;

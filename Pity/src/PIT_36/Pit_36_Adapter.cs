@@ -242,50 +242,50 @@ namespace PIT_36
             #region P_312 - P_317
             // Convert.ToSByte throws OverflowException for values outside -128..127. A value of 0
             // or below leaves the Specified flag false, so the element is omitted.
-            sbyte value_i = Convert.ToSByte(doc.GetField("312").Value);
-            if (value_i > 0)
+            sbyte count = Convert.ToSByte(doc.GetField("312").Value);
+            if (count > 0)
             {
-                dek.PozycjeSzczegolowe.P_312 = value_i;
+                dek.PozycjeSzczegolowe.P_312 = count;
                 dek.PozycjeSzczegolowe.P_312Specified = true;
             }
-            value_i = Convert.ToSByte(doc.GetField("313").Value);
-            if (value_i > 0)
+            count = Convert.ToSByte(doc.GetField("313").Value);
+            if (count > 0)
             {
-                dek.PozycjeSzczegolowe.P_313 = value_i;
+                dek.PozycjeSzczegolowe.P_313 = count;
                 dek.PozycjeSzczegolowe.P_313Specified = true;
             }
-            value_i = Convert.ToSByte(doc.GetField("314").Value);
-            if (value_i > 0)
+            count = Convert.ToSByte(doc.GetField("314").Value);
+            if (count > 0)
             {
-                dek.PozycjeSzczegolowe.P_314 = value_i;
+                dek.PozycjeSzczegolowe.P_314 = count;
                 dek.PozycjeSzczegolowe.P_314Specified = true;
             }
-            value_i = Convert.ToSByte(doc.GetField("315").Value);
-            if (value_i > 0)
+            count = Convert.ToSByte(doc.GetField("315").Value);
+            if (count > 0)
             {
-                dek.PozycjeSzczegolowe.P_315 = value_i;
+                dek.PozycjeSzczegolowe.P_315 = count;
                 dek.PozycjeSzczegolowe.P_315Specified = true;
             }
             dek.PozycjeSzczegolowe.P_316 = doc.GetField("316").Value.ToString();
-            value_i = Convert.ToSByte(doc.GetField("317").Value);
-            if (value_i > 0)
+            count = Convert.ToSByte(doc.GetField("317").Value);
+            if (count > 0)
             {
-                dek.PozycjeSzczegolowe.P_317 = value_i;
+                dek.PozycjeSzczegolowe.P_317 = count;
                 dek.PozycjeSzczegolowe.P_317Specified = true;
             }
             #endregion
 
             #region P_318 - 319
-            value_i = Convert.ToSByte(doc.GetField("318").Value);
-            if (value_i > 0)
+            count = Convert.ToSByte(doc.GetField("318").Value);
+            if (count > 0)
             {
-                dek.PozycjeSzczegolowe.P_318 = value_i;
+                dek.PozycjeSzczegolowe.P_318 = count;
                 dek.PozycjeSzczegolowe.P_318Specified = true;
             }
-            value_i = Convert.ToSByte(doc.GetField("319").Value);
-            if (value_i > 0)
+            count = Convert.ToSByte(doc.GetField("319").Value);
+            if (count > 0)
             {
-                dek.PozycjeSzczegolowe.P_319 = value_i;
+                dek.PozycjeSzczegolowe.P_319 = count;
                 dek.PozycjeSzczegolowe.P_319Specified = true;
             }
             #endregion
@@ -356,42 +356,42 @@ namespace PIT_36
                 dek.Zalaczniki = new DeklaracjaZalaczniki();
 
                 // Each array is sized from its child count, so a type with no children yields an
-                // empty array rather than null. bcount is reset before each loop so every array
+                // empty array rather than null. index is reset before each loop so every array
                 // fills from index 0.
                 List<Document> childsB = Document.GetChildDocuments(doc, DocType.PIT_B_Document);
                 dek.Zalaczniki.Zalacznik_PIT_B = new Zalacznik_PIT_B[childsB.Count];
-                int bcount = 0;
+                int index = 0;
                 foreach (Document d_b in childsB)
                 {
                     Zalacznik_PIT_B xml = Pit_B_Adapter.GetZalacznik_PIT_B(d_b);
-                    dek.Zalaczniki.Zalacznik_PIT_B[bcount++] = xml;
+                    dek.Zalaczniki.Zalacznik_PIT_B[index++] = xml;
                 }
 
                 List<Document> childsZG = Document.GetChildDocuments(doc, DocType.PIT_ZG_Document);
                 dek.Zalaczniki.Zalacznik_PIT_ZG = new Zalacznik_PIT_ZG[childsZG.Count];
-                bcount = 0;
+                index = 0;
                 foreach (Document d_zg in childsZG)
                 {
                     Zalacznik_PIT_ZG xml = Pit_ZG_Adapter.GetZalacznik_PIT_ZG(d_zg);
-                    dek.Zalaczniki.Zalacznik_PIT_ZG[bcount++] = xml;
+                    dek.Zalaczniki.Zalacznik_PIT_ZG[index++] = xml;
                 }
 
                 List<Document> childsZ = Document.GetChildDocuments(doc, DocType.PIT_Z_Document);
                 dek.Zalaczniki.Zalacznik_PIT_Z = new Zalacznik_PIT_Z[childsZ.Count];
-                bcount = 0;
+                index = 0;
                 foreach (Document child in childsZ)
                 {
                     Zalacznik_PIT_Z xml = Pit_Z_Adapter.GetZalacznik_PIT_Z(child);
-                    dek.Zalaczniki.Zalacznik_PIT_Z[bcount++] = xml;
+                    dek.Zalaczniki.Zalacznik_PIT_Z[index++] = xml;
                 }
 
                 List<Document> childsM = Document.GetChildDocuments(doc, DocType.PIT_M_Document);
                 dek.Zalaczniki.Zalacznik_PIT_M = new Zalacznik_PIT_M[childsM.Count];
-                bcount = 0;
+                index = 0;
                 foreach (Document childM in childsM)
                 {
                     Zalacznik_PIT_M xml = Pit_M_Adapter.GetZalacznik_PIT_M(childM);
-                    dek.Zalaczniki.Zalacznik_PIT_M[bcount++] = xml;
+                    dek.Zalaczniki.Zalacznik_PIT_M[index++] = xml;
                 }
 
                 // Only the first PIT/D child is used, and any further ones are ignored. The same
@@ -403,10 +403,10 @@ namespace PIT_36
                     dek.Zalaczniki.Zalacznik_PIT_D = xml;
                 }
 
-                List<Document> childsData2k = Document.GetChildDocuments(doc, DocType.PIT_2K_Document);
-                if (childsData2k.Count > 0)
+                List<Document> childs2K = Document.GetChildDocuments(doc, DocType.PIT_2K_Document);
+                if (childs2K.Count > 0)
                 {
-                    Zalacznik_PIT2K xml = Pit_2K_Adapter.GetZalacznik_PIT_2K(childsData2k[0]);
+                    Zalacznik_PIT2K xml = Pit_2K_Adapter.GetZalacznik_PIT_2K(childs2K[0]);
                     dek.Zalaczniki.Zalacznik_PIT2K = xml;
                 }
 

@@ -25,12 +25,12 @@ namespace PIT_36
             sser.PozycjeSzczegolowe = new Zalacznik_SSERPozycjeSzczegolowe();
 
             Zalacznik_SSERPodmiot1 podmiot1 = new Zalacznik_SSERPodmiot1();
-            string podatnik = "Podatnik";
+            string person = "Podatnik";
             // The identity block is taken from the master document, as the taxpayer or the spouse
             // depending on which one this attachment belongs to.
             if (doc.Podatnik == false)
-                podatnik = "Malzonek";
-            Pity.eDek.TIdentyfikatorOsobyFizycznej identyfikator = Pity.eDek.PitAdapter.GetIdentyfikatorOsobyFizycznej(podatnik, doc.MasterDocument);
+                person = "Malzonek";
+            Pity.eDek.TIdentyfikatorOsobyFizycznej identyfikator = Pity.eDek.PitAdapter.GetIdentyfikatorOsobyFizycznej(person, doc.MasterDocument);
 
             podmiot1.Item = identyfikator;
 
@@ -38,10 +38,10 @@ namespace PIT_36
 
             sser.PozycjeSzczegolowe.P_6a = 1;
             sser.PozycjeSzczegolowe.P_7 = doc.GetField("7").Value.ToString();
-            string P_8 = doc.GetField("8").Value.ToString();
+            string text = doc.GetField("8").Value.ToString();
             // P_8 is set only when entered, so an empty entry leaves the position unset rather
             // than sending an empty string.
-            if (!string.IsNullOrEmpty(P_8))
+            if (!string.IsNullOrEmpty(text))
                 sser.PozycjeSzczegolowe.P_8 = doc.GetField("8").Value.ToString();
 
             sser.PozycjeSzczegolowe.P_9 = Pity.eDek.PitAdapter.GetDate(doc.GetField("9").Value.ToString());
@@ -60,13 +60,13 @@ namespace PIT_36
             for (int i = 13; i <= 17; ++i)
                 Pity.eDek.AdapterHelper.SetField(doc, sser.PozycjeSzczegolowe, i);
 
-            // The "Inne" text reuses the P_8 variable; positions 18 to 20 are copied only when it
+            // The "Inne" text reuses the same variable; positions 18 to 20 are copied only when it
             // is not empty, so they never go out without the text they describe.
-            P_8 = doc.GetField("Inne").Value.ToString();
+            text = doc.GetField("Inne").Value.ToString();
     
-            if (!string.IsNullOrEmpty(P_8))
+            if (!string.IsNullOrEmpty(text))
             {
-                sser.PozycjeSzczegolowe.P_18A = P_8;
+                sser.PozycjeSzczegolowe.P_18A = text;
                 for (int i = 18; i <= 20; ++i)
                     Pity.eDek.AdapterHelper.SetField(doc, sser.PozycjeSzczegolowe, i);
             }

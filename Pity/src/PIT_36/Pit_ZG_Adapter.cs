@@ -17,14 +17,14 @@ namespace PIT_36
 
             zal.PozycjeSzczegolowe = new Zalacznik_PIT_ZGPozycjeSzczegolowe();
 
-            Pity.eDek.TIdentyfikatorOsobyFizycznej obj = new Pity.eDek.TIdentyfikatorOsobyFizycznej();
+            Pity.eDek.TIdentyfikatorOsobyFizycznej podmiot = new Pity.eDek.TIdentyfikatorOsobyFizycznej();
             // Dashes are removed from the NIP because the XML takes it as digits only.
-            obj.NIP = doc.GetField("1").Value.ToString().Replace("-", "");
-            obj.ImiePierwsze = doc.GetField("4").Value.ToString();
-            obj.Nazwisko = doc.GetField("3").Value.ToString();
-            obj.DataUrodzenia = Pity.eDek.PitAdapter.GetDate(doc.GetField("5").Value.ToString());
-            obj.PESEL = doc.GetField("6").Value.ToString();
-            zal.Podmiot1 = obj;
+            podmiot.NIP = doc.GetField("1").Value.ToString().Replace("-", "");
+            podmiot.ImiePierwsze = doc.GetField("4").Value.ToString();
+            podmiot.Nazwisko = doc.GetField("3").Value.ToString();
+            podmiot.DataUrodzenia = Pity.eDek.PitAdapter.GetDate(doc.GetField("5").Value.ToString());
+            podmiot.PESEL = doc.GetField("6").Value.ToString();
+            zal.Podmiot1 = podmiot;
 
             zal.PozycjeSzczegolowe.P_8 = Pity.eDek.PitAdapter.GetCountryCode(doc, "7");
             // Fields 9 to 29 are copied one by one into the matching P_ items.

@@ -16,13 +16,13 @@ namespace PIT_36
     {
         public static Zalacznik_PIT_Z GetZalacznik_PIT_Z(Pity.Document doc)
         {
-            Zalacznik_PIT_Z zalZal = new Zalacznik_PIT_Z();
+            Zalacznik_PIT_Z zal = new Zalacznik_PIT_Z();
 
-            zalZal.Naglowek = new TNaglowek_PIT_Z();
+            zal.Naglowek = new TNaglowek_PIT_Z();
 
-            zalZal.Naglowek.KodFormularza = new TNaglowek_PIT_ZKodFormularza();
+            zal.Naglowek.KodFormularza = new TNaglowek_PIT_ZKodFormularza();
 
-            zalZal.PozycjeSzczegolowe = new Zalacznik_PIT_ZPozycjeSzczegolowe();
+            zal.PozycjeSzczegolowe = new Zalacznik_PIT_ZPozycjeSzczegolowe();
 
             TIdentyfikatorOsobyFizycznej podmiot = new TIdentyfikatorOsobyFizycznej();
 
@@ -32,32 +32,32 @@ namespace PIT_36
             podmiot.Nazwisko = doc.GetField("3").Value.ToString(); //10 - 12
             podmiot.DataUrodzenia = PitAdapter.GetDate(doc.GetField("5").Value.ToString());// 13 - 15
             podmiot.PESEL = doc.GetField("6").Value.ToString(); //16 - 20
-            zalZal.Podmiot1 = podmiot;
+            zal.Podmiot1 = podmiot;
 
             int i;
             for (i = 7; i <= 27; i++)//21 - 41, add 14
             {
-                AdapterHelper.SetField(doc, zalZal.PozycjeSzczegolowe, i);
+                AdapterHelper.SetField(doc, zal.PozycjeSzczegolowe, i);
             }
 
             //PK samochód
-            string opis = doc.GetField("28").Value.ToString();
+            string rok = doc.GetField("28").Value.ToString();
             // P_29 is sent only together with a description in P_28; without one both stay unset
             // and Specified stays false.
-            if (!String.IsNullOrEmpty(opis))
+            if (!String.IsNullOrEmpty(rok))
             {
-                zalZal.PozycjeSzczegolowe.P_28 = opis;
-                zalZal.PozycjeSzczegolowe.P_29 = Convert.ToDecimal(doc.GetField("29").Value);
-                zalZal.PozycjeSzczegolowe.P_29Specified = true;
+                zal.PozycjeSzczegolowe.P_28 = rok;
+                zal.PozycjeSzczegolowe.P_29 = Convert.ToDecimal(doc.GetField("29").Value);
+                zal.PozycjeSzczegolowe.P_29Specified = true;
             }
 
             //inne
             for (i = 30; i <= 36; i++)//42 - 48, add 14
             {
-                AdapterHelper.SetField(doc, zalZal.PozycjeSzczegolowe, i);
+                AdapterHelper.SetField(doc, zal.PozycjeSzczegolowe, i);
             }
 
-            return zalZal;
+            return zal;
         }
     }
 }

@@ -41,10 +41,10 @@ namespace PIT_36L
             {
                 dek.PozycjeSzczegolowe.P_22 = 1;
                 dek.PozycjeSzczegolowe.P_22Specified = true;
-                string temp = doc.GetField("23").Value.ToString();
-                if (!string.IsNullOrEmpty(temp))
+                string rok = doc.GetField("23").Value.ToString();
+                if (!string.IsNullOrEmpty(rok))
                 {
-                    dek.PozycjeSzczegolowe.P_23 = temp;
+                    dek.PozycjeSzczegolowe.P_23 = rok;
                 }
             }
             #endregion
@@ -103,27 +103,27 @@ namespace PIT_36L
             #endregion
 
             #region P_105 - P_115
-            string temp1 = doc.GetField("105").Value.ToString();
-            if (!string.IsNullOrEmpty(temp1))
+            string text = doc.GetField("105").Value.ToString();
+            if (!string.IsNullOrEmpty(text))
             {
-                dek.PozycjeSzczegolowe.P_105 = temp1;
+                dek.PozycjeSzczegolowe.P_105 = text;
             }
-            temp1 = doc.GetField("106").Value.ToString();
-            if (!string.IsNullOrEmpty(temp1))
+            text = doc.GetField("106").Value.ToString();
+            if (!string.IsNullOrEmpty(text))
             {
                 // Spaces are removed from the value of field 106 before it goes into the XML.
-                dek.PozycjeSzczegolowe.P_106 = temp1.Replace(" ", "");
+                dek.PozycjeSzczegolowe.P_106 = text.Replace(" ", "");
             }
             dek.PozycjeSzczegolowe.P_107 = Convert.ToDecimal(doc.GetField("107").Value);
-            temp1 = doc.GetField("108").Value.ToString();
-            if (!string.IsNullOrEmpty(temp1))
+            text = doc.GetField("108").Value.ToString();
+            if (!string.IsNullOrEmpty(text))
             {
-                dek.PozycjeSzczegolowe.P_108 = temp1;
+                dek.PozycjeSzczegolowe.P_108 = text;
             }
-            temp1 = doc.GetField("109").Value.ToString();
-            if (!string.IsNullOrEmpty(temp1))
+            text = doc.GetField("109").Value.ToString();
+            if (!string.IsNullOrEmpty(text))
             {
-                dek.PozycjeSzczegolowe.P_109 = temp1;
+                dek.PozycjeSzczegolowe.P_109 = text;
             }
             if ((bool)doc.GetField("110").Value)
             {
@@ -133,17 +133,17 @@ namespace PIT_36L
             dek.PozycjeSzczegolowe.P_111 = doc.GetField("111").Value.ToString();
             // Convert.ToSByte throws when the value is outside -128 to 127. Only positive values
             // are written and marked as specified.
-            sbyte svalue = Convert.ToSByte(doc.GetField("112").Value);
-            if (svalue > 0)
+            sbyte count = Convert.ToSByte(doc.GetField("112").Value);
+            if (count > 0)
             {
-                dek.PozycjeSzczegolowe.P_112 = svalue;
+                dek.PozycjeSzczegolowe.P_112 = count;
                 dek.PozycjeSzczegolowe.P_112Specified = true;
             }
             dek.PozycjeSzczegolowe.P_113 = doc.GetField("113").Value.ToString();
-            svalue = Convert.ToSByte(doc.GetField("114").Value);
-            if (svalue > 0)
+            count = Convert.ToSByte(doc.GetField("114").Value);
+            if (count > 0)
             {
-                dek.PozycjeSzczegolowe.P_114 = svalue;
+                dek.PozycjeSzczegolowe.P_114 = count;
                 dek.PozycjeSzczegolowe.P_114Specified = true;
             }
             // P_116 is assigned before P_115 here, but the order of the two lines does not change

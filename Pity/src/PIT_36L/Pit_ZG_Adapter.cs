@@ -7,19 +7,19 @@ namespace PIT_36L {
 		/// </summary>
 		public static Zalacznik_PIT_ZG GetZalacznik_PIT_ZG(Pity.Document doc)
 		{
-			Zalacznik_PIT_ZG r = new Zalacznik_PIT_ZG();
-			r.Naglowek = new TNaglowek_PIT_ZG();
-			r.Naglowek.KodFormularza = new TNaglowek_PIT_ZGKodFormularza();
-			r.Naglowek.WariantFormularza = 3;
-			r.PozycjeSzczegolowe = new Zalacznik_PIT_ZGPozycjeSzczegolowe();
+			Zalacznik_PIT_ZG zal = new Zalacznik_PIT_ZG();
+			zal.Naglowek = new TNaglowek_PIT_ZG();
+			zal.Naglowek.KodFormularza = new TNaglowek_PIT_ZGKodFormularza();
+			zal.Naglowek.WariantFormularza = 3;
+			zal.PozycjeSzczegolowe = new Zalacznik_PIT_ZGPozycjeSzczegolowe();
 
-			r.PozycjeSzczegolowe.P_8 = Pity.eDek.PitAdapter.GetCountryCode(doc, "7");
+			zal.PozycjeSzczegolowe.P_8 = Pity.eDek.PitAdapter.GetCountryCode(doc, "7");
 
 			for (int i = 30; i <= 31; ++i)
-				Pity.eDek.AdapterHelper.SetField(doc, r.PozycjeSzczegolowe, i);
+				Pity.eDek.AdapterHelper.SetField(doc, zal.PozycjeSzczegolowe, i);
 
 
-			return r;
+			return zal;
 
 		}
 	}

@@ -54,18 +54,18 @@ namespace PIT_37
             zal.PozycjeSzczegolowe.P_33 = Convert.ToDecimal(doc.GetField("33").Value);
             // P_34 and P_35 are set only when the text is not empty, so an empty field is not
             // written as an empty element.
-            string temp = doc.GetField("34").Value.ToString();
-            if (!string.IsNullOrEmpty(temp))
+            string rok = doc.GetField("34").Value.ToString();
+            if (!string.IsNullOrEmpty(rok))
             {
-                zal.PozycjeSzczegolowe.P_34 = temp;
+                zal.PozycjeSzczegolowe.P_34 = rok;
             }
-            temp  = doc.GetField("35").Value.ToString();
-            if (!string.IsNullOrEmpty(temp))
+            rok = doc.GetField("35").Value.ToString();
+            if (!string.IsNullOrEmpty(rok))
             {
-                zal.PozycjeSzczegolowe.P_35 = temp;
+                zal.PozycjeSzczegolowe.P_35 = rok;
             }
-            temp = doc.GetField("36").Value.ToString();
-            zal.PozycjeSzczegolowe.P_36 = temp;
+            rok = doc.GetField("36").Value.ToString();
+            zal.PozycjeSzczegolowe.P_36 = rok;
             zal.PozycjeSzczegolowe.P_37 = Convert.ToDecimal(doc.GetField("37").Value);
             
             return zal;

@@ -111,31 +111,31 @@ namespace PIT_37
         deklaracja.PozycjeSzczegolowe.P_129 = 1;
         deklaracja.PozycjeSzczegolowe.P_129Specified = true;
       }
-      sbyte d;
+      sbyte count;
       // Convert.ToSByte throws OverflowException for values above 127 or below -128; zero or
       // negative values leave the element unspecified.
-      d = Convert.ToSByte(doc.GetField("130").Value);
-      if (d > 0)
+      count = Convert.ToSByte(doc.GetField("130").Value);
+      if (count > 0)
       {
-        deklaracja.PozycjeSzczegolowe.P_130 = d;
+        deklaracja.PozycjeSzczegolowe.P_130 = count;
         deklaracja.PozycjeSzczegolowe.P_130Specified = true;
       }
-      d = Convert.ToSByte(doc.GetField("131").Value);
-      if (d > 0)
+      count = Convert.ToSByte(doc.GetField("131").Value);
+      if (count > 0)
       {
-        deklaracja.PozycjeSzczegolowe.P_131 = d;
+        deklaracja.PozycjeSzczegolowe.P_131 = count;
         deklaracja.PozycjeSzczegolowe.P_131Specified = true;
       }
-      d = Convert.ToSByte(doc.GetField("132").Value);
-      if (d > 0)
+      count = Convert.ToSByte(doc.GetField("132").Value);
+      if (count > 0)
       {
-        deklaracja.PozycjeSzczegolowe.P_132 = d;
+        deklaracja.PozycjeSzczegolowe.P_132 = count;
         deklaracja.PozycjeSzczegolowe.P_132Specified = true;
       }
-      d = Convert.ToSByte(doc.GetField("133").Value);
-      if (d > 0)
+      count = Convert.ToSByte(doc.GetField("133").Value);
+      if (count > 0)
       {
-        deklaracja.PozycjeSzczegolowe.P_133 = d;
+        deklaracja.PozycjeSzczegolowe.P_133 = count;
         deklaracja.PozycjeSzczegolowe.P_133Specified = true;
       }
 

@@ -11,18 +11,18 @@ namespace PIT_37
         /// </summary>
         public static Zalacznik_PIT_D GetZalacznik_PIT_D(Document doc)
         {
-            Zalacznik_PIT_D d = new Zalacznik_PIT_D();
-            d.Naglowek = new TNaglowek_PIT_D();
-            d.Naglowek.KodFormularza = new TNaglowek_PIT_DKodFormularza();
-            d.Naglowek.WariantFormularza = 20;
+            Zalacznik_PIT_D zal = new Zalacznik_PIT_D();
+            zal.Naglowek = new TNaglowek_PIT_D();
+            zal.Naglowek.KodFormularza = new TNaglowek_PIT_DKodFormularza();
+            zal.Naglowek.WariantFormularza = 20;
 
-            d.PozycjeSzczegolowe = new Zalacznik_PIT_DPozycjeSzczegolowe();
+            zal.PozycjeSzczegolowe = new Zalacznik_PIT_DPozycjeSzczegolowe();
 
             // Set Podmiot1
             Zalacznik_PIT_DPodmiot1 pod1 = new Zalacznik_PIT_DPodmiot1();
             pod1.OsobaFizyczna = PitAdapter.GetIdentyfikatorOsobyFizycznej("Podatnik", doc);
             pod1.AdresZamieszkania = PitAdapter.GetOsobaFizycznaAdresZamieszkania("Podatnik", doc);
-            d.Podmiot1 = pod1;
+            zal.Podmiot1 = pod1;
 
             // Set Podmiot2
             if (!doc.Podatnik)
@@ -30,26 +30,26 @@ namespace PIT_37
                 Zalacznik_PIT_DPodmiot2 pod2 = new Zalacznik_PIT_DPodmiot2();
                 pod2.OsobaFizyczna = PitAdapter.GetIdentyfikatorOsobyFizycznej("Malzonek", doc);
                 pod2.AdresZamieszkania = PitAdapter.GetOsobaFizycznaAdresZamieszkania("Malzonek", doc);
-                d.Podmiot2 = pod2;
+                zal.Podmiot2 = pod2;
             }
 
             for (int i = 32; i <= 38; i++)
-                AdapterHelper.SetField(doc, d.PozycjeSzczegolowe, i);
+                AdapterHelper.SetField(doc, zal.PozycjeSzczegolowe, i);
 
             // Positions 40 to 48 are copied only when position 39 has text; otherwise they are
             // skipped even if filled.
-            string v3 = doc.GetField("39").Value.ToString();
-            if (!String.IsNullOrEmpty(v3))
+            string p39 = doc.GetField("39").Value.ToString();
+            if (!String.IsNullOrEmpty(p39))
             {
-                d.PozycjeSzczegolowe.P_39 = v3;
+                zal.PozycjeSzczegolowe.P_39 = p39;
                 for (int i = 40; i <= 48; i++)
-                    AdapterHelper.SetField(doc, d.PozycjeSzczegolowe, i);
+                    AdapterHelper.SetField(doc, zal.PozycjeSzczegolowe, i);
             }
 
             for (int i = 49; i <= 57; i++)
-                AdapterHelper.SetField(doc, d.PozycjeSzczegolowe, i);
+                AdapterHelper.SetField(doc, zal.PozycjeSzczegolowe, i);
 
-            return d;
+            return zal;
         }
     }
 }

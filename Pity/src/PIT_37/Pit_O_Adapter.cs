@@ -54,11 +54,11 @@ namespace PIT_37
             }
 
             //zaliczone na poczet p. L
-            Decimal dd = Convert.ToDecimal(doc.GetField("34").Value);
+            Decimal p34 = Convert.ToDecimal(doc.GetField("34").Value);
             // Exported only for a positive amount; zero or negative leaves P_34 to P_36 unset.
-            if (dd > 0)
+            if (p34 > 0)
             {
-                zalO.PozycjeSzczegolowe.P_34 = dd.ToString();
+                zalO.PozycjeSzczegolowe.P_34 = p34.ToString();
                 zalO.PozycjeSzczegolowe.P_35 = Convert.ToDecimal(doc.GetField("35").Value);
                 zalO.PozycjeSzczegolowe.P_35Specified = true;
                 zalO.PozycjeSzczegolowe.P_36 = Convert.ToDecimal(doc.GetField("36").Value);
@@ -96,132 +96,128 @@ namespace PIT_37
             zalO.PozycjeSzczegolowe.P_D = new Zalacznik_PIT_OPozycjeSzczegoloweP_D[2 * list.Count];
             zalO.PozycjeSzczegolowe.P_E = new Zalacznik_PIT_OPozycjeSzczegoloweP_E[5 * list.Count];
 
-            int j = 0;
-            int k = 0;
-            foreach (Pity.Document _doc in list)
+            int dRow = 0;
+            int eRow = 0;
+            foreach (Pity.Document pitO in list)
             {
                 for (i = 1; i <= 2; i++)
                 {
                     // A D row is included only when both D.1 and D.4 are entered.
-                    if (_doc.IsAllEntered(new string[] { String.Format("D{0}.1", i), String.Format("D{0}.4", i) }))
+                    if (pitO.IsAllEntered(new string[] { String.Format("D{0}.1", i), String.Format("D{0}.4", i) }))
                     {
-                        zalO.PozycjeSzczegolowe.P_D[j] = new Zalacznik_PIT_OPozycjeSzczegoloweP_D();
+                        zalO.PozycjeSzczegolowe.P_D[dRow] = new Zalacznik_PIT_OPozycjeSzczegoloweP_D();
 
-                        zalO.PozycjeSzczegolowe.P_D[j].P_D1 = _doc.GetField(String.Format("D{0}.1", i)).Value.ToString();
+                        zalO.PozycjeSzczegolowe.P_D[dRow].P_D1 = pitO.GetField(String.Format("D{0}.1", i)).Value.ToString();
                         // The country for a D row is always PL.
-                        zalO.PozycjeSzczegolowe.P_D[j].P_D3 = TKodKraju.PL;
-                        zalO.PozycjeSzczegolowe.P_D[j].P_D4 = _doc.GetField(String.Format("D{0}.4", i)).Value.ToString();
+                        zalO.PozycjeSzczegolowe.P_D[dRow].P_D3 = TKodKraju.PL;
+                        zalO.PozycjeSzczegolowe.P_D[dRow].P_D4 = pitO.GetField(String.Format("D{0}.4", i)).Value.ToString();
 
-                        opis = _doc.GetField(String.Format("D{0}.5", i)).Value.ToString();
+                        opis = pitO.GetField(String.Format("D{0}.5", i)).Value.ToString();
                         if (!String.IsNullOrEmpty(opis))
                         {
-                            zalO.PozycjeSzczegolowe.P_D[j].P_D5 = opis;
+                            zalO.PozycjeSzczegolowe.P_D[dRow].P_D5 = opis;
                         }
-                        opis = _doc.GetField(String.Format("D{0}.6", i)).Value.ToString();
+                        opis = pitO.GetField(String.Format("D{0}.6", i)).Value.ToString();
                         if (!String.IsNullOrEmpty(opis))
                         {
-                            zalO.PozycjeSzczegolowe.P_D[j].P_D6 = opis;
+                            zalO.PozycjeSzczegolowe.P_D[dRow].P_D6 = opis;
                         }
-                        opis = _doc.GetField(String.Format("D{0}.7", i)).Value.ToString();
+                        opis = pitO.GetField(String.Format("D{0}.7", i)).Value.ToString();
                         if (!String.IsNullOrEmpty(opis))
                         {
-                            zalO.PozycjeSzczegolowe.P_D[j].P_D7 = opis;
+                            zalO.PozycjeSzczegolowe.P_D[dRow].P_D7 = opis;
                         }
-                        opis = _doc.GetField(String.Format("D{0}.8", i)).Value.ToString();
+                        opis = pitO.GetField(String.Format("D{0}.8", i)).Value.ToString();
                         if (!String.IsNullOrEmpty(opis))
                         {
-                            zalO.PozycjeSzczegolowe.P_D[j].P_D8 = opis;
+                            zalO.PozycjeSzczegolowe.P_D[dRow].P_D8 = opis;
                         }
-                        opis = _doc.GetField(String.Format("D{0}.9", i)).Value.ToString();
+                        opis = pitO.GetField(String.Format("D{0}.9", i)).Value.ToString();
                         if (!String.IsNullOrEmpty(opis))
                         {
-                            zalO.PozycjeSzczegolowe.P_D[j].P_D9 = opis;
+                            zalO.PozycjeSzczegolowe.P_D[dRow].P_D9 = opis;
                         }
 
-                        zalO.PozycjeSzczegolowe.P_D[j].P_D10 = Convert.ToDecimal(_doc.GetField(String.Format("D{0}.10", i)).Value);
-                        zalO.PozycjeSzczegolowe.P_D[j].P_D11 = Convert.ToDecimal(_doc.GetField(String.Format("D{0}.11", i)).Value);
-                        zalO.PozycjeSzczegolowe.P_D[j].P_D11Specified = true;
+                        zalO.PozycjeSzczegolowe.P_D[dRow].P_D10 = Convert.ToDecimal(pitO.GetField(String.Format("D{0}.10", i)).Value);
+                        zalO.PozycjeSzczegolowe.P_D[dRow].P_D11 = Convert.ToDecimal(pitO.GetField(String.Format("D{0}.11", i)).Value);
+                        zalO.PozycjeSzczegolowe.P_D[dRow].P_D11Specified = true;
 
-                        j++;
+                        dRow++;
                     }
                 }
                 //z kilku pit-ów - E
                 for (i = 1; i <= 5; i++)
                 {
-                    String s1 = String.Format("E{0}.1", i);
-                    String s2 = String.Format("E{0}.2", i);
-                    String s3 = String.Format("E{0}.3", i);
-                    String s4 = String.Format("E{0}.4", i);
-                    String sss1 = _doc.GetField(s1).Value.ToString();
-                    String sss2 = _doc.GetField(s2).Value.ToString();
-                    String sss3 = _doc.GetField(s3).Value.ToString();
-                    String sss4 = _doc.GetField(s4).Value.ToString();
+                    String e1 = pitO.GetField(String.Format("E{0}.1", i)).Value.ToString();
+                    String e2 = pitO.GetField(String.Format("E{0}.2", i)).Value.ToString();
+                    String e3 = pitO.GetField(String.Format("E{0}.3", i)).Value.ToString();
+                    String e4 = pitO.GetField(String.Format("E{0}.4", i)).Value.ToString();
                     // An E row counts when E.1 is filled, or when E.2, E.3 and E.4 are all filled;
                     // if E.1 is filled, the other three are not exported.
-                    if (!String.IsNullOrEmpty(sss1) || (!String.IsNullOrEmpty(sss2)
-                        && !String.IsNullOrEmpty(sss3) && !String.IsNullOrEmpty(sss4)))
+                    if (!String.IsNullOrEmpty(e1) || (!String.IsNullOrEmpty(e2)
+                        && !String.IsNullOrEmpty(e3) && !String.IsNullOrEmpty(e4)))
                     {
 
-                        zalO.PozycjeSzczegolowe.P_E[k] = new Zalacznik_PIT_OPozycjeSzczegoloweP_E();
+                        zalO.PozycjeSzczegolowe.P_E[eRow] = new Zalacznik_PIT_OPozycjeSzczegoloweP_E();
 
-                        if (!String.IsNullOrEmpty(sss1))
+                        if (!String.IsNullOrEmpty(e1))
                         {
-                            zalO.PozycjeSzczegolowe.P_E[k].P_E1 = sss1;
+                            zalO.PozycjeSzczegolowe.P_E[eRow].P_E1 = e1;
                         }
                         else
                         {
-                            if (!String.IsNullOrEmpty(sss2))
+                            if (!String.IsNullOrEmpty(e2))
                             {
-                                zalO.PozycjeSzczegolowe.P_E[k].P_E2 = sss2;
+                                zalO.PozycjeSzczegolowe.P_E[eRow].P_E2 = e2;
                             }
-                            if (!String.IsNullOrEmpty(sss3))
+                            if (!String.IsNullOrEmpty(e3))
                             {
-                                zalO.PozycjeSzczegolowe.P_E[k].P_E3 = sss3;
+                                zalO.PozycjeSzczegolowe.P_E[eRow].P_E3 = e3;
                             }
-                            if (!String.IsNullOrEmpty(sss4))
+                            if (!String.IsNullOrEmpty(e4))
                             {
-                                zalO.PozycjeSzczegolowe.P_E[k].P_E4 = Pity.eDek.PitAdapter.GetDate(sss4).ToShortDateString();
+                                zalO.PozycjeSzczegolowe.P_E[eRow].P_E4 = Pity.eDek.PitAdapter.GetDate(e4).ToShortDateString();
                             }
                         }
-                        String s = String.Format("E{0}.5", i);
+                        String fieldName = String.Format("E{0}.5", i);
                         // When E.5 is checked the row is sent as the whole year and the monthly
                         // boxes are ignored; otherwise each ticked month 1 to 12 sets P_E5_m. E.6
                         // works the same way.
-                        if ((Boolean)_doc.GetField(s).Value)
+                        if ((Boolean)pitO.GetField(fieldName).Value)
                         {
-                            zalO.PozycjeSzczegolowe.P_E[k].P_E5 = "1";
+                            zalO.PozycjeSzczegolowe.P_E[eRow].P_E5 = "1";
                         }
                         else
                         {
                             int m;
                             for (m = 1; m <= 12; m++)
                             {
-                                s = String.Format("E{0}.5.{1}", i, m);
-                                if ((Boolean)_doc.GetField(s).Value)
+                                fieldName = String.Format("E{0}.5.{1}", i, m);
+                                if ((Boolean)pitO.GetField(fieldName).Value)
                                 {
-                                    Pity.eDek.AdapterHelper.SetBoolField(zalO.PozycjeSzczegolowe.P_E[k], String.Format("P_E5_{0}", m));
+                                    Pity.eDek.AdapterHelper.SetBoolField(zalO.PozycjeSzczegolowe.P_E[eRow], String.Format("P_E5_{0}", m));
                                 }
                             }
                         }
-                        s = String.Format("E{0}.6", i);
-                        if ((Boolean)_doc.GetField(s).Value)
+                        fieldName = String.Format("E{0}.6", i);
+                        if ((Boolean)pitO.GetField(fieldName).Value)
                         {
-                            zalO.PozycjeSzczegolowe.P_E[k].P_E6 = "1";
+                            zalO.PozycjeSzczegolowe.P_E[eRow].P_E6 = "1";
                         }
                         else
                         {
                             int m;
                             for (m = 1; m <= 12; m++)
                             {
-                                s = String.Format("E{0}.6.{1}", i, m);
-                                if ((Boolean)_doc.GetField(s).Value)
+                                fieldName = String.Format("E{0}.6.{1}", i, m);
+                                if ((Boolean)pitO.GetField(fieldName).Value)
                                 {
-                                    Pity.eDek.AdapterHelper.SetBoolField(zalO.PozycjeSzczegolowe.P_E[k], String.Format("P_E6_{0}", m));
+                                    Pity.eDek.AdapterHelper.SetBoolField(zalO.PozycjeSzczegolowe.P_E[eRow], String.Format("P_E6_{0}", m));
                                 }
                             }
                         }
 
-                        k++;
+                        eRow++;
                     }
                 }
             }

@@ -37,36 +37,36 @@ namespace PIT_39
             {
                 AdapterHelper.SetField(doc, dekl.PozycjeSzczegolowe, i);
             }
-            decimal wyplata = Convert.ToDecimal(doc.GetField("35").Value);
-            decimal naleznaDoplata = Convert.ToDecimal(doc.GetField("36").Value);
+            decimal toPay = Convert.ToDecimal(doc.GetField("35").Value);
+            decimal overpaid = Convert.ToDecimal(doc.GetField("36").Value);
             // Item is an XML choice, so only one of P_35 and P_36 is written. If both are
             // positive, P_36 wins because it is assigned last. If neither is positive, Item stays
             // unset.
-            if (wyplata > 0)
+            if (toPay > 0)
             {
                 dekl.PozycjeSzczegolowe.ItemElementName = ItemChoiceType.P_35;
-                dekl.PozycjeSzczegolowe.Item = wyplata;
+                dekl.PozycjeSzczegolowe.Item = toPay;
             }
 
-            if (naleznaDoplata > 0)
+            if (overpaid > 0)
             {
                 dekl.PozycjeSzczegolowe.ItemElementName = ItemChoiceType.P_36;
-                dekl.PozycjeSzczegolowe.Item = naleznaDoplata;
+                dekl.PozycjeSzczegolowe.Item = overpaid;
             }
 
-            wyplata = Convert.ToDecimal(doc.GetField("37").Value);
-            naleznaDoplata = Convert.ToDecimal(doc.GetField("38").Value);
+            toPay = Convert.ToDecimal(doc.GetField("37").Value);
+            overpaid = Convert.ToDecimal(doc.GetField("38").Value);
             // The same rule applies to P_37 and P_38 in Item1, where P_38 wins.
-            if (wyplata > 0)
+            if (toPay > 0)
             {
                 dekl.PozycjeSzczegolowe.Item1ElementName = Item1ChoiceType.P_37;
-                dekl.PozycjeSzczegolowe.Item1 = wyplata;
+                dekl.PozycjeSzczegolowe.Item1 = toPay;
             }
 
-            if (naleznaDoplata > 0)
+            if (overpaid > 0)
             {
                 dekl.PozycjeSzczegolowe.Item1ElementName = Item1ChoiceType.P_38;
-                dekl.PozycjeSzczegolowe.Item1 = naleznaDoplata;
+                dekl.PozycjeSzczegolowe.Item1 = overpaid;
             }
 
 

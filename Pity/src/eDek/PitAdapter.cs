@@ -128,10 +128,10 @@ namespace Pity.eDek
         /// </summary>
         private static string GetTagText(Document doc, string tag)
         {
-            PageField f = doc.GetTagField(tag);
-            if (f == null || f.Value == null)
+            PageField field = doc.GetTagField(tag);
+            if (field == null || field.Value == null)
                 return null;
-            string text = f.Value.ToString();
+            string text = field.Value.ToString();
             return text.Length == 0 ? null : text;
         }
     }
