@@ -36,8 +36,7 @@ namespace PIT_36
             #endregion
 
             #region Podmiot1
-            DeklaracjaPodmiot1 podmiot1 = new DeklaracjaPodmiot1();
-            dek.Podmiot1 = podmiot1;
+            dek.Podmiot1 = new DeklaracjaPodmiot1();
             #endregion
 
             #region Podmiot1 - OsobaFizyczna
@@ -95,8 +94,7 @@ namespace PIT_36
             // up as 2 or 3, so reordering would drop the spouse.
             if (dek.PozycjeSzczegolowe.P_6 == 2 || dek.PozycjeSzczegolowe.P_6 == 3)
             {
-                DeklaracjaPodmiot2 podmiot2 = new DeklaracjaPodmiot2();
-                dek.Podmiot2 = podmiot2;
+                dek.Podmiot2 = new DeklaracjaPodmiot2();
 
                 dek.Podmiot2.OsobaFizyczna = GetIdentyfikatorOsobyFizycznej("Malzonek", doc);
                 dek.Podmiot2.AdresZamieszkania = GetOsobaFizycznaAdresZamieszkania("Malzonek", doc);
@@ -363,8 +361,7 @@ namespace PIT_36
                 int index = 0;
                 foreach (Document d_b in childsB)
                 {
-                    Zalacznik_PIT_B xml = Pit_B_Adapter.GetZalacznik_PIT_B(d_b);
-                    dek.Zalaczniki.Zalacznik_PIT_B[index++] = xml;
+                    dek.Zalaczniki.Zalacznik_PIT_B[index++] = Pit_B_Adapter.GetZalacznik_PIT_B(d_b);
                 }
 
                 List<Document> childsZG = Document.GetChildDocuments(doc, DocType.PIT_ZG_Document);
@@ -372,8 +369,7 @@ namespace PIT_36
                 index = 0;
                 foreach (Document d_zg in childsZG)
                 {
-                    Zalacznik_PIT_ZG xml = Pit_ZG_Adapter.GetZalacznik_PIT_ZG(d_zg);
-                    dek.Zalaczniki.Zalacznik_PIT_ZG[index++] = xml;
+                    dek.Zalaczniki.Zalacznik_PIT_ZG[index++] = Pit_ZG_Adapter.GetZalacznik_PIT_ZG(d_zg);
                 }
 
                 List<Document> childsZ = Document.GetChildDocuments(doc, DocType.PIT_Z_Document);
@@ -381,8 +377,7 @@ namespace PIT_36
                 index = 0;
                 foreach (Document child in childsZ)
                 {
-                    Zalacznik_PIT_Z xml = Pit_Z_Adapter.GetZalacznik_PIT_Z(child);
-                    dek.Zalaczniki.Zalacznik_PIT_Z[index++] = xml;
+                    dek.Zalaczniki.Zalacznik_PIT_Z[index++] = Pit_Z_Adapter.GetZalacznik_PIT_Z(child);
                 }
 
                 List<Document> childsM = Document.GetChildDocuments(doc, DocType.PIT_M_Document);
@@ -390,8 +385,7 @@ namespace PIT_36
                 index = 0;
                 foreach (Document childM in childsM)
                 {
-                    Zalacznik_PIT_M xml = Pit_M_Adapter.GetZalacznik_PIT_M(childM);
-                    dek.Zalaczniki.Zalacznik_PIT_M[index++] = xml;
+                    dek.Zalaczniki.Zalacznik_PIT_M[index++] = Pit_M_Adapter.GetZalacznik_PIT_M(childM);
                 }
 
                 // Only the first PIT/D child is used, and any further ones are ignored. The same
@@ -399,22 +393,19 @@ namespace PIT_36
                 List<Document> childsD = Document.GetChildDocuments(doc, DocType.PIT_D_Document);
                 if (childsD.Count > 0)
                 {
-                    Zalacznik_PIT_D xml = Pit_D_Adapter.GetZalacznik_PIT_D(childsD[0]);
-                    dek.Zalaczniki.Zalacznik_PIT_D = xml;
+                    dek.Zalaczniki.Zalacznik_PIT_D = Pit_D_Adapter.GetZalacznik_PIT_D(childsD[0]);
                 }
 
                 List<Document> childs2K = Document.GetChildDocuments(doc, DocType.PIT_2K_Document);
                 if (childs2K.Count > 0)
                 {
-                    Zalacznik_PIT2K xml = Pit_2K_Adapter.GetZalacznik_PIT_2K(childs2K[0]);
-                    dek.Zalaczniki.Zalacznik_PIT2K = xml;
+                    dek.Zalaczniki.Zalacznik_PIT2K = Pit_2K_Adapter.GetZalacznik_PIT_2K(childs2K[0]);
                 }
 
                 List<Document> childsSSER = Document.GetChildDocuments(doc, DocType.PIT_SSER_Document);
                 if (childsSSER.Count > 0)
                 {
-                    Zalacznik_SSER xml = Pit_SSER_Adapter.GetZalacznik_PIT_SSER(childsSSER[0]);
-                    dek.Zalaczniki.Zalacznik_SSER = xml;
+                    dek.Zalaczniki.Zalacznik_SSER = Pit_SSER_Adapter.GetZalacznik_PIT_SSER(childsSSER[0]);
                 }
 
                 List<Document> childsO = Document.GetChildDocuments(doc, DocType.PIT_O_Document);

@@ -30,9 +30,7 @@ namespace PIT_36
             // depending on which one this attachment belongs to.
             if (doc.Podatnik == false)
                 person = "Malzonek";
-            Pity.eDek.TIdentyfikatorOsobyFizycznej identyfikator = Pity.eDek.PitAdapter.GetIdentyfikatorOsobyFizycznej(person, doc.MasterDocument);
-
-            podmiot1.Item = identyfikator;
+            podmiot1.Item = Pity.eDek.PitAdapter.GetIdentyfikatorOsobyFizycznej(person, doc.MasterDocument);
 
             sser.Podmiot1 = podmiot1;
 

@@ -166,28 +166,23 @@ namespace PIT_36L
                 List<Pity.Document> childDocuments = Pity.Document.GetChildDocuments(doc, Pity.DocType.PIT_ZG_Document);
                 dek.Zalaczniki.Zalacznik_PIT_ZG = new Zalacznik_PIT_ZG[childDocuments.Count];
                 int i = 0;
-                Zalacznik_PIT_ZG zal;
                 foreach (Pity.Document doc1 in childDocuments)
                 {
-                    zal = Pit_ZG_Adapter.GetZalacznik_PIT_ZG(doc1);
-                    dek.Zalaczniki.Zalacznik_PIT_ZG[i++] = zal;
+                    dek.Zalaczniki.Zalacznik_PIT_ZG[i++] = Pit_ZG_Adapter.GetZalacznik_PIT_ZG(doc1);
                 }
                 docs = Pity.Document.GetChildDocuments(doc, Pity.DocType.PIT_B_Document);
                 dek.Zalaczniki.Zalacznik_PIT_B = new Zalacznik_PIT_B[docs.Count];
                 i = 0;
-                Zalacznik_PIT_B zal1;
                 foreach (Pity.Document doc1 in docs)
                 {
-                    zal1 = Pit_B_Adapter.GetZalacznik_PIT_B(doc1);
-                    dek.Zalaczniki.Zalacznik_PIT_B[i++] = zal1;
+                    dek.Zalaczniki.Zalacznik_PIT_B[i++] = Pit_B_Adapter.GetZalacznik_PIT_B(doc1);
                 }
                 // The XML holds a single PIT-Z attachment, so the one taken from the first child
                 // document is what gets used.
                 docs = Pity.Document.GetChildDocuments(doc, Pity.DocType.PIT_Z_Document);
                 foreach (Pity.Document doc1 in docs)
                 {
-                    Zalacznik_PIT_Z zal2 = Pit_Z_Adapter.GetZalacznik_PIT_Z(docs[0]);
-                    dek.Zalaczniki.Zalacznik_PIT_Z = zal2;
+                    dek.Zalaczniki.Zalacznik_PIT_Z = Pit_Z_Adapter.GetZalacznik_PIT_Z(docs[0]);
                 }
             }
 

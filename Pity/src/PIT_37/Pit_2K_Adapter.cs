@@ -64,8 +64,7 @@ namespace PIT_37
             {
                 zal.PozycjeSzczegolowe.P_35 = rok;
             }
-            rok = doc.GetField("36").Value.ToString();
-            zal.PozycjeSzczegolowe.P_36 = rok;
+            zal.PozycjeSzczegolowe.P_36 = doc.GetField("36").Value.ToString();
             zal.PozycjeSzczegolowe.P_37 = Convert.ToDecimal(doc.GetField("37").Value);
             
             return zal;

@@ -22,7 +22,7 @@ namespace PIT_37
       deklaracja.Naglowek.CelZlozenia.Value = 1;
       deklaracja.Naglowek.KodUrzedu = GetUsCode(doc, "9");
       deklaracja.Naglowek.Rok = doc.GetField("5").Value.ToString();
-      deklaracja.Naglowek.WariantFormularza = (decimal)14;
+      deklaracja.Naglowek.WariantFormularza = 14;
       
       DeklaracjaPodmiot1 podmiot1 = new DeklaracjaPodmiot1();
       deklaracja.Podmiot1 = podmiot1;
@@ -181,14 +181,12 @@ namespace PIT_37
         if (children.Count > 0)
         {
           // Only the first PIT-D child is used; any others are ignored.
-          Zalacznik_PIT_D zalacznik_PIT_D = Pit_D_Adapter.GetZalacznik_PIT_D(children[0]);
-          deklaracja.Zalaczniki.Zalacznik_PIT_D = zalacznik_PIT_D;
+          deklaracja.Zalaczniki.Zalacznik_PIT_D = Pit_D_Adapter.GetZalacznik_PIT_D(children[0]);
         }
         children = Pity.Document.GetChildDocuments(doc, Pity.DocType.PIT_2K_Document);
         if (children.Count > 0)
         {
-          Zalacznik_PIT2K zalacznik_PIT2K = Pit_2K_Adapter.GetZalacznik_PIT_2K(children[0]);
-          deklaracja.Zalaczniki.Zalacznik_PIT2K = zalacznik_PIT2K;
+          deklaracja.Zalaczniki.Zalacznik_PIT2K = Pit_2K_Adapter.GetZalacznik_PIT_2K(children[0]);
         }
         children = Pity.Document.GetChildDocuments(doc, Pity.DocType.PIT_O_Document);
         if (children.Count > 0)

@@ -28,8 +28,7 @@ namespace PIT_38
             dek.Naglowek.Rok = doc.GetField("4").Value.ToString();
             dek.Naglowek.WariantFormularza = 5;
 
-            DeklaracjaPodmiot1 podm1 = new DeklaracjaPodmiot1();
-            dek.Podmiot1 = podm1;
+            dek.Podmiot1 = new DeklaracjaPodmiot1();
             dek.Podmiot1.OsobaFizyczna = PitAdapter.GetIdentyfikatorOsobyFizycznej("Podatnik", doc);
             dek.Podmiot1.AdresZamieszkania = PitAdapter.GetOsobaFizycznaAdresZamieszkania("Podatnik", doc);
 
@@ -125,8 +124,7 @@ namespace PIT_38
             }
 
             // The direct cast requires the field to hold a bool; any other value type throws here.
-            bool p63 = (bool)doc.GetField("63").Value;
-            if (p63)
+            if ((bool)doc.GetField("63").Value)
             {
                 dek.PozycjeSzczegolowe.P_63 = 1;
                 dek.PozycjeSzczegolowe.P_63Specified = true;
@@ -156,8 +154,7 @@ namespace PIT_38
                 int index = 0;
                 foreach (Document child in pitChildDocuments)
                 {
-                    Zalacznik_PIT_ZG zal_zg = Pit_ZG_Adapter.GetZalacznik_PIT_ZG(child);
-                    dek.Zalaczniki.Zalacznik_PIT_ZG[index++] = zal_zg;
+                    dek.Zalaczniki.Zalacznik_PIT_ZG[index++] = Pit_ZG_Adapter.GetZalacznik_PIT_ZG(child);
                 }
             }
 

@@ -24,8 +24,7 @@ namespace PIT_39
             dekl.Naglowek.Rok = doc.GetField("4").Value.ToString();
             dekl.Naglowek.WariantFormularza = 1;
 
-            DeklaracjaPodmiot1 podmiot = new DeklaracjaPodmiot1();
-            dekl.Podmiot1 = podmiot;
+            dekl.Podmiot1 = new DeklaracjaPodmiot1();
             dekl.Podmiot1.OsobaFizyczna = GetIdentyfikatorOsobyFizycznej("Podatnik", doc);
             dekl.Podmiot1.AdresZamieszkania = GetOsobaFizycznaAdresZamieszkania("Podatnik", doc);
 
@@ -139,9 +138,7 @@ namespace PIT_39
 
                 foreach (Document pitzg in childPITZG)
                 {
-                    Zalacznik_PIT_ZG zal = Pit_ZG_Adapter.GetZalacznik_PIT_ZG(pitzg);
-
-                    dekl.Zalaczniki.Zalacznik_PIT_ZG[j++] = zal;
+                    dekl.Zalaczniki.Zalacznik_PIT_ZG[j++] = Pit_ZG_Adapter.GetZalacznik_PIT_ZG(pitzg);
                 }
             
             }
