@@ -11,8 +11,7 @@ namespace PIT_36
         /// </summary>
         public static Zalacznik_PIT2K GetZalacznik_PIT_2K(Pity.Document doc)
         {
-            Zalacznik_PIT2K zal;
-            zal = new Zalacznik_PIT2K();
+            Zalacznik_PIT2K zal = new Zalacznik_PIT2K();
             zal.Naglowek = new TNaglowek_PIT2K();
             zal.Naglowek.KodFormularza = new TNaglowek_PIT2KKodFormularza();
             zal.Naglowek.WariantFormularza = 5;

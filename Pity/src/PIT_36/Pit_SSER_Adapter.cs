@@ -18,7 +18,7 @@ namespace PIT_36
             sser.Naglowek.WariantFormularza = 2;
 
             sser.Naglowek.OkresOd = new TNaglowek_SSEROkresOd();
-            sser.Naglowek.OkresOd.Value = Pity.eDek.PitAdapter.GetDate((doc.GetField("4").Value.ToString()));
+            sser.Naglowek.OkresOd.Value = Pity.eDek.PitAdapter.GetDate(doc.GetField("4").Value.ToString());
             sser.Naglowek.OkresDo = new TNaglowek_SSEROkresDo();
             sser.Naglowek.OkresDo.Value = Pity.eDek.PitAdapter.GetDate(doc.GetField("5").Value.ToString());
 

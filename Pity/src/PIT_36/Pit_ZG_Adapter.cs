@@ -10,7 +10,7 @@ namespace PIT_36
     {
         public static Zalacznik_PIT_ZG GetZalacznik_PIT_ZG(Pity.Document doc)
         {
-            Zalacznik_PIT_ZG zal = new Zalacznik_PIT_ZG(); ;
+            Zalacznik_PIT_ZG zal = new Zalacznik_PIT_ZG();
             zal.Naglowek = new TNaglowek_PIT_ZG();
             zal.Naglowek.KodFormularza = new TNaglowek_PIT_ZGKodFormularza();
             zal.Naglowek.WariantFormularza = 3;

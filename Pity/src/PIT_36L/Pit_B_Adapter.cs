@@ -3,8 +3,8 @@ using System;
 namespace PIT_36L
 {
 	/// <summary>
-	/// Same mapping as the PIT_36 adapter but without the identity block; Podmiot1 stays unset
-	/// here.
+	/// Same mapping as the PIT_36 adapter but without the identity block; the PIT-36L PIT/B
+	/// element has no Podmiot1.
 	/// </summary>
 	public class Pit_B_Adapter
 	{
@@ -31,8 +31,9 @@ namespace PIT_36L
 			zal.PozycjeSzczegolowe.P_54 = Convert.ToDecimal(doc.GetField("54").Value);
 			zal.PozycjeSzczegolowe.P_55 = Convert.ToDecimal(doc.GetField("55").Value);
 
-			// Each section is sent only when its leading fields are all entered; partly filled
-			// sections are dropped as a whole. Field 41 is never copied.
+			// Each section is sent only when its leading required fields are all entered; the
+			// later fields in the range are then copied even if some are empty. Field 41 is never
+			// copied.
 			if (doc.IsAllEntered(14, 16)) // rozdzial 5.4
 				for (int i = 14; i <= 19; ++i)
 					Pity.eDek.AdapterHelper.SetField(doc, zal.PozycjeSzczegolowe, i);

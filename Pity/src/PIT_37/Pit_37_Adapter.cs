@@ -74,13 +74,13 @@ namespace PIT_37
 
       // Item holds only one of P_122 or P_123; if both are positive, P_123 is written last and
       // replaces P_122.
-      if (d122 > new decimal(0))
+      if (d122 > 0)
       {
         deklaracja.PozycjeSzczegolowe.ItemElementName = ItemChoiceType.P_122;
         deklaracja.PozycjeSzczegolowe.Item = d122;
       }
 
-      if (d123 > new decimal(0))
+      if (d123 > 0)
       {
         deklaracja.PozycjeSzczegolowe.ItemElementName = ItemChoiceType.P_123;
         deklaracja.PozycjeSzczegolowe.Item = d123;
