@@ -137,11 +137,11 @@ namespace Pity
                     this["99"] += d["56"];
                 }
             }
-            PageField pager;
-            double dohodOpodatkowaniaPodatnik = 0.0;
-            double dohodOpodatkowaniaMalzonek = 0.0;
-            double stratyDoOdliczeniaPodatnik = 0.0;
-            double stratyDoOdliczeniaMalzonek = 0.0;
+            PageField field;
+            double dochodZgPodatnik = 0.0;
+            double dochodZgMalzonek = 0.0;
+            double podatekZagranicznyPodatnik = 0.0;
+            double podatekZagranicznyMalzonek = 0.0;
 
             // PIT_ZG amounts are added onto the "added value" of the income fields, not onto their
             // own values. Field 53 or 96 also gets the ZG figure from d["13"].
@@ -150,57 +150,57 @@ namespace Pity
             {
                 if (d.Podatnik)
                 {
-                    pager = GetField("45");
-                    pager.SetAddedValue(pager.GetAddedValue() + d["10"]);
-                    dohodOpodatkowaniaPodatnik += d["10"];
+                    field = GetField("45");
+                    field.SetAddedValue(field.GetAddedValue() + d["10"]);
+                    dochodZgPodatnik += d["10"];
                     this["53"] += d["13"];
-                    pager = GetField("64");
-                    pager.SetAddedValue(pager.GetAddedValue() + d["16"]);
-                    pager = GetField("69");
-                    pager.SetAddedValue(pager.GetAddedValue() + d["19"]);
-                    pager = GetField("74");
-                    pager.SetAddedValue(pager.GetAddedValue() + d["22"]);
-                    pager = GetField("79");
-                    pager.SetAddedValue(pager.GetAddedValue() + d["25"]);
+                    field = GetField("64");
+                    field.SetAddedValue(field.GetAddedValue() + d["16"]);
+                    field = GetField("69");
+                    field.SetAddedValue(field.GetAddedValue() + d["19"]);
+                    field = GetField("74");
+                    field.SetAddedValue(field.GetAddedValue() + d["22"]);
+                    field = GetField("79");
+                    field.SetAddedValue(field.GetAddedValue() + d["25"]);
                     this["168"] += d["27"]; 
-                    stratyDoOdliczeniaPodatnik += d["29"]; 
+                    podatekZagranicznyPodatnik += d["29"]; 
                 }
                 else
                 {
-                    pager = GetField("88");
-                    pager.SetAddedValue(pager.GetAddedValue() + d["10"]);
-                    dohodOpodatkowaniaMalzonek += d["10"];
+                    field = GetField("88");
+                    field.SetAddedValue(field.GetAddedValue() + d["10"]);
+                    dochodZgMalzonek += d["10"];
                     this["96"] += d["13"];
-                    pager = GetField("107");
-                    pager.SetAddedValue(pager.GetAddedValue() + d["16"]);
-                    pager = GetField("112");
-                    pager.SetAddedValue(pager.GetAddedValue() + d["19"]);
-                    pager = GetField("117");
-                    pager.SetAddedValue(pager.GetAddedValue() + d["22"]);
-                    pager = GetField("122");
-                    pager.SetAddedValue(pager.GetAddedValue() + d["25"]);
+                    field = GetField("107");
+                    field.SetAddedValue(field.GetAddedValue() + d["16"]);
+                    field = GetField("112");
+                    field.SetAddedValue(field.GetAddedValue() + d["19"]);
+                    field = GetField("117");
+                    field.SetAddedValue(field.GetAddedValue() + d["22"]);
+                    field = GetField("122");
+                    field.SetAddedValue(field.GetAddedValue() + d["25"]);
                     this["169"] += d["27"]; 
-                    stratyDoOdliczeniaMalzonek += d["29"]; 
+                    podatekZagranicznyMalzonek += d["29"]; 
                 }
             }
             // The foreign-tax share uses 86, 129 and 171 as they stand now, which is the result of
             // the most recent Validate. A divisor that is zero or negative leaves the share at 0.
-            double dochodOpodatkowaniaObPodatnik = 0.0;
+            double limitOdliczeniaPodatnik = 0.0;
             if ((this["86"] > 0.0) && (this["86"] !=0.0))
             {
                 // Tax multiplied by that person's income share. For example, 171 = 20000, ZG
                 // income 30000 and 86 = 100000 give 6000.
-                dochodOpodatkowaniaObPodatnik = (this["171"] * dohodOpodatkowaniaPodatnik) / this["86"];
+                limitOdliczeniaPodatnik = (this["171"] * dochodZgPodatnik) / this["86"];
             }
-            double dochodOpodatkowaniaObMalzonek = 0.0;
+            double limitOdliczeniaMalzonek = 0.0;
             if ((this["129"] > 0.0) && (this["129"] != 0.0))
             {
-                dochodOpodatkowaniaObMalzonek = (this["171"] * dohodOpodatkowaniaMalzonek) / this["129"];
+                limitOdliczeniaMalzonek = (this["171"] * dochodZgMalzonek) / this["129"];
             }
             // The deduction is capped at the smaller of the proportional tax share and the amount
             // from the schedules. For example, min(6000, 4000) = 4000.
-            this["173"] = Math.Min(dochodOpodatkowaniaObPodatnik, stratyDoOdliczeniaPodatnik);
-            this["174"] = Math.Min(dochodOpodatkowaniaObMalzonek, stratyDoOdliczeniaMalzonek);
+            this["173"] = Math.Min(limitOdliczeniaPodatnik, podatekZagranicznyPodatnik);
+            this["174"] = Math.Min(limitOdliczeniaMalzonek, podatekZagranicznyMalzonek);
         }
 
         // 6.1, 6.2, 6.3, 6.4
@@ -404,19 +404,19 @@ namespace Pity
 			// rounds the rate to 4 decimal places.
 			if ((doc["168"] > 0.0) || (doc["169"] > 0.0))
 			{
-                double srednioywazona = 0;
+                double sredniaStawka = 0;
                 if ((bool)GetField("6.1").Value)
                 {
-                    srednioywazona = Document.CalcTax(doc["167"] + doc["168"] + doc["169"]);
-                    srednioywazona = srednioywazona / (doc["167"] + doc["168"] + doc["169"]);                    
+                    sredniaStawka = Document.CalcTax(doc["167"] + doc["168"] + doc["169"]);
+                    sredniaStawka = sredniaStawka / (doc["167"] + doc["168"] + doc["169"]);                    
                 }
                 else
                 {
-                    srednioywazona = Document.CalcTax((doc["167"] + doc["168"] + doc["169"])/2.0);
-                    srednioywazona = srednioywazona / ((doc["167"] + doc["168"] + doc["169"])/2.0);
-                    srednioywazona = System.Math.Round(srednioywazona, 4);
+                    sredniaStawka = Document.CalcTax((doc["167"] + doc["168"] + doc["169"])/2.0);
+                    sredniaStawka = sredniaStawka / ((doc["167"] + doc["168"] + doc["169"])/2.0);
+                    sredniaStawka = System.Math.Round(sredniaStawka, 4);
                 }
-                podatek = doc["170"] * srednioywazona;
+                podatek = doc["170"] * sredniaStawka;
 			}
             else
             {
@@ -538,28 +538,28 @@ namespace Pity
         /// </summary>
         private void EnableMalzonek()
         {
-            Field.FieldAttribute a;
+            Field.FieldAttribute attr;
 
             if (m_bPodatnik)
             {
-                a = Field.FieldAttribute.ReadOnly;
+                attr = Field.FieldAttribute.ReadOnly;
             }
             else
             {
-                a = Field.FieldAttribute.Normal;
+                attr = Field.FieldAttribute.Normal;
             }
 
-            SetFieldAttribute(25, 39, a);
+            SetFieldAttribute(25, 39, attr);
             SetFieldAttribute(new string[] { "2", "39a", "40a", "41a", "42a", "132", "134", "136", "138",
                                              "140", "142", "144", "146", "149", "154", "156", "158", 
                                              "160", "162", "162", "164", "166", "169", "174", "177",
                                              "179", "181", "187", "194", "196", "198", "200", "202",
-                                             "204", "206"}, a);
-            SetFieldAttribute(88, 131, a);
-            SetFieldAttribute(221, 233, a);
-            SetFieldAttribute(245, 257, a);
-            SetFieldAttribute(269, 281, a);
-            SetFieldAttribute(293, 305, a);
+                                             "204", "206"}, attr);
+            SetFieldAttribute(88, 131, attr);
+            SetFieldAttribute(221, 233, attr);
+            SetFieldAttribute(245, 257, attr);
+            SetFieldAttribute(269, 281, attr);
+            SetFieldAttribute(293, 305, attr);
         }
 
         protected override void SetNipTag()
@@ -987,7 +987,7 @@ namespace Pity
             f = pTmp.AddShortCurrencyField(string.Format("{0}", kName++), new System.Drawing.RectangleF(x6, y, wdth, 26));
 			y = 702f;
 			x1 = 100f;
-            PageField pOpp = pTmp.AddOppField(string.Format("{0}", kName++), new System.Drawing.RectangleF(x1, y, 980, 26), OppSettings.GetOppAttribute(),
+            PageField oppField = pTmp.AddOppField(string.Format("{0}", kName++), new System.Drawing.RectangleF(x1, y, 980, 26), OppSettings.GetOppAttribute(),
                                      OppSettings.GetOpp(), "Opp", "Krs");            
 			y = 747f;
 			f = pTmp.AddTextField( string.Format("{0}", kName++), new System.Drawing.RectangleF(x1, y, 370, 26));
@@ -999,10 +999,10 @@ namespace Pity
             }
             // Only a PageOppField can be linked to the KRS field. For any other type the link is
             // skipped.
-            if (pOpp.GetType() == typeof(PageOppField))
+            if (oppField.GetType() == typeof(PageOppField))
             {
-                PageOppField pOppTmp = (PageOppField)pOpp;
-                pOppTmp.SetKrsField(f);
+                PageOppField krsOppField = (PageOppField)oppField;
+                krsOppField.SetKrsField(f);
             }
 			f = pTmp.AddCurrencyField( string.Format("{0}",kName++), new System.Drawing.RectangleF(902, y, 170, 26));
             f.Attribute = Field.FieldAttribute.ReadOnly;
