@@ -153,7 +153,7 @@ namespace Pity {
             this["74"] = this["64"] + this["65"] + this["67"] + this["69"] + this["72"];
 
             //Oblicz przychody do odliczenia
-            this["75"] = this["52"] * (double)0.01 * this["74"];
+            this["75"] = this["52"] * 0.01 * this["74"];
             // Field 75 is the share of field 74 that falls on this rate. It is capped at that
             // rate's revenue in field 38, so field 82 below never goes negative. Example: field 52
             // = 30 and field 74 = 500 gives 150, unless field 38 is smaller.
@@ -161,27 +161,27 @@ namespace Pity {
             {
                 this["75"] = this["38"];
             }
-            this["76"] = this["53"] * (double)0.01 * this["74"];
+            this["76"] = this["53"] * 0.01 * this["74"];
             if (this["76"] > this["39"])
             {
                 this["76"] = this["39"];
             }
-            this["77"] = this["54"] * (double)0.01 * this["74"];
+            this["77"] = this["54"] * 0.01 * this["74"];
             if (this["77"] > this["40"])
             {
                 this["77"] = this["40"];
             }
-            this["78"] = this["55"] * (double)0.01 * this["74"];
+            this["78"] = this["55"] * 0.01 * this["74"];
             if (this["78"] > this["41"])
             {
                 this["78"] = this["41"];
             }
-            this["79"] = this["56"] * (double)0.01 * this["74"];
+            this["79"] = this["56"] * 0.01 * this["74"];
             if (this["79"] > this["42"])
             {
                 this["79"] = this["42"];
             }
-            this["80"] = this["57"] * (double)0.01 * this["74"];
+            this["80"] = this["57"] * 0.01 * this["74"];
             if (this["80"] > this["43"])
             {
                 this["80"] = this["43"];
@@ -190,12 +190,12 @@ namespace Pity {
             // Unlike fields 75 to 80, these deduction shares are not capped by their revenue, so
             // revenue minus share can go negative below. Example: field 60 = 20 and field 74 = 500
             // gives kw3 = 100.
-            double kw1 = this["58"] * (double)0.01 * this["74"];
-            double kw2 = this["59"] * (double)0.01 * this["74"];
-            double kw3 = this["60"] * (double)0.01 * this["74"];
-            double kw4 = this["61"] * (double)0.01 * this["74"];
-            double kw5 = this["62"] * (double)0.01 * this["74"];
-            double kw6 = this["63"] * (double)0.01 * this["74"];
+            double kw1 = this["58"] * 0.01 * this["74"];
+            double kw2 = this["59"] * 0.01 * this["74"];
+            double kw3 = this["60"] * 0.01 * this["74"];
+            double kw4 = this["61"] * 0.01 * this["74"];
+            double kw5 = this["62"] * 0.01 * this["74"];
+            double kw6 = this["63"] * 0.01 * this["74"];
             this["81"] = kw1 + kw2 + kw3 + kw4 + kw5 + kw6;
 
             // Each row's revenue minus its capped share is the amount taxed at that row's rate in
@@ -231,16 +231,16 @@ namespace Pity {
             this["89"] = this["82"] + this["83"] + this["84"] + this["85"] + this["86"] + this["87"] + this["88"];
             // Flat rates per row: 3%, 5.5%, 8.5%, 10%, 17% and 20%. For example, field 82 = 10000
             // gives field 91 = 300.
-            this["91"] = this["82"] * (double)0.03;
-            this["92"] = this["83"] * (double)0.055;
-            this["93"] = this["84"] * (double)0.085;
-            this["94"] = this["85"] * (double)0.1;
-            this["95"] = this["86"] * (double)0.17;
-            this["96"] = this["87"] * (double)0.2;
+            this["91"] = this["82"] * 0.03;
+            this["92"] = this["83"] * 0.055;
+            this["93"] = this["84"] * 0.085;
+            this["94"] = this["85"] * 0.1;
+            this["95"] = this["86"] * 0.17;
+            this["96"] = this["87"] * 0.2;
             // Each kwN now holds a whole-number amount, and each is taxed at its own rate: 15%,
             // 27.5%, 42%, 50%, 75% and 75%. For example, kw3 = 1000 adds 420 to field 97. Field 98
             // is not set here and is added in as entered.
-            this["97"] = kw1 * (double)0.15 + kw2 * (double)0.275 + kw3 * (double)0.42 + kw4 * (double)0.50 + kw5 * (double)0.75 + kw6 * (double)0.75;
+            this["97"] = kw1 * 0.15 + kw2 * 0.275 + kw3 * 0.42 + kw4 * 0.50 + kw5 * 0.75 + kw6 * 0.75;
 
             this["99"] = this["91"] + this["92"] + this["93"] + this["94"] + this["95"] + this["96"] + this["97"] + this["98"];
 
