@@ -552,7 +552,7 @@ namespace Pity
             SetFieldAttribute(25, 39, attr);
             SetFieldAttribute(new string[] { "2", "39a", "40a", "41a", "42a", "132", "134", "136", "138",
                                              "140", "142", "144", "146", "149", "154", "156", "158", 
-                                             "160", "162", "162", "164", "166", "169", "174", "177",
+                                             "160", "162", "164", "166", "169", "174", "177",
                                              "179", "181", "187", "194", "196", "198", "200", "202",
                                              "204", "206"}, attr);
             SetFieldAttribute(88, 131, attr);
@@ -1049,7 +1049,7 @@ namespace Pity
 			f = pTmp.AddCheckedField("324.3", new System.Drawing.Rectangle(938, 1214, 15, 15));
 			y = 1261;
 			// Field 325 is named explicitly, not taken from kName.
-			f = pTmp.AddTextField( string.Format("{0}", "325"), new System.Drawing.RectangleF(x1, y, 980, 68));
+			f = pTmp.AddTextField( "325", new System.Drawing.RectangleF(x1, y, 980, 68));
 
             pTmp.ImageName = "Png\\pit-36-2008_6.png";
             this.m_pages.Add(pTmp);
