@@ -82,8 +82,8 @@ namespace Pity
                 this["27"] += doc["56"];
             }
 
-            double Min6_4 = 0;
-            double Tax18 = 0; // suma podatkow w obcym kraju
+            double foreignIncome = 0;
+            double foreignTax = 0; // suma podatkow w obcym kraju
 
             // PIT_ZG schedules also add their box 30 into box 24; their box 31 sums the tax paid
             // abroad.
@@ -91,11 +91,11 @@ namespace Pity
             foreach (Document doc in docList)
             {
                 this["24"] += doc["30"];
-                Min6_4 += doc["30"];
-                Tax18 += doc["31"];
+                foreignIncome += doc["30"];
+                foreignTax += doc["31"];
             }
 
-            double Max6_4 = 0;
+            double creditLimit = 0;
             // Box 26 is recomputed here because box 24 changed after the PIT_ZG loop.
             this["26"] = this["24"] - this["25"];
             // Box 37 is tested for zero because it is the divisor; with no positive income the
@@ -104,12 +104,12 @@ namespace Pity
                 && this["37"] != 0)
             {
                 // Pro-rata limit: tax times foreign share of the base. Example: box 46 = 1900,
-                // Min6_4 = 2000, box 37 = 10000 gives 380.
-                Max6_4 = this["46"] * Min6_4 / this["37"];
+                // foreignIncome = 2000, box 37 = 10000 gives 380.
+                creditLimit = this["46"] * foreignIncome / this["37"];
             }
             // The credit in box 48 is the smaller of the pro-rata limit and the tax actually paid
             // abroad.
-            this["48"] = Math.Min(Max6_4, Tax18);
+            this["48"] = Math.Min(creditLimit, foreignTax);
         }
 
         /// <summary>
@@ -230,7 +230,7 @@ namespace Pity
             float width = 150.0f;
             float dy = (float)46.6;
 
-            float carlo = 40.0f;
+            float columnSpacing = 40.0f;
 
             // The counter starts at 24 and is only advanced by the Add calls below; its starting
             // value is not used.
@@ -371,15 +371,15 @@ namespace Pity
 
 
             // From field 69 on, six columns are spaced 139.5 apart, from x = 268.
-            carlo = 139.5f;
+            columnSpacing = 139.5f;
             dy = (float)70.0;
 
             x0 = 268.0f;
-            x1 = x0 + carlo;
-            x2 = x1 + carlo;
-            x3 = x2 + carlo;
-            x4 = x3 + carlo;
-            x5 = x4 + carlo;
+            x1 = x0 + columnSpacing;
+            x2 = x1 + columnSpacing;
+            x3 = x2 + columnSpacing;
+            x4 = x3 + columnSpacing;
+            x5 = x4 + columnSpacing;
 
             width = 112;
 

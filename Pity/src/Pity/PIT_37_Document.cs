@@ -185,8 +185,8 @@ namespace Pity
             pf = p.AddShortCurrencyField(String.Format("{0}", inc++), new RectangleF(xLeftCurrency, y2, wideWidth, h));
             y2 = 791;
             x = 102;
-            // pfn is kept so that the KRS field made next can be linked to it below.
-            PageField pfn = p.AddOppField(String.Format("{0}", inc++), new RectangleF(x, y2, 980, 26), OppSettings.GetOppAttribute(), OppSettings.GetOpp(), "Opp", "Krs");
+            // oppField is kept so that the KRS field made next can be linked to it below.
+            PageField oppField = p.AddOppField(String.Format("{0}", inc++), new RectangleF(x, y2, 980, 26), OppSettings.GetOppAttribute(), OppSettings.GetOpp(), "Opp", "Krs");
             y2 = 836;
 
             pf = p.AddTextField(String.Format("{0}", inc++), new RectangleF(x, y2, 370, 26));
@@ -199,10 +199,10 @@ namespace Pity
             }
             // Only a real PageOppField can take the KRS field link; any other field type returned
             // here is left unlinked.
-            if (pfn.GetType() == typeof(PageOppField))
+            if (oppField.GetType() == typeof(PageOppField))
             {
-                PageOppField poppf = (PageOppField)pfn;
-                poppf.SetKrsField(pf);
+                PageOppField krsOppField = (PageOppField)oppField;
+                krsOppField.SetKrsField(pf);
             }
             // Read-only because Validate fills field 126 from the tax due in 120.
             pf = p.AddCurrencyField(String.Format("{0}", inc++), new RectangleF(921, y2, 170, 26));
@@ -263,12 +263,12 @@ namespace Pity
             PageField pf;
             const int x0 = 334;
             const int x1 = 487;
-            const int x22 = 640;
-            const int x33 = 793;
+            const int x2 = 640;
+            const int x3 = 793;
             const int x4 = 947;
             const int width = 142;
             string name;
-            for (int type = 0; type < 6; type++)
+            for (int row = 0; row < 6; row++)
             {
                 float yy;
                 // A value of 1 places the field on its own row; a larger value would move it down
@@ -276,13 +276,13 @@ namespace Pity
                 if (bVisible[cell++] > 0)
                 {
                     name = String.Format("{0}", kName++);
-                    yy = y + (cy * type) + (cy * (bVisible[cell - 1] - 1));
+                    yy = y + (cy * row) + (cy * (bVisible[cell - 1] - 1));
                     pf = p.AddCurrencyField(name, new Rectangle(x0, (int) yy, (int) width, 26));
                 }
                 if (bVisible[cell++] > 0)
                 {
                     name = String.Format("{0}", kName++);
-                    yy = y + (cy * type) + (cy * (bVisible[cell - 1] - 1));
+                    yy = y + (cy * row) + (cy * (bVisible[cell - 1] - 1));
                     pf = p.AddCurrencyField(name, new Rectangle(x1, (int)yy, (int)width, 26));
                 }
                 // The third and fourth columns are read-only because Validate fills them in from
@@ -290,21 +290,21 @@ namespace Pity
                 if (bVisible[cell++] > 0)
                 {
                     name = String.Format("{0}", kName++);
-                    yy = y + (cy * type) + (cy * (bVisible[cell - 1] - 1));
-                    pf = p.AddCurrencyField(name, new Rectangle(x22, (int)yy, (int)width, 26));
+                    yy = y + (cy * row) + (cy * (bVisible[cell - 1] - 1));
+                    pf = p.AddCurrencyField(name, new Rectangle(x2, (int)yy, (int)width, 26));
                     pf.Attribute = Field.FieldAttribute.ReadOnly;
                 }
                 if (bVisible[cell++] > 0)
                 {
                     name = String.Format("{0}", kName++);
-                    yy = y + (cy * type) + (cy * (bVisible[cell - 1] - 1));
-                    pf = p.AddCurrencyField(name, new Rectangle(x33, (int)yy, (int)width, 26));
+                    yy = y + (cy * row) + (cy * (bVisible[cell - 1] - 1));
+                    pf = p.AddCurrencyField(name, new Rectangle(x3, (int)yy, (int)width, 26));
                     pf.Attribute = Field.FieldAttribute.ReadOnly;
                 }
                 if (bVisible[cell++] > 0)
                 {
                     name = String.Format("{0}", kName++);
-                    yy = y + (cy * type) + (cy * (bVisible[cell - 1] - 1));
+                    yy = y + (cy * row) + (cy * (bVisible[cell - 1] - 1));
                     pf = p.AddShortCurrencyField(name, new Rectangle(x4, (int)yy, (int)width, 26));
                 }
             }

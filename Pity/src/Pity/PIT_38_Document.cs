@@ -43,19 +43,19 @@ namespace Pity
                 f.SetAddedValue(f.GetAddedValue() + child["32"]);
                 sum += child["33"];
             }
-            double tmp = 0.0;
+            double creditLimit = 0.0;
             // Guards the division: when field 27 is zero or negative the share stays 0 and field
             // 33 becomes min(0, sum).
             if (this["27"] > 0.0)
             {
                 // Proportional share of field 32 scaled by 23/27; for example 32 = 1900, 23 = 4000
                 // and 27 = 10000 give 760.
-                tmp = (this["32"] * this["23"]) / this["27"];
+                creditLimit = (this["32"] * this["23"]) / this["27"];
             }
 
             // Capped by the total of the children's field 33, so 760 against a child sum of 500
             // stores 500.
-            this["33"] = Math.Min(tmp, sum);
+            this["33"] = Math.Min(creditLimit, sum);
         }
 
         /// <summary>
@@ -72,11 +72,11 @@ namespace Pity
             float start2 = 743f;
             float end2 = 926f;
             float end3;
-            float date;
-            float date2;
+            float end4;
+            float end5;
 
             float x = 175f;
-            float xEnd = 200f;
+            float width = 200f;
             float dy = 46.6f;
             float dx = 40.0f;
 
@@ -97,13 +97,13 @@ namespace Pity
             
             
             f = p.AddCurrencyField(String.Format("{0}", iField++), new RectangleF(start, y, x, 26f));
-            f = p.AddCurrencyField(String.Format("{0}", iField++), new RectangleF(end, y, xEnd, 26f));
+            f = p.AddCurrencyField(String.Format("{0}", iField++), new RectangleF(end, y, width, 26f));
             y += dy;
             f = p.AddCurrencyField(String.Format("{0}", iField++), new RectangleF(start, y, x, 26f));
-            f = p.AddCurrencyField(String.Format("{0}", iField++), new RectangleF(end, y, xEnd, 26f));
+            f = p.AddCurrencyField(String.Format("{0}", iField++), new RectangleF(end, y, width, 26f));
             y += dy;
             f = p.AddCurrencyField(String.Format("{0}", iField++), new RectangleF(start, y, x, 26f));
-            f = p.AddCurrencyField(String.Format("{0}", iField++), new RectangleF(end, y, xEnd, 26f));
+            f = p.AddCurrencyField(String.Format("{0}", iField++), new RectangleF(end, y, width, 26f));
             f = p.AddCurrencyField(String.Format("{0}", iField++), new RectangleF(start2, y, x, 26f));
             f = p.AddCurrencyField(String.Format("{0}", iField++), new RectangleF(end2, y, x, 26f));
 
@@ -111,20 +111,20 @@ namespace Pity
             y = 1251f;
             dy = 44.5f;
 
-            f = p.AddCurrencyField(String.Format("{0}", iField++), new RectangleF(x, y, xEnd, 26f));
+            f = p.AddCurrencyField(String.Format("{0}", iField++), new RectangleF(x, y, width, 26f));
             y += dy;
-            f = p.AddShortCurrencyField(String.Format("{0}", iField++), new RectangleF(x, y, xEnd, 26f));
+            f = p.AddShortCurrencyField(String.Format("{0}", iField++), new RectangleF(x, y, width, 26f));
 
             f = p.AddPercentField(String.Format("{0}", iField++), new System.Drawing.Rectangle(298, 1340, 128, 26));
             // Field 31 starts at 19; Validate multiplies it by 0.01 when computing field 32.
             f.SetValue(19);
 
             y += dy;
-            f = p.AddCurrencyField(String.Format("{0}", iField++), new RectangleF(x, y, xEnd, 26f));
+            f = p.AddCurrencyField(String.Format("{0}", iField++), new RectangleF(x, y, width, 26f));
             y += dy;
-            f = p.AddCurrencyField(String.Format("{0}", iField++), new RectangleF(x, y, xEnd, 26f));
+            f = p.AddCurrencyField(String.Format("{0}", iField++), new RectangleF(x, y, width, 26f));
             y += dy;
-            f = p.AddCurrencyField(String.Format("{0}", iField++), new RectangleF(x, y, xEnd, 26f));
+            f = p.AddCurrencyField(String.Format("{0}", iField++), new RectangleF(x, y, width, 26f));
             p.ImageName = @"Png\pit-38-2008_1.png";
             m_pages.Add(p);
 
@@ -134,28 +134,28 @@ namespace Pity
             // Written as a difference of two page offsets; the result is 90.
             y = 678f - 588f;
             dy = 46.6f;
-            f = p.AddShortCurrencyField(String.Format("{0}", iField++), new RectangleF(x, y, xEnd, 26f));
+            f = p.AddShortCurrencyField(String.Format("{0}", iField++), new RectangleF(x, y, width, 26f));
             y += dy;
-            f = p.AddShortCurrencyField(String.Format("{0}", iField++), new RectangleF(x, y, xEnd, 26f));
+            f = p.AddShortCurrencyField(String.Format("{0}", iField++), new RectangleF(x, y, width, 26f));
 
             y = 228f;
-            f = p.AddShortCurrencyField(String.Format("{0}", iField++), new RectangleF(x, y, xEnd, 26f));
+            f = p.AddShortCurrencyField(String.Format("{0}", iField++), new RectangleF(x, y, width, 26f));
             y += dy;
-            f = p.AddShortCurrencyField(String.Format("{0}", iField++), new RectangleF(x, y, xEnd, 26f));
+            f = p.AddShortCurrencyField(String.Format("{0}", iField++), new RectangleF(x, y, width, 26f));
             y += dy;
-            f = p.AddCurrencyField(String.Format("{0}", iField++), new RectangleF(x, y, xEnd, 26f));
+            f = p.AddCurrencyField(String.Format("{0}", iField++), new RectangleF(x, y, width, 26f));
             y += dy;
-            f = p.AddCurrencyField(String.Format("{0}", iField++), new RectangleF(x, y, xEnd, 26f));
+            f = p.AddCurrencyField(String.Format("{0}", iField++), new RectangleF(x, y, width, 26f));
             y += dy;
-            f = p.AddCurrencyField(String.Format("{0}", iField++), new RectangleF(x, y, xEnd, 26f));
+            f = p.AddCurrencyField(String.Format("{0}", iField++), new RectangleF(x, y, width, 26f));
             y += dy;
-            f = p.AddShortCurrencyField(String.Format("{0}", iField++), new RectangleF(x, y, xEnd, 26f));
+            f = p.AddShortCurrencyField(String.Format("{0}", iField++), new RectangleF(x, y, width, 26f));
             y += dy;
-            f = p.AddShortCurrencyField(String.Format("{0}", iField++), new RectangleF(x, y, xEnd, 26f));
+            f = p.AddShortCurrencyField(String.Format("{0}", iField++), new RectangleF(x, y, width, 26f));
             y += dy;
-            f = p.AddShortCurrencyField(String.Format("{0}", iField++), new RectangleF(x, y, xEnd, 26f));
+            f = p.AddShortCurrencyField(String.Format("{0}", iField++), new RectangleF(x, y, width, 26f));
             y += dy;
-            f = p.AddShortCurrencyField(String.Format("{0}", iField++), new RectangleF(x, y, xEnd, 26f));
+            f = p.AddShortCurrencyField(String.Format("{0}", iField++), new RectangleF(x, y, width, 26f));
 
 
             dx = 139.5f;
@@ -166,8 +166,8 @@ namespace Pity
             end = start + dx;
             end2 = end + dx;
             end3 = end2 + dx;
-            date = end3 + dx;
-            date2 = date + dx;
+            end4 = end3 + dx;
+            end5 = end4 + dx;
 
             x = 112f;
             y = 741f;
@@ -175,15 +175,15 @@ namespace Pity
             f = p.AddShortCurrencyField(String.Format("{0}", iField++), new RectangleF(end, y, x, 26f));
             f = p.AddShortCurrencyField(String.Format("{0}", iField++), new RectangleF(end2, y, x, 26f));
             f = p.AddShortCurrencyField(String.Format("{0}", iField++), new RectangleF(end3, y, x, 26f));
-            f = p.AddShortCurrencyField(String.Format("{0}", iField++), new RectangleF(date, y, x, 26f));
-            f = p.AddShortCurrencyField(String.Format("{0}", iField++), new RectangleF(date2, y, x, 26f));
+            f = p.AddShortCurrencyField(String.Format("{0}", iField++), new RectangleF(end4, y, x, 26f));
+            f = p.AddShortCurrencyField(String.Format("{0}", iField++), new RectangleF(end5, y, x, 26f));
             y += dy;
             f = p.AddShortCurrencyField(String.Format("{0}", iField++), new RectangleF(start, y, x, 26f));
             f = p.AddShortCurrencyField(String.Format("{0}", iField++), new RectangleF(end, y, x, 26f));
             f = p.AddShortCurrencyField(String.Format("{0}", iField++), new RectangleF(end2, y, x, 26f));
             f = p.AddShortCurrencyField(String.Format("{0}", iField++), new RectangleF(end3, y, x, 26f));
-            f = p.AddShortCurrencyField(String.Format("{0}", iField++), new RectangleF(date, y, x, 26f));
-            f = p.AddShortCurrencyField(String.Format("{0}", iField++), new RectangleF(date2, y, x, 26f));
+            f = p.AddShortCurrencyField(String.Format("{0}", iField++), new RectangleF(end4, y, x, 26f));
+            f = p.AddShortCurrencyField(String.Format("{0}", iField++), new RectangleF(end5, y, x, 26f));
 
             dx = 100f;
             y = 909f;

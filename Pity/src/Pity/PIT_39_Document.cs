@@ -34,9 +34,9 @@ namespace Pity
             double czesc = 0;
             double suma = 0;
 
-            List<Document> set = Document.GetChildDocuments(this, DocType.PIT_ZG_Document);
+            List<Document> zgDocuments = Document.GetChildDocuments(this, DocType.PIT_ZG_Document);
 
-            foreach (Document doc in set)
+            foreach (Document doc in zgDocuments)
             {
                 PageField mField = GetField("21");
                 mField.SetAddedValue(mField.GetAddedValue() + doc["34"]);
@@ -46,13 +46,13 @@ namespace Pity
 
             this["24"] = this["21"] - this["22"] + this["23"];
 
-            double res1 = 0;
+            double deduction = 0;
 
-            // A zero or negative base leaves res1 at 0, which avoids a division by zero.
+            // A zero or negative base leaves deduction at 0, which avoids a division by zero.
             if (this["24"] > 0)
-                res1 = this["28"] * suma / this["24"];
+                deduction = this["28"] * suma / this["24"];
 
-            this["29"] = Math.Min(res1, czesc);
+            this["29"] = Math.Min(deduction, czesc);
         }
 
         public override void DocumentNew()
@@ -64,11 +64,11 @@ namespace Pity
             float x0 = 715;
             float x1 = 911;
             float x2, x3, x4, x5;
-            float x2_delta = 140;
+            float columnSpacing = 140;
 
-            float clientX = 150;
-            float textHeight = 46.6F;
-            int countY = 45;
+            float width = 150;
+            float rowHeight = 46.6F;
+            int fieldNumber = 45;
             float y0 = 534;
 
             // PAGE --------------------------------------------
@@ -83,29 +83,29 @@ namespace Pity
             field.SetValue(true);
             field = page.AddCheckedField("6.2", new Rectangle(664, 561, 15, 15));
             
-            AddPodatnikData(page, "Podatnik", 7, 106, 648, textHeight);
+            AddPodatnikData(page, "Podatnik", 7, 106, 648, rowHeight);
 
             // PAGE 21 - 25
-            countY = 21;
-            field = page.AddCurrencyField(String.Format("{0}", countY++), new RectangleF(295, 1066, clientX, 26));
-            field = page.AddCurrencyField(String.Format("{0}", countY++), new RectangleF(459, 1066, clientX, 26));
-            field = page.AddCurrencyField(String.Format("{0}", countY++), new RectangleF(623, 1066, clientX, 26));
-            field = page.AddCurrencyField(String.Format("{0}", countY++), new RectangleF(788, 1066, clientX, 26));
-            field = page.AddCurrencyField(String.Format("{0}", countY++), new RectangleF(952, 1066, clientX - 5, 26));
+            fieldNumber = 21;
+            field = page.AddCurrencyField(String.Format("{0}", fieldNumber++), new RectangleF(295, 1066, width, 26));
+            field = page.AddCurrencyField(String.Format("{0}", fieldNumber++), new RectangleF(459, 1066, width, 26));
+            field = page.AddCurrencyField(String.Format("{0}", fieldNumber++), new RectangleF(623, 1066, width, 26));
+            field = page.AddCurrencyField(String.Format("{0}", fieldNumber++), new RectangleF(788, 1066, width, 26));
+            field = page.AddCurrencyField(String.Format("{0}", fieldNumber++), new RectangleF(952, 1066, width - 5, 26));
 
             // PAGE 26 - 30
             y0 = 1161;
             x0 = 884;
-            clientX = 215;
-            field = page.AddCurrencyField(String.Format("{0}", countY++), new RectangleF(x0, y0, clientX, 26));
-            y0 += textHeight; // 27
-            field = page.AddShortCurrencyField(String.Format("{0}", countY++), new RectangleF(x0, y0, clientX, 26));
-            y0 += textHeight; // 28
-            field = page.AddCurrencyField(String.Format("{0}", countY++), new RectangleF(x0, y0, clientX, 26));
-            y0 += textHeight; // 29
-            field = page.AddCurrencyField(String.Format("{0}", countY++), new RectangleF(x0, y0, clientX, 26));
-            y0 += textHeight; // 30
-            field = page.AddShortCurrencyField(String.Format("{0}", countY++), new RectangleF(x0, y0, clientX, 26));
+            width = 215;
+            field = page.AddCurrencyField(String.Format("{0}", fieldNumber++), new RectangleF(x0, y0, width, 26));
+            y0 += rowHeight; // 27
+            field = page.AddShortCurrencyField(String.Format("{0}", fieldNumber++), new RectangleF(x0, y0, width, 26));
+            y0 += rowHeight; // 28
+            field = page.AddCurrencyField(String.Format("{0}", fieldNumber++), new RectangleF(x0, y0, width, 26));
+            y0 += rowHeight; // 29
+            field = page.AddCurrencyField(String.Format("{0}", fieldNumber++), new RectangleF(x0, y0, width, 26));
+            y0 += rowHeight; // 30
+            field = page.AddShortCurrencyField(String.Format("{0}", fieldNumber++), new RectangleF(x0, y0, width, 26));
 
             page.ImageName = "Png\\pit-39-2008_1.png";
             m_pages.Add(page);
@@ -115,51 +115,51 @@ namespace Pity
             // page 31, 32, 33
             y0 = 138;
             x0 = 874;
-            clientX = 215;
-            field = page.AddShortCurrencyField(String.Format("{0}", countY++), new RectangleF(x0, y0, clientX, 26));
-            y0 += textHeight; // 32
-            field = page.AddCurrencyField(String.Format("{0}", countY++), new RectangleF(x0, y0, clientX, 26));
-            y0 += textHeight; // 33
-            field = page.AddCurrencyField(String.Format("{0}", countY++), new RectangleF(x0, y0, clientX, 26));
-            y0 += textHeight; // 34
-            field = page.AddCurrencyField(String.Format("{0}", countY++), new RectangleF(x0, y0, clientX, 26));
-            y0 += textHeight; // 35
-            field = page.AddShortCurrencyField(String.Format("{0}", countY++), new RectangleF(x0, y0, clientX, 26));
-            y0 += textHeight; // 36
-            field = page.AddShortCurrencyField(String.Format("{0}", countY++), new RectangleF(x0, y0, clientX, 26));
-            y0 += textHeight; // 37
-            field = page.AddShortCurrencyField(String.Format("{0}", countY++), new RectangleF(x0, y0, clientX, 26));
-            y0 += textHeight; // 38
-            field = page.AddShortCurrencyField(String.Format("{0}", countY++), new RectangleF(x0, y0, clientX, 26));
+            width = 215;
+            field = page.AddShortCurrencyField(String.Format("{0}", fieldNumber++), new RectangleF(x0, y0, width, 26));
+            y0 += rowHeight; // 32
+            field = page.AddCurrencyField(String.Format("{0}", fieldNumber++), new RectangleF(x0, y0, width, 26));
+            y0 += rowHeight; // 33
+            field = page.AddCurrencyField(String.Format("{0}", fieldNumber++), new RectangleF(x0, y0, width, 26));
+            y0 += rowHeight; // 34
+            field = page.AddCurrencyField(String.Format("{0}", fieldNumber++), new RectangleF(x0, y0, width, 26));
+            y0 += rowHeight; // 35
+            field = page.AddShortCurrencyField(String.Format("{0}", fieldNumber++), new RectangleF(x0, y0, width, 26));
+            y0 += rowHeight; // 36
+            field = page.AddShortCurrencyField(String.Format("{0}", fieldNumber++), new RectangleF(x0, y0, width, 26));
+            y0 += rowHeight; // 37
+            field = page.AddShortCurrencyField(String.Format("{0}", fieldNumber++), new RectangleF(x0, y0, width, 26));
+            y0 += rowHeight; // 38
+            field = page.AddShortCurrencyField(String.Format("{0}", fieldNumber++), new RectangleF(x0, y0, width, 26));
 
             x0 = 262;
-            x1 = x0 + x2_delta;
-            x2 = x1 + x2_delta;
-            x3 = x2 + x2_delta;
-            x4 = x3 + x2_delta;
-            x5 = x4 + x2_delta;
-            clientX = 115;
+            x1 = x0 + columnSpacing;
+            x2 = x1 + columnSpacing;
+            x3 = x2 + columnSpacing;
+            x4 = x3 + columnSpacing;
+            x5 = x4 + columnSpacing;
+            width = 115;
             y0 = 627;
-            field = page.AddShortCurrencyField(String.Format("{0}", countY++), new RectangleF(x0, y0, clientX, 26));
-            field = page.AddShortCurrencyField(String.Format("{0}", countY++), new RectangleF(x1, y0, clientX, 26));
-            field = page.AddShortCurrencyField(String.Format("{0}", countY++), new RectangleF(x2, y0, clientX, 26));
-            field = page.AddShortCurrencyField(String.Format("{0}", countY++), new RectangleF(x3, y0, clientX, 26));
-            field = page.AddShortCurrencyField(String.Format("{0}", countY++), new RectangleF(x4, y0, clientX, 26));
-            field = page.AddShortCurrencyField(String.Format("{0}", countY++), new RectangleF(x5, y0, clientX, 26));
+            field = page.AddShortCurrencyField(String.Format("{0}", fieldNumber++), new RectangleF(x0, y0, width, 26));
+            field = page.AddShortCurrencyField(String.Format("{0}", fieldNumber++), new RectangleF(x1, y0, width, 26));
+            field = page.AddShortCurrencyField(String.Format("{0}", fieldNumber++), new RectangleF(x2, y0, width, 26));
+            field = page.AddShortCurrencyField(String.Format("{0}", fieldNumber++), new RectangleF(x3, y0, width, 26));
+            field = page.AddShortCurrencyField(String.Format("{0}", fieldNumber++), new RectangleF(x4, y0, width, 26));
+            field = page.AddShortCurrencyField(String.Format("{0}", fieldNumber++), new RectangleF(x5, y0, width, 26));
             y0 = 696;
-            field = page.AddShortCurrencyField(String.Format("{0}", countY++), new RectangleF(x0, y0, clientX, 26));
-            field = page.AddShortCurrencyField(String.Format("{0}", countY++), new RectangleF(x1, y0, clientX, 26));
-            field = page.AddShortCurrencyField(String.Format("{0}", countY++), new RectangleF(x2, y0, clientX, 26));
-            field = page.AddShortCurrencyField(String.Format("{0}", countY++), new RectangleF(x3, y0, clientX, 26));
-            field = page.AddShortCurrencyField(String.Format("{0}", countY++), new RectangleF(x4, y0, clientX, 26));
-            field = page.AddShortCurrencyField(String.Format("{0}", countY++), new RectangleF(x5, y0, clientX, 26));
+            field = page.AddShortCurrencyField(String.Format("{0}", fieldNumber++), new RectangleF(x0, y0, width, 26));
+            field = page.AddShortCurrencyField(String.Format("{0}", fieldNumber++), new RectangleF(x1, y0, width, 26));
+            field = page.AddShortCurrencyField(String.Format("{0}", fieldNumber++), new RectangleF(x2, y0, width, 26));
+            field = page.AddShortCurrencyField(String.Format("{0}", fieldNumber++), new RectangleF(x3, y0, width, 26));
+            field = page.AddShortCurrencyField(String.Format("{0}", fieldNumber++), new RectangleF(x4, y0, width, 26));
+            field = page.AddShortCurrencyField(String.Format("{0}", fieldNumber++), new RectangleF(x5, y0, width, 26));
 
             y0 = 793;
             x0 = 100;
-            PageField opp = page.AddOppField(String.Format("{0}", countY++), new RectangleF(x0, y0, 980, 26), OppSettings.GetOppAttribute(), OppSettings.GetOpp(), "Opp", "Krs");
+            PageField opp = page.AddOppField(String.Format("{0}", fieldNumber++), new RectangleF(x0, y0, 980, 26), OppSettings.GetOppAttribute(), OppSettings.GetOpp(), "Opp", "Krs");
             
             y0 = 841;
-            field = page.AddTextField(String.Format("{0}", countY++), new RectangleF(x0, y0, 370, 26));
+            field = page.AddTextField(String.Format("{0}", fieldNumber++), new RectangleF(x0, y0, 370, 26));
             
             Document.SetKrsRegex(field);
 
@@ -174,26 +174,26 @@ namespace Pity
                 oppField.SetKrsField(field);
             }
 
-            field = page.AddCurrencyField(String.Format("{0}", countY++), new RectangleF(902, y0, 192, 26));
+            field = page.AddCurrencyField(String.Format("{0}", fieldNumber++), new RectangleF(902, y0, 192, 26));
             field.Attribute = Field.FieldAttribute.ReadOnly;
 
             // ------------------------ Nazwa organizacji pożytku publicznego, na którą przekazano 1% podatku
             y0 = 953;
-            field = page.AddTextField(String.Format("{0}", countY++), new RectangleF(x0, y0, 980, 68));
+            field = page.AddTextField(String.Format("{0}", fieldNumber++), new RectangleF(x0, y0, 980, 68));
 
             // ------------------------ Adres organizacji pożytku publicznego, na którą przekazano 1% podatku
             y0 = 1045;
-            field = page.AddOppField(String.Format("{0}", countY++), new RectangleF(x0, y0, 830, 26), OppSettings.GetOppTargetDetailAttribute(), OppSettings.GetOppTargetDetail(), "", "");
-            field = page.AddCheckedField(String.Format("{0}", countY++), new Rectangle(1010, 1055, 15, 15));
+            field = page.AddOppField(String.Format("{0}", fieldNumber++), new RectangleF(x0, y0, 830, 26), OppSettings.GetOppTargetDetailAttribute(), OppSettings.GetOppTargetDetail(), "", "");
+            field = page.AddCheckedField(String.Format("{0}", fieldNumber++), new Rectangle(1010, 1055, 15, 15));
 
             y0 = 1070;
-            field = page.AddNumberField(String.Format("{0}", countY++), new RectangleF(96, 1140, clientX, 26));
-            field = page.AddNumberField(String.Format("{0}", countY++), new RectangleF(598, 1140, clientX, 26));
+            field = page.AddNumberField(String.Format("{0}", fieldNumber++), new RectangleF(96, 1140, width, 26));
+            field = page.AddNumberField(String.Format("{0}", fieldNumber++), new RectangleF(598, 1140, width, 26));
 
             page.ImageName = "Png\\pit-39-2008_2.png";
             m_pages.Add(page);
 
-            string[] v =
+            string[] readOnlyNames =
                 {
                     "24", // 24=21-22+23
                     "25", // 25=22-21
@@ -206,7 +206,7 @@ namespace Pity
                     "38", // 38=36-30-31-35  
                 };
 
-            SetReadOnlyFieldAttribute(v);
+            SetReadOnlyFieldAttribute(readOnlyNames);
         }
 
         public override void Validate(PageField pf)

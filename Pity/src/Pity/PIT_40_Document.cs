@@ -37,7 +37,7 @@ namespace Pity
 			float w = 240.0f;
 			float h = 46.6f;
 			int iCell = 45;
-			int iTableVertBegin = 0;
+			int layoutIndex = 0;
 
 			float y = 0.0f;
 
@@ -102,9 +102,9 @@ namespace Pity
 			f = p.AddCheckedField("36.5", new Rectangle(793, 176, 15, 15));//36 e
 
 			iCell = 37;
-			iTableVertBegin = 0;
+			layoutIndex = 0;
 			y = 464.0f;
-			AddTable(p, ref iCell, ref iTableVertBegin, y, h, iTableFieldsVisible);
+			AddTable(p, ref iCell, ref layoutIndex, y, h, iTableFieldsVisible);
 
 			y = 976.0f;
 			x = 847;
@@ -319,12 +319,12 @@ namespace Pity
 					+ doc["55"] + doc["59"] + doc["63"];
 			// If the deductions in 68, 70 and 72 together exceed 66, CheckSum reports them against
 			// that total.
-			double d = doc["68"] + doc["70"] + doc["72"];
-			string[] name = new string[3] { "68", "70", "72" };
+			double sum = doc["68"] + doc["70"] + doc["72"];
+			string[] names = new string[3] { "68", "70", "72" };
 
-			if (d > doc["66"])
+			if (sum > doc["66"])
 			{
-				doc.CheckSum(d, doc["66"], name);
+				doc.CheckSum(sum, doc["66"], names);
 			}
 			// 69 cannot exceed 68; a larger entry is cut down with an info message.
 			if (doc["69"] > doc["68"])
@@ -354,12 +354,12 @@ namespace Pity
 				doc["79"] = doc["77"];
 			}
 
-			d = doc["79"] + doc["81"];
-			name = new string[2] { "79", "81" };
+			sum = doc["79"] + doc["81"];
+			names = new string[2] { "79", "81" };
 
-			if (d > doc["76"])
+			if (sum > doc["76"])
 			{
-				doc.CheckSum(d, doc["76"], name);
+				doc.CheckSum(sum, doc["76"], names);
 			}
 			// 83 and 84 are opposite differences of 82 and 67; the negative one is stored as 0.
 			doc["82"] = doc["76"] - doc["79"] - doc["81"];

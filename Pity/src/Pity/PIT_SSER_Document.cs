@@ -28,9 +28,9 @@ namespace Pity
 		public override void Validate(PageField pf)
 		{
 			string prefix;
-			string name;
-			string surname;
-			string birdthDate;
+			string lastName;
+			string firstName;
+			string birthDate;
 
 			// Field 6 is only filled when a master return is attached. Without one it keeps
 			// whatever it held before.
@@ -45,16 +45,16 @@ namespace Pity
 					prefix = "Malzonek";
 				}
 				// Any of these tag fields coming back null here would throw before field 6 is set.
-				surname = m_masterDocument.GetTagField(prefix + ".Surname").Value.ToString();
-				name = m_masterDocument.GetTagField(prefix + ".Name").Value.ToString();
-				birdthDate = m_masterDocument.GetTagField(prefix + ".BirdthDate").Value.ToString();
+				firstName = m_masterDocument.GetTagField(prefix + ".Surname").Value.ToString();
+				lastName = m_masterDocument.GetTagField(prefix + ".Name").Value.ToString();
+				birthDate = m_masterDocument.GetTagField(prefix + ".BirdthDate").Value.ToString();
 
-				// Built as "name surname birthdate" with single spaces. For example, "Jan Kowalski
-				// 1970-01-01".
+				// Built as "surname first-name birthdate" with single spaces. For example, "Kowalski
+				// Jan 1970-01-01".
 				GetField("6").SetValue(String.Format("{0} {1} {2}"
-					, name
-					, surname
-					, birdthDate
+					, lastName
+					, firstName
+					, birthDate
 					));
 			}
 
