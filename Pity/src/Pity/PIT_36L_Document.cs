@@ -119,10 +119,9 @@ namespace Pity
         public override void Validate(PageField pf)
         {
             Document doc = this;
-            PageField p = pf;
 
             // Boxes 6.1 and 6.2 are exclusive; only one may be ticked.
-            CheckBoxesOnlyOne(p, new string[] { "6.1", "6.2" });
+            CheckBoxesOnlyOne(pf, new string[] { "6.1", "6.2" });
 
             // Both signed differences are stored, so one box of each pair goes negative where the
             // other is positive.

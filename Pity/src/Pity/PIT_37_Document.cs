@@ -277,13 +277,13 @@ namespace Pity
                 {
                     name = String.Format("{0}", kName++);
                     yy = y + (cy * row) + (cy * (bVisible[cell - 1] - 1));
-                    pf = p.AddCurrencyField(name, new Rectangle(x0, (int) yy, (int) width, 26));
+                    pf = p.AddCurrencyField(name, new Rectangle(x0, (int) yy, width, 26));
                 }
                 if (bVisible[cell++] > 0)
                 {
                     name = String.Format("{0}", kName++);
                     yy = y + (cy * row) + (cy * (bVisible[cell - 1] - 1));
-                    pf = p.AddCurrencyField(name, new Rectangle(x1, (int)yy, (int)width, 26));
+                    pf = p.AddCurrencyField(name, new Rectangle(x1, (int)yy, width, 26));
                 }
                 // The third and fourth columns are read-only because Validate fills them in from
                 // the first two.
@@ -291,21 +291,21 @@ namespace Pity
                 {
                     name = String.Format("{0}", kName++);
                     yy = y + (cy * row) + (cy * (bVisible[cell - 1] - 1));
-                    pf = p.AddCurrencyField(name, new Rectangle(x2, (int)yy, (int)width, 26));
+                    pf = p.AddCurrencyField(name, new Rectangle(x2, (int)yy, width, 26));
                     pf.Attribute = Field.FieldAttribute.ReadOnly;
                 }
                 if (bVisible[cell++] > 0)
                 {
                     name = String.Format("{0}", kName++);
                     yy = y + (cy * row) + (cy * (bVisible[cell - 1] - 1));
-                    pf = p.AddCurrencyField(name, new Rectangle(x3, (int)yy, (int)width, 26));
+                    pf = p.AddCurrencyField(name, new Rectangle(x3, (int)yy, width, 26));
                     pf.Attribute = Field.FieldAttribute.ReadOnly;
                 }
                 if (bVisible[cell++] > 0)
                 {
                     name = String.Format("{0}", kName++);
                     yy = y + (cy * row) + (cy * (bVisible[cell - 1] - 1));
-                    pf = p.AddShortCurrencyField(name, new Rectangle(x4, (int)yy, (int)width, 26));
+                    pf = p.AddShortCurrencyField(name, new Rectangle(x4, (int)yy, width, 26));
                 }
             }
             
@@ -431,8 +431,7 @@ namespace Pity
 	        {
                 d["106"] = d["105"] / 2;
 	        }
-	        double tax = 0;
-	        tax = CalcTax(d["106"]);
+	        double tax = CalcTax(d["106"]);
 	        if (((bool)(GetField("6.1").Value)) == true)
 	        {
                 d["107"] = tax;

@@ -240,9 +240,7 @@ namespace Pity
         public override void Validate(PageField pf)
         {
             Document document = this;
-            PageField _pf = pf;
-            string[] names = new string[] { "6.1", "6.2" };
-            CheckBoxesOnlyOne(_pf, names);
+            CheckBoxesOnlyOne(pf, new string[] { "6.1", "6.2" });
 
             // Field 23 also receives the PIT-ZG total in UpdateFromChilds; these sums use whatever
             // value it holds at the time.

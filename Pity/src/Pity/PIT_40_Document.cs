@@ -219,7 +219,7 @@ namespace Pity
 				{
 					{
 						s = string.Format("{0}", kName++);
-						float Y = ((float)y) + ((float)(cy * i)) + cy * (bVisible[cell - 1] - 1);
+						float Y = y + ((float)(cy * i)) + cy * (bVisible[cell - 1] - 1);
 						f = p.AddCurrencyField(s, new Rectangle(375, (int)Y, 172, 26));
 					}
 				}
@@ -228,14 +228,14 @@ namespace Pity
 				{
 
 					s = string.Format("{0}", kName++);
-					float Y = ((float)y) + ((float)(cy * i)) + cy * (bVisible[cell - 1] - 1);
+					float Y = y + ((float)(cy * i)) + cy * (bVisible[cell - 1] - 1);
 					f = p.AddCurrencyField(s, new Rectangle(557, (int)Y, 172, 26));
 				}
 
 				if (bVisible[cell++] > 0)
 				{
 					s = string.Format("{0}", kName++);
-					float Y = ((float)y) + ((float)(cy * i)) + cy * (bVisible[cell - 1] - 1);
+					float Y = y + ((float)(cy * i)) + cy * (bVisible[cell - 1] - 1);
 
 					f = p.AddCurrencyField(s, new Rectangle(737, (int)Y, 172, 26));
 					f.Attribute = Field.FieldAttribute.ReadOnly;
@@ -244,7 +244,7 @@ namespace Pity
 				if (bVisible[cell++] > 0)
 				{
 					s = string.Format("{0}", kName++);
-					float Y = ((float)y) + ((float)(cy * i)) + cy * (bVisible[cell - 1] - 1);
+					float Y = y + ((float)(cy * i)) + cy * (bVisible[cell - 1] - 1);
 					f = p.AddShortCurrencyField(s, new Rectangle(919, (int)Y, 172, 26));
 				}
 			}
