@@ -231,8 +231,8 @@ namespace Pity
 
             float columnSpacing = 40.0f;
 
-            // The counter starts at 24 and is only advanced by the Add calls below; its starting
-            // value is not used.
+            // The counter starts at 24, the name of the first numbered field, and is only advanced
+            // by the Add calls below.
             int ile = 24;
             float y = 1068.0f;
 

@@ -237,7 +237,7 @@ namespace Pity
 
             // Named explicitly: after the five number fields 130–134, the 135 and 136 checkboxes
             // carry suffixed names, so the counter is no longer used.
-            pf = p.AddTextField(String.Format("{0}", "137"), new RectangleF(x, y2, 980, 26));
+            pf = p.AddTextField("137", new RectangleF(x, y2, 980, 26));
             p.ImageName = @"Png\pit-37-2008_3.png";
             m_pages.Add(p);
             // Totals and results that Validate computes, so the user cannot type over them.

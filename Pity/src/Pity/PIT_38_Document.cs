@@ -187,7 +187,7 @@ namespace Pity
 
             dx = 100f;
             y = 909f;
-            // Field 60: the charity choice. Its KRS partner field is created next and linked below
+            // Field 58: the charity choice. Its KRS partner field is created next and linked below
             // when op is a PageOppField.
             PageField op = p.AddOppField(String.Format("{0}", iField++), new RectangleF(dx, y, 980, 26), OppSettings.GetOppAttribute(), OppSettings.GetOpp(), "Opp", "Krs");
             y = 952f;
@@ -206,7 +206,7 @@ namespace Pity
                 opx.SetKrsField(f);
             }
 
-            // Field 62 is made read-only here rather than in the lists below.
+            // Field 60 is made read-only here rather than in the lists below.
             f = p.AddCurrencyField(String.Format("{0}", iField++), new RectangleF(902f, y, 170f, 26f));
             f.Attribute = Field.FieldAttribute.ReadOnly;
             y = 1067f;

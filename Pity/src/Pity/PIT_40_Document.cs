@@ -217,11 +217,9 @@ namespace Pity
 				string s = "";
 				if (bVisible[cell++] > 0)
 				{
-					{
-						s = string.Format("{0}", kName++);
-						float Y = y + ((float)(cy * i)) + cy * (bVisible[cell - 1] - 1);
-						f = p.AddCurrencyField(s, new Rectangle(375, (int)Y, 172, 26));
-					}
+					s = string.Format("{0}", kName++);
+					float Y = y + ((float)(cy * i)) + cy * (bVisible[cell - 1] - 1);
+					f = p.AddCurrencyField(s, new Rectangle(375, (int)Y, 172, 26));
 				}
 
 				if (bVisible[cell++] > 0)
