@@ -113,11 +113,10 @@ namespace Pity
 
                         double result;
                         nfi.NumberDecimalSeparator = ".";
-                        string dd = Convert.ToString(v)
-                            ;
+                        string text = Convert.ToString(v);
                         // NumberStyles.Float allows an exponent, so values such as 4,654E-05
                         // parse.
-                        if (double.TryParse(dd, System.Globalization.NumberStyles.Float, nfi, out result))
+                        if (double.TryParse(text, System.Globalization.NumberStyles.Float, nfi, out result))
                         {
                             if (result < 0)
                                 result = 0;
@@ -128,9 +127,8 @@ namespace Pity
                         {
                             // kropka nie pasuje sprawdzamy przecinek
                             nfi.NumberDecimalSeparator = ",";
-                            dd = Convert.ToString(v)
-                            ;
-                            if (double.TryParse(dd, System.Globalization.NumberStyles.Float, nfi, out result))
+                            text = Convert.ToString(v);
+                            if (double.TryParse(text, System.Globalization.NumberStyles.Float, nfi, out result))
                             {
                                 if (result < 0)
                                     result = 0;
@@ -143,12 +141,12 @@ namespace Pity
                     {
                         // Only non-string input is rounded to 2 places; parsed strings keep their
                         // full precision.
-                        double tmp = Convert.ToDouble(v);
+                        double number = Convert.ToDouble(v);
 
-                        if (tmp < 0)
-                            tmp = 0;
+                        if (number < 0)
+                            number = 0;
 
-                        m_value = Math.Round(tmp, 2);
+                        m_value = Math.Round(number, 2);
                     }
                     break;
                 case FieldType.Integer:
