@@ -111,10 +111,10 @@ namespace Pity
 
 		public override void DocumentNew()
 		{
-			int currField = 0;
+			int pageNumber = 0;
 			PageField pf;
 			float cy = 46.6f;
-			Page p = new Page(this, currField++);
+			Page p = new Page(this, pageNumber++);
 			pf = p.AddNipField("1", new Rectangle(71, 81, 384, 26));
 			pf.Tag = "Podatnik.Nip";
 			
@@ -128,7 +128,7 @@ namespace Pity
 
 			// Box 31.1 starts ticked so the at-least-one rule in Validate holds on a new form.
 			pf = p.AddCheckedField("31.1", new Rectangle(78, 1018, 15, 15));
-			pf.SetValue((bool)true);
+			pf.SetValue(true);
 
 			pf = p.AddCheckedField("31.2", new Rectangle(78, 1049, 15, 15));
 
@@ -149,7 +149,7 @@ namespace Pity
 			p.ImageName = @"Png\pit-2k-2008_1.png";
 			m_pages.Add(p);
 
-			p = new Page(this, currField++);
+			p = new Page(this, pageNumber++);
 			p.ImageName = @"Png\pit-2k-2008_2.png";
 			m_pages.Add(p);
 
