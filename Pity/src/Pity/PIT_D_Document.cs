@@ -183,11 +183,11 @@ namespace Pity
             // When there is a master return, the amount passed for each section is the value
             // entered in the "used" field when it is above zero, and otherwise the full available
             // amount.
-            Document m_d = null;
+            Document master = null;
 
             if (m_masterDocument != null)
             {
-                m_d = m_masterDocument;
+                master = m_masterDocument;
 
                 switch (m_masterDocument.DocType)
                 {
@@ -208,11 +208,11 @@ namespace Pity
                         }
                         if (doc["35"] > 0)
                         {
-                            m_d["69"] = doc["35"];
+                            master["69"] = doc["35"];
                         }
                         else
                         {
-                            m_d["69"] = doc["33"];
+                            master["69"] = doc["33"];
                         }
                         if (doc["42"] > 0 && doc["43"] == 0)
                         {
@@ -221,11 +221,11 @@ namespace Pity
                         }
                         if (doc["45"] > 0)
                         {
-                            m_d["71"] = doc["45"];
+                            master["71"] = doc["45"];
                         }
                         else
                         {
-                            m_d["71"] = doc["43"];
+                            master["71"] = doc["43"];
                         }
 
                         if (doc["51"] > 0 && doc["52"] == 0)
@@ -235,81 +235,81 @@ namespace Pity
                         }
                         if (doc["54"] > 0)
                         {
-                            m_d["106"] = doc["54"];
+                            master["106"] = doc["54"];
                         }
                         else
                         {
-                            m_d["106"] = doc["52"];
+                            master["106"] = doc["52"];
                         }
                         break;
                     case DocType.PIT_36_Document:
                         //37 - bezpośrednio, w kwocie obliczonej na podstawie art. 27c ust. 1 ustawy
                         if (doc["37"] > 0)
                         {
-                            m_d["147"] = doc["37"];
+                            master["147"] = doc["37"];
                         }
                         else
                         {
-                            m_d["147"] = doc["34"];
+                            master["147"] = doc["34"];
                         }
                         //47 - w kwocie równej nakładom poniesionym w danym roku podatkowym 
                         //     na opłaty za studia wyższe w okresie odbywania tych studiów;
                         if (doc["47"] > 0)
                         {
-                            m_d["150"] = doc["47"];
+                            master["150"] = doc["47"];
                         }
                         else
                         {
-                            m_d["150"] = doc["44"];
+                            master["150"] = doc["44"];
                         }
                         //56 - Kwota wpłaconych i wykorzystanych w zeznaniu rocznym, 
                         //     przysługującej od początku studiów odliczeń od podatku 
                         //     z tytułu opłat za studia wyższe w okresie odbywania tych studiów
                         if (doc["56"] > 0)
                         {
-                            m_d["182"] = doc["56"];
+                            master["182"] = doc["56"];
                         }
                         else
                         {
-                            m_d["182"] = doc["53"];
+                            master["182"] = doc["53"];
                         }
                         break;
                     case DocType.PIT_37_Document:
                         //22 - w kwocie obliczonej na podstawie art. 27a ust. 1a ustawy
                         if (doc["37"] > 0)
                         {
-                            m_d["101"] = doc["37"];
+                            master["101"] = doc["37"];
                         }
                         else
                         {
-                            m_d["101"] = doc["34"];
+                            master["101"] = doc["34"];
                         }
                         //31 - w kwocie równej nakładom poniesionym w danym roku podatkowym 
                         //     na opłaty za studia wyższe w okresie odbywania tych studiów
                         if (doc["47"] > 0)
                         {
-                            m_d["102"] = doc["47"];
+                            master["102"] = doc["47"];
                         }
                         else
                         {
-                            m_d["102"] = doc["44"];
+                            master["102"] = doc["44"];
                         }
                         //40 - w kwocie wpłaconych i wykorzystanych w zeznaniu rocznym, 
                         //     przysługujących od początku studiów odliczeń od podatku
                         if (doc["56"] > 0)
                         {
-                            m_d["117"] = doc["56"];
+                            master["117"] = doc["56"];
                         }
                         else
                         {
-                            m_d["117"] = doc["53"];
+                            master["117"] = doc["53"];
                         }
                         break;
                 }
 
                 // Revalidates the master return so its totals pick up the amounts just written
                 // into it.
-                m_d.Validate(null);
+                master.Validate(null);
             }
 
             base.Validate(pf);
@@ -329,7 +329,7 @@ namespace Pity
             float t44x1 = 717;
             float t44x2 = 913;
             float t44w = 170;
-            float d43 = 46.6f;
+            float ySpace = 46.6f;
             float w32 = 240;
             const int tab_offset = 32;
             const float start_pos = 1160; 	//po srodku
@@ -347,21 +347,21 @@ namespace Pity
             pf = p.AddYearField("3", //620 x 277
                 new System.Drawing.Rectangle(620, 277, 120, 26));
 
-            AddPodatnikData(p, "Podatnik", 4, 106, 509, d43);
-            AddPodatnikData(p, "Malzonek", 18, 106, 787, d43);
+            AddPodatnikData(p, "Podatnik", 4, 106, 509, ySpace);
+            AddPodatnikData(p, "Malzonek", 18, 106, 787, ySpace);
 
             int tab = tab_offset;
 			float next_pos = start_pos;
             //32, 33, 34
             pf = p.AddCurrencyField(string.Format("{0}", tab++),
                new RectangleF(t32x1, next_pos, w32, 26));
-            next_pos += d43;
+            next_pos += ySpace;
             pf = p.AddCurrencyField(string.Format("{0}", tab++),
                new RectangleF(t32x1, next_pos, w32, 26));
-            next_pos += d43;
+            next_pos += ySpace;
             pf = p.AddCurrencyField(string.Format("{0}", tab++),
                new RectangleF(t32x1, next_pos, w32, 26));
-            next_pos += d43;
+            next_pos += ySpace;
             // The third field's increment is overwritten here because row 35/36 sits at a fixed
             // position, below the gap on the page image.
             next_pos = 1393;
@@ -371,7 +371,7 @@ namespace Pity
                new RectangleF(t44x1, next_pos, t44w, 26));
             pf = p.AddCurrencyField(string.Format("{0}", tab++),
                new RectangleF(t44x2, next_pos, t44w, 26));
-            next_pos += d43;
+            next_pos += ySpace;
             //37, 38
             pf = p.AddCurrencyField(string.Format("{0}", tab++),
                new RectangleF(t44x1, next_pos, t44w, 26));
@@ -396,17 +396,17 @@ namespace Pity
             //40, 41, 42
             pf = p.AddCurrencyField(string.Format("{0}", tab++),
                new RectangleF(t32x1, next_pos, w32, 26));
-            next_pos += d43;
+            next_pos += ySpace;
             pf = p.AddCurrencyField(string.Format("{0}", tab++),
                new RectangleF(t32x1, next_pos, w32, 26));
             next_pos = 325;
             pf = p.AddCurrencyField(string.Format("{0}", tab++),
                new RectangleF(t32x1, next_pos, w32, 26));
-            next_pos += d43;
+            next_pos += ySpace;
             //43, 44
             pf = p.AddCurrencyField(string.Format("{0}", tab++),
                new RectangleF(t32x1, next_pos, w32, 26));
-            next_pos += d43;
+            next_pos += ySpace;
             pf = p.AddCurrencyField(string.Format("{0}", tab++),
                new RectangleF(t32x1, next_pos, w32, 26));
             next_pos = 557.3f;
@@ -415,7 +415,7 @@ namespace Pity
                new RectangleF(t44x1, next_pos, t44w, 26));
             pf = p.AddCurrencyField(string.Format("{0}", tab++),
                new RectangleF(t44x2, next_pos, t44w, 26));
-            next_pos += d43;
+            next_pos += ySpace;
             //47, 48
             pf = p.AddCurrencyField(string.Format("{0}", tab++),
                new RectangleF(t44x1, next_pos, t44w, 26));
@@ -431,11 +431,11 @@ namespace Pity
             next_pos = 928;
             pf = p.AddCurrencyField(string.Format("{0}", tab++),
                new RectangleF(t32x1, next_pos, w32, 26));
-            next_pos += d43;
+            next_pos += ySpace;
             //52, 53
             pf = p.AddCurrencyField(string.Format("{0}", tab++),
                new RectangleF(t32x1, next_pos, w32, 26));
-            next_pos += d43;
+            next_pos += ySpace;
             pf = p.AddCurrencyField(string.Format("{0}", tab++),
                new RectangleF(t32x1, next_pos, w32, 26));
             next_pos = 1161.8f;
@@ -444,7 +444,7 @@ namespace Pity
                new RectangleF(t44x1, next_pos, t44w, 26));
             pf = p.AddCurrencyField(string.Format("{0}", tab++),
                new RectangleF(t44x2, next_pos, t44w, 26));
-            next_pos += d43;
+            next_pos += ySpace;
             //56, 57
             pf = p.AddCurrencyField(string.Format("{0}", tab++),
                new RectangleF(t44x1, next_pos, t44w, 26));
@@ -469,15 +469,15 @@ namespace Pity
         /// </summary>
         private void EnableMalzonek()
         {
-            Field.FieldAttribute fa;
+            Field.FieldAttribute fieldAttribute;
             if (m_bPodatnik)
             {
-                fa = Field.FieldAttribute.ReadOnly;
+                fieldAttribute = Field.FieldAttribute.ReadOnly;
             }
-            else fa = Field.FieldAttribute.Normal;
+            else fieldAttribute = Field.FieldAttribute.Normal;
 
-            SetFieldAttribute(new string[] { "2" }, fa);
-            SetFieldAttribute(18, 32, fa);
+            SetFieldAttribute(new string[] { "2" }, fieldAttribute);
+            SetFieldAttribute(18, 32, fieldAttribute);
         }
 
     }
