@@ -32,7 +32,7 @@ namespace Pity
             float width = 230;
             float colW6 = 186;
             float colw66 = 385;
-            float rowWhite = 46.6f;
+            float rowStep = 46.6f;
             // Box numbering on this form continues from 7 after the taxpayer block starts at 3.
             int z = 7; // zaczyna sie od 7
 
@@ -40,13 +40,13 @@ namespace Pity
             p.AddYearField("2", new Rectangle(765, 278, 124, 26));
 
             // Danych Idnetyfikacyjnie Podatnika
-            AddShortPodatnikData(p, 3, 106, 416, rowWhite);
+            AddShortPodatnikData(p, 3, 106, 416, rowStep);
             // Reset because AddShortPodatnikData uses its own numbering; the currency grid must
             // start at box 7.
             z = 7;
             // The grid rows are four blank form rows apart, so each step is 4 * 46.6 = 186.4
             // units.
-            rowWhite = (4.0f * 46.6f);
+            rowStep = (4.0f * 46.6f);
 
             float y = 743.0f;
 
@@ -56,19 +56,19 @@ namespace Pity
             p.AddCurrencyField(string.Format("{0}", z++), new RectangleF(col3, y, width, 26));
             p.AddCurrencyField(string.Format("{0}", z++), new RectangleF(col4, y, width, 26));
 
-            y += rowWhite;
+            y += rowStep;
             p.AddCurrencyField(string.Format("{0}", z++), new RectangleF(col1, y, width, 26)); 
             p.AddCurrencyField(string.Format("{0}", z++), new RectangleF(col2, y, width, 26));
             p.AddCurrencyField(string.Format("{0}", z++), new RectangleF(col3, y, width, 26));
             p.AddCurrencyField(string.Format("{0}", z++), new RectangleF(col4, y, width, 26));
 
-            y += rowWhite;
+            y += rowStep;
             p.AddCurrencyField(string.Format("{0}", z++), new RectangleF(col1, y, width, 26));
             p.AddCurrencyField(string.Format("{0}", z++), new RectangleF(col2, y, width, 26));
             p.AddCurrencyField(string.Format("{0}", z++), new RectangleF(col3, y, width, 26));
             p.AddCurrencyField(string.Format("{0}", z++), new RectangleF(col4, y, width, 26));
 
-            y += rowWhite;
+            y += rowStep;
             p.AddCurrencyField(string.Format("{0}", z++), new RectangleF(col1, y, width, 26));
             p.AddCurrencyField(string.Format("{0}", z++), new RectangleF(col2, y, width, 26));
             // Uses a fixed y of 1253 instead of the running y, so this box sits apart from the
@@ -92,16 +92,16 @@ namespace Pity
             z = 29;
             y = 418.0f;
             // The single-column boxes below sit one form row (46.6) apart.
-            rowWhite = (1.0f * 46.6f);
+            rowStep = (1.0f * 46.6f);
             p.AddCurrencyField(string.Format("{0}", z++), new RectangleF(col5, y, colW6, 26));
             
-            y += rowWhite;
+            y += rowStep;
             p.AddCurrencyField(string.Format("{0}", z++), new RectangleF(col6, y, colw66, 26));
 
-            y += rowWhite;
+            y += rowStep;
             p.AddCurrencyField(string.Format("{0}", z++), new RectangleF(col6, y, colw66, 26));
 
-            y += rowWhite;
+            y += rowStep;
             p.AddCurrencyField(string.Format("{0}", z++), new RectangleF(col6, y, colw66, 26));
 
             y = 743.0f;
@@ -113,12 +113,10 @@ namespace Pity
             p.ImageName = @"Png\pit-Z-2008_2.png";
             m_pages.Add(p);
             // Boxes the user may not type into; Validate computes them.
-            string[] cf = new string[] { "9", "10",
-                                         "13","14",
-                                         "17", "18", "19","20","21","22","23","30","31","32","33","34","35", "36"
-            };
-
-            SetReadOnlyFieldAttribute(cf);
+            SetReadOnlyFieldAttribute(new string[] { "9", "10",
+                                                     "13","14",
+                                                     "17", "18", "19","20","21","22","23","30","31","32","33","34","35", "36"
+            });
         }
 
 
