@@ -237,8 +237,7 @@ namespace Pity
 
 
 			// These fields are overwritten in Validate, so they are not editable.
-			string[] arrCalculateFields = {"27", "28", "29"};
-			SetReadOnlyFieldAttribute(arrCalculateFields);
+			SetReadOnlyFieldAttribute(new string[] {"27", "28", "29"});
 
 		}
 
