@@ -38,13 +38,11 @@ namespace Pity
         /// </summary>
         public void RemoveField(string name)
         {
-            PageField field = null;
             foreach (PageField f in m_fields)
             {
                 if (f.Name == name)
                 {
-                    field = f;
-                    m_fields.Remove(field);
+                    m_fields.Remove(f);
                     // This break must stay. Removing from m_fields while the foreach continues
                     // would throw InvalidOperationException on the next step.
                     break;
