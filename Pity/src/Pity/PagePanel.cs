@@ -81,21 +81,21 @@ namespace Pity
 
             //exceptions will be rethrown to panel parent
 
-            string    uri = Document.GetPathToSoftware() + m_page.ImageName.Replace('\\', System.IO.Path.DirectorySeparatorChar);
+            string    imagePath = Document.GetPathToSoftware() + m_page.ImageName.Replace('\\', System.IO.Path.DirectorySeparatorChar);
 
             // The cached scaled image sits next to the source image, named with the panel's
             // editable flag as a prefix, so the editable and non-editable panels each keep their
             // own cache file.
-            String tileUri = m_page.ImageName.Replace("Png\\", string.Format("{0}Png\\{1}_", Document.GetPathToSoftware(), m_bEditablePanel)).Replace('\\', System.IO.Path.DirectorySeparatorChar);
+            String cachePath = m_page.ImageName.Replace("Png\\", string.Format("{0}Png\\{1}_", Document.GetPathToSoftware(), m_bEditablePanel)).Replace('\\', System.IO.Path.DirectorySeparatorChar);
             int width = 0;
             
-            if (System.IO.File.Exists(tileUri))
+            if (System.IO.File.Exists(cachePath))
             {
             	//använd tiles
             	try
             	{
 	            	// The image is copied, so it no longer needs the file once the stream is closed.
-	            	using (System.IO.FileStream fs = System.IO.File.Open(tileUri, System.IO.FileMode.Open))
+	            	using (System.IO.FileStream fs = System.IO.File.Open(cachePath, System.IO.FileMode.Open))
 	            	using (Image cached = Image.FromStream(fs))
 	            		m_image = new Bitmap(cached);
 	            	width = m_image.Width;
@@ -109,7 +109,7 @@ namespace Pity
             // rebuild.
             if (Width != width){
             
-            	Image imgWork = Image.FromFile(uri);
+            	Image imgWork = Image.FromFile(imagePath);
             	Image.GetThumbnailImageAbort callback = new Image.GetThumbnailImageAbort(ThumbnailCallback);
 	            
 	            // The height keeps the aspect ratio. For example, a 2304x3264 source at width 576
@@ -129,7 +129,7 @@ namespace Pity
 	            // image held in memory.
 	            try
             	{
-	            	System.IO.FileStream fs = System.IO.File.Open(tileUri, System.IO.FileMode.Create);
+	            	System.IO.FileStream fs = System.IO.File.Open(cachePath, System.IO.FileMode.Create);
 	            	m_image.Save(fs, System.Drawing.Imaging.ImageFormat.Png);
 	            	fs.Close();
             	}
