@@ -107,12 +107,10 @@ namespace Pity
                 case FieldType.Currency:
                 case FieldType.Double:
                 case FieldType.SignedCurrency:
-                    double v1 = Convert.ToDouble(Value);
-                    s = v1.ToString("F2");
+                    s = Convert.ToDouble(Value).ToString("F2");
                     break;
                 case FieldType.ShortCurrency:
-                    double v12 = Convert.ToDouble(Value);
-                    s = v12.ToString("G");
+                    s = Convert.ToDouble(Value).ToString("G");
                     break;
                 default:
                     s = string.Format("{0}", Value);
@@ -129,12 +127,10 @@ namespace Pity
                 case FieldType.Currency:
                 case FieldType.Double:
                 case FieldType.SignedCurrency:
-                    double v1 = Convert.ToDouble(m_value);
-                    s = v1.ToString("F2");
+                    s = Convert.ToDouble(m_value).ToString("F2");
                     break;
                 case FieldType.ShortCurrency:
-                    double v12 = Convert.ToDouble(Value);
-                    s = v12.ToString("G");
+                    s = Convert.ToDouble(Value).ToString("G");
                     break;
                 default:
                     s = string.Format("{0}", m_value);
@@ -256,31 +252,26 @@ namespace Pity
         /// </summary>
         protected float GetFontSize(float scale)
         {
-            const float fx = 20.9f;
-            float fscale = (fx ) / (scale );
-            return fscale;
+            const float baseFontSize = 20.9f;
+            return baseFontSize / scale;
         }
         
         protected float GetXFontSize(float scale)
         {
-            const float fx = 19.5f;
-            float fscale = (fx) / (scale);
-            return fscale;
+            const float baseXFontSize = 19.5f;
+            return baseXFontSize / scale;
         }
 
         protected virtual float GetCharOffset(float scale)
         {
-             const float fx = 29.407f;
-            float fscale = (fx) / (scale);
-            return fscale;
+             const float baseCharOffset = 29.407f;
+            return baseCharOffset / scale;
         }
 
         
         protected virtual void FieldXDraw(PdfSharp.Drawing.XGraphics g, float scale)
         {
-            RectangleF _r = m_rect;
-
-            _r = ScaleRectF(scale);
+            RectangleF rect = ScaleRectF(scale);
 
             float fontSize = GetXFontSize(scale);
             PdfSharp.Drawing.XFont xfont = new PdfSharp.Drawing.XFont("Arial", fontSize,
@@ -290,18 +281,16 @@ namespace Pity
             PdfSharp.Drawing.XStringFormat stringFormat = PdfSharp.Drawing.XStringFormat.TopLeft;
             stringFormat.Alignment = PdfSharp.Drawing.XStringAlignment.Near;
             stringFormat.LineAlignment = PdfSharp.Drawing.XLineAlignment.Near;
-            g.DrawString(ValueFormat(), xfont, brush, new PdfSharp.Drawing.XRect(_r.X, _r.Y, _r.Width, _r.Height), stringFormat);
+            g.DrawString(ValueFormat(), xfont, brush, new PdfSharp.Drawing.XRect(rect.X, rect.Y, rect.Width, rect.Height), stringFormat);
         }
 
         protected virtual void FieldDraw(Graphics g, float scale)
         {
-            RectangleF _r = m_rect;
-
-            _r = ScaleRectF(scale);
+            RectangleF rect = ScaleRectF(scale);
 
             float fontSize = GetFontSize(scale);
             using (Font font = new Font("Arial", fontSize, GraphicsUnit.Pixel))
-                g.DrawString(ValueFormat(), font, Brushes.Black, _r);
+                g.DrawString(ValueFormat(), font, Brushes.Black, rect);
         }
 
         public void XDraw(PdfSharp.Drawing.XGraphics g, float scale)
@@ -324,11 +313,11 @@ namespace Pity
         {
             if (m_bFieldVisible && ValueFormat().Length > 0)
             {
-                RectangleF _r = m_rect;
+                RectangleF savedRect = m_rect;
                 float x = scale * offsetX, y = scale * offsetY;
                 m_rect.Offset(x, y);
                 FieldDraw(g, scale);
-                m_rect = _r;
+                m_rect = savedRect;
             }
         }
 
@@ -402,13 +391,13 @@ namespace Pity
             }
 
             m_lastScaleFactor = scale;
-            Rectangle _r = ScaleRect(scale);
-            _r.Inflate(1,1);
-            m_panel.Invalidate(_r);
-            m_editControl.Location = _r.Location;
-            m_editControl.Width = _r.Width;
-            m_editControl.Height = _r.Height;
-            m_helpButton.Location = new Point(_r.X, _r.Y + _r.Height);
+            Rectangle rect = ScaleRect(scale);
+            rect.Inflate(1,1);
+            m_panel.Invalidate(rect);
+            m_editControl.Location = rect.Location;
+            m_editControl.Width = rect.Width;
+            m_editControl.Height = rect.Height;
+            m_helpButton.Location = new Point(rect.X, rect.Y + rect.Height);
             m_helpButton.Height = 20;
             m_helpButton.Width = 20;
 
@@ -429,8 +418,7 @@ namespace Pity
         {
             if (m_autoCompleteStringCollection != null)
             {
-                Type innerClassType = GetType();
-                if (innerClassType == typeof(PageTextField))
+                if (GetType() == typeof(PageTextField))
                 {
                     if (!m_autoCompleteStringCollection.Contains(Value.ToString()))
                         m_autoCompleteStringCollection.Add(Value.ToString());
@@ -448,11 +436,11 @@ namespace Pity
                 m_autoCompleteStringCollection = new AutoCompleteStringCollection();
             }
 
-            string str = Document.GetPathToSoftware();
-            str += "AutoComplete.txt";
-            if (System.IO.File.Exists(str))
+            string path = Document.GetPathToSoftware();
+            path += "AutoComplete.txt";
+            if (System.IO.File.Exists(path))
             {
-                System.IO.StreamReader sr = new System.IO.StreamReader(str);
+                System.IO.StreamReader sr = new System.IO.StreamReader(path);
                 string line = null;
                 while ((line = sr.ReadLine()) != null)
                 {
@@ -469,9 +457,9 @@ namespace Pity
         {
             if (m_autoCompleteStringCollection != null)
             {
-                string str = Document.GetPathToSoftware();
-                str += "AutoComplete.txt";
-                System.IO.StreamWriter sw = new System.IO.StreamWriter(str);
+                string path = Document.GetPathToSoftware();
+                path += "AutoComplete.txt";
+                System.IO.StreamWriter sw = new System.IO.StreamWriter(path);
 
                 for (int i = 0; i < m_autoCompleteStringCollection.Count; i++)
                     sw.WriteLine(m_autoCompleteStringCollection[i]);
