@@ -43,8 +43,7 @@ namespace Pity
 		/// </summary>
 		protected override void FieldXDraw(XGraphics g, float scale)
 		{
-			RectangleF r = m_rect;
-			r = ScaleRectF(scale);
+			RectangleF r = ScaleRectF(scale);
 			if(Convert.ToBoolean(Value))
 			{
 				g.DrawLine(new XPen(XColors.Black,1),r.Left,r.Top,r.Right,r.Bottom);
@@ -54,8 +53,7 @@ namespace Pity
 		}
 		protected override void FieldDraw(Graphics g, float scale)
 		{
-			RectangleF r = m_rect;
-			r = ScaleRectF(scale);
+			RectangleF r = ScaleRectF(scale);
 			if(Convert.ToBoolean(Value))
 			{
 				// The screen pen is 2 wide, thicker than the PDF cross.

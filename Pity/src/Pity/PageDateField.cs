@@ -50,14 +50,13 @@ namespace Pity
 		///// </summary>
 		protected override void FieldXDraw(XGraphics g, float scale)
 		{
-			RectangleF rect = m_rect;
-			rect = ScaleRectF(scale);
+			RectangleF rect = ScaleRectF(scale);
 
-			float fi_FontSize = (float)GetXFontSize(scale);
-			XFont fi_xfont = new XFont("Arial", fi_FontSize, XFontStyleEx.Regular, new XPdfFontOptions(PdfSharp.Pdf.PdfFontEncoding.Unicode));
+			float fontSize = (float)GetXFontSize(scale);
+			XFont font = new XFont("Arial", fontSize, XFontStyleEx.Regular, new XPdfFontOptions(PdfSharp.Pdf.PdfFontEncoding.Unicode));
             XBrush brush = XBrushes.Black;
 			
-			float char_offset = GetCharOffset(scale);
+			float charOffset = GetCharOffset(scale);
 										
 			string value = ValueFormat();
 			// With dashes removed the value is exactly eight characters ddmmrrrr: the pattern
@@ -66,16 +65,16 @@ namespace Pity
 
 			// Date as dd-mm-rrrr
 			for (int i = 0; i < 2; ++i)
-				g.DrawString(value[i].ToString(), fi_xfont, brush,
-					3 + rect.Left + i * char_offset, rect.Top + 10);
+				g.DrawString(value[i].ToString(), font, brush,
+					3 + rect.Left + i * charOffset, rect.Top + 10);
 			// Each group of the date is shifted right by a fixed gap (3, 8, 13 points) so the
 			// digits land in the separate boxes of the printed form.
 			for (int i = 2; i < 4; ++i)
-				g.DrawString(value[i].ToString(), fi_xfont, brush,
-					8 + rect.Left + i * char_offset, rect.Top + 10);
+				g.DrawString(value[i].ToString(), font, brush,
+					8 + rect.Left + i * charOffset, rect.Top + 10);
 			for (int i = 4; i < 8; ++i)
-				g.DrawString(value[i].ToString(), fi_xfont, brush,
-					13 + rect.Left + i * char_offset, rect.Top + 10);
+				g.DrawString(value[i].ToString(), font, brush,
+					13 + rect.Left + i * charOffset, rect.Top + 10);
 
 		}
 
@@ -86,33 +85,32 @@ namespace Pity
 		///// <param name="scale">Zoom of the page</param>
 		protected override void FieldDraw(Graphics g, float scale)
 		{
-			RectangleF rect = this.m_rect;
-			rect = ScaleRectF(scale);
+			RectangleF rect = ScaleRectF(scale);
 
-			float fi_FontSize = GetFontSize(scale);
-			float char_offset = GetCharOffset(scale);
+			float fontSize = GetFontSize(scale);
+			float charOffset = GetCharOffset(scale);
 
 			string value = ValueFormat();
 			value = value.Replace("-", "");
 
 			// Date as dd-mm-rrrr
-			System.Drawing.Font font = new System.Drawing.Font("Arial", fi_FontSize, GraphicsUnit.Pixel);
+			System.Drawing.Font font = new System.Drawing.Font("Arial", fontSize, GraphicsUnit.Pixel);
 			for (int i = 0; i < 2; ++i)
                 g.DrawString(value[i].ToString(), font,
-                    Brushes.Black, rect.Left + i * (int)char_offset, rect.Top);
+                    Brushes.Black, rect.Left + i * (int)charOffset, rect.Top);
 			for (int i = 2; i < 4; ++i)
 			{
 				// The gap is divided by scale and truncated to whole pixels, so at large zoom it
 				// becomes 0 and the month and year digits sit directly after the day.
-				float count = 14.45f / scale;
+				float gap = 14.45f / scale;
                 g.DrawString(value[i].ToString(), font,
-                    Brushes.Black, (int)count + rect.Left + i * (int)char_offset, rect.Top);
+                    Brushes.Black, (int)gap + rect.Left + i * (int)charOffset, rect.Top);
             }
 			for (int i = 4; i < 8; ++i)
 			{
-				float count = 28.9f / scale;
+				float gap = 28.9f / scale;
                 g.DrawString(value[i].ToString(), font,
-                      Brushes.Black, (int)count + rect.Left + i * (int)char_offset, rect.Top);
+                      Brushes.Black, (int)gap + rect.Left + i * (int)charOffset, rect.Top);
             }
 			font.Dispose();
 		}

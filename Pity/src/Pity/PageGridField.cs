@@ -21,36 +21,32 @@ namespace Pity
 
         protected override void FieldXDraw(PdfSharp.Drawing.XGraphics g, float scale)
         {
-            RectangleF _r = m_rect;
-
-            _r = ScaleRectF(scale);
+            RectangleF rect = ScaleRectF(scale);
 
             float fontSize = GetXFontSize(scale);
             XFont xfont = new XFont("Arial", fontSize,
                                         PdfSharp.Drawing.XFontStyleEx.Regular, new PdfSharp.Drawing.XPdfFontOptions(PdfSharp.Pdf.PdfFontEncoding.Unicode));
             PdfSharp.Drawing.XBrush brush = PdfSharp.Drawing.XBrushes.Black;
-            float xoffset = GetCharOffset(scale);
-            string sInput = ValueFormat();
-            for (int i = 0; i < sInput.Length; i++)
+            float charOffset = GetCharOffset(scale);
+            string text = ValueFormat();
+            for (int i = 0; i < text.Length; i++)
             {
                 // The 3 and 10 nudge the glyphs inside the PDF boxes.
-                g.DrawString(sInput[i].ToString(), xfont, brush, 3 + _r.Left + i * xoffset, _r.Top + 10);
+                g.DrawString(text[i].ToString(), xfont, brush, 3 + rect.Left + i * charOffset, rect.Top + 10);
             }
         }
 
         protected override void FieldDraw(Graphics g, float scale)
         {
-            RectangleF _r = m_rect;
-
-            _r = ScaleRectF(scale);
+            RectangleF rect = ScaleRectF(scale);
 
             float fontSize = GetFontSize(scale);
-            float xoffset = GetCharOffset(scale);
-            string sInput = ValueFormat();
+            float charOffset = GetCharOffset(scale);
+            string text = ValueFormat();
             Font font = new Font("Arial", fontSize, GraphicsUnit.Pixel);
-            for (int i = 0; i < sInput.Length; i++)
+            for (int i = 0; i < text.Length; i++)
             {
-                g.DrawString(sInput[i].ToString(), font, Brushes.Black, _r.Left + i * (int)xoffset, _r.Top );
+                g.DrawString(text[i].ToString(), font, Brushes.Black, rect.Left + i * (int)charOffset, rect.Top );
             }
             font.Dispose();
         }

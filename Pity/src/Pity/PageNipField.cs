@@ -49,11 +49,10 @@ namespace Pity
 		///// </summary>
 		protected override void FieldXDraw(XGraphics g, float scale)
 		{
-			RectangleF rect = this.m_rect;
-			rect = ScaleRectF(scale);
+			RectangleF rect = ScaleRectF(scale);
 
-			float fi_FontSize = (float) GetXFontSize(scale);			 
-			XFont fi_xfont = new XFont("Arial", fi_FontSize, XFontStyleEx.Regular, new XPdfFontOptions(PdfSharp.Pdf.PdfFontEncoding.Unicode));
+			float fontSize = (float) GetXFontSize(scale);
+			XFont font = new XFont("Arial", fontSize, XFontStyleEx.Regular, new XPdfFontOptions(PdfSharp.Pdf.PdfFontEncoding.Unicode));
             XBrush brush = XBrushes.Black;
 
 			g.DrawRectangle(XBrushes.White, new XRect(rect.X, rect.Y, rect.Width, rect.Height));
@@ -61,7 +60,7 @@ namespace Pity
 			string value = ValueFormat();
 			// The offsets shift the text up and left inside the box for the PDF output; the screen
 			// drawing uses the box corner as is.
-			g.DrawString(value, fi_xfont, brush, rect.Left - 3, rect.Top + 11);
+			g.DrawString(value, font, brush, rect.Left - 3, rect.Top + 11);
 		}
 
 		///// <summary>
@@ -71,17 +70,15 @@ namespace Pity
 		///// <param name="scale">Zoom of the page</param>
 		protected override void FieldDraw(Graphics g, float scale)
 		{
-			RectangleF rect = this.m_rect;
-			rect = ScaleRectF(scale);
+			RectangleF rect = ScaleRectF(scale);
 
-			float fi_FontSize = GetFontSize(scale);
-			float char_offset = GetCharOffset(scale);
+			float fontSize = GetFontSize(scale);
 
 			string value = ValueFormat();
 
 			g.FillRectangle(Brushes.White, rect);
 
-			using (System.Drawing.Font font = new System.Drawing.Font("Arial", fi_FontSize, GraphicsUnit.Pixel))
+			using (System.Drawing.Font font = new System.Drawing.Font("Arial", fontSize, GraphicsUnit.Pixel))
 				g.DrawString(value, font, Brushes.Black, rect.Left, rect.Top);
 		}
 

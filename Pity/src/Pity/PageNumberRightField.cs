@@ -24,27 +24,24 @@ namespace Pity
 
         protected override void FieldXDraw(PdfSharp.Drawing.XGraphics g, float scale)
         {
-            RectangleF rSc = m_rect;
-            rSc = ScaleRectF(scale);
+            RectangleF rect = ScaleRectF(scale);
             float size = GetXFontSize(scale);
-            PdfSharp.Drawing.XFont f = new PdfSharp.Drawing.XFont(
+            PdfSharp.Drawing.XFont font = new PdfSharp.Drawing.XFont(
                 "Arial", size, PdfSharp.Drawing.XFontStyleEx.Regular, new PdfSharp.Drawing.XPdfFontOptions(PdfSharp.Pdf.PdfFontEncoding.Unicode));
-            PdfSharp.Drawing.XBrush b = PdfSharp.Drawing.XBrushes.Black;
+            PdfSharp.Drawing.XBrush brush = PdfSharp.Drawing.XBrushes.Black;
             string s = ValueFormat();
 
             PdfSharp.Drawing.XStringFormat sf = new PdfSharp.Drawing.XStringFormat();
             sf.Alignment = PdfSharp.Drawing.XStringAlignment.Far;
             // Sits 3 units in from the right edge in the PDF; the screen drawing uses the edge
             // itself.
-            g.DrawString(s, f, b, rSc.Right - 3, rSc.Top, sf);
+            g.DrawString(s, font, brush, rect.Right - 3, rect.Top, sf);
         }
 
         protected override void FieldDraw(Graphics g, float scale)
         {
-            RectangleF rSc = m_rect;
-            rSc = ScaleRectF(scale);
+            RectangleF rect = ScaleRectF(scale);
             float size = GetFontSize(scale);
-            float offset = GetCharOffset(scale);
 
 
             string s = ValueFormat();
@@ -53,7 +50,7 @@ namespace Pity
             sf.Alignment = StringAlignment.Far;
 
             using (Font font = new Font("Arial", size, GraphicsUnit.Pixel))
-                g.DrawString(s, font, Brushes.Black, rSc.Right, rSc.Top, sf);
+                g.DrawString(s, font, Brushes.Black, rect.Right, rect.Top, sf);
         }
     }
 }
