@@ -52,7 +52,7 @@ namespace Pity
 		{
 			RectangleF rect = ScaleRectF(scale);
 
-			float fontSize = (float)GetXFontSize(scale);
+			float fontSize = GetXFontSize(scale);
 			XFont font = new XFont("Arial", fontSize, XFontStyleEx.Regular, new XPdfFontOptions(PdfSharp.Pdf.PdfFontEncoding.Unicode));
             XBrush brush = XBrushes.Black;
 			
