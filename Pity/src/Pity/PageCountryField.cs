@@ -114,25 +114,24 @@ namespace Pity
             m_itemSelector.m_textBox.TextChanged += new EventHandler(m_textBox_TextChanged);
 
             // Path to software
-            string pathToSoftware = Document.GetPathToSoftware();
-            string path_to_file = pathToSoftware + m_sourceFile;
+            string path = Document.GetPathToSoftware() + m_sourceFile;
 
             m_data.Columns.Add("Code");
             m_data.Columns.Add("Item");
             m_dv = new DataView(m_data);
 
             // Each line must hold at least two parts separated by ';' (code, then name); a line
-            // without ';' throws on res[1]. Extra parts are ignored.
-            using (StreamReader readDepartments = new StreamReader(path_to_file))
+            // without ';' throws on parts[1]. Extra parts are ignored.
+            using (StreamReader reader = new StreamReader(path))
             {
-                string readLine = null;
+                string line = null;
 
-                while ((readLine = readDepartments.ReadLine()) != null)
+                while ((line = reader.ReadLine()) != null)
                 {
-                    string[] res = readLine.Split(';');
+                    string[] parts = line.Split(';');
                     DataRow row = m_data.NewRow();
-                    row[0] = res[0];
-                    row[1] = res[1];
+                    row[0] = parts[0];
+                    row[1] = parts[1];
 
                     m_data.Rows.Add(row);
                 }

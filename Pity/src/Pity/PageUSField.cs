@@ -90,19 +90,18 @@ namespace Pity
             m_data.Columns.Add("Account");
             m_data.Columns.Add("Code");
             m_dv = new DataView(m_data);
-            // Every line needs at least three fields; a shorter line makes tmp[1] or tmp[2] throw.
-            using (StreamReader STRead = new StreamReader(usPath))
+            // Every line needs at least three fields; a shorter line makes parts[1] or parts[2] throw.
+            using (StreamReader reader = new StreamReader(usPath))
             {
                 while (true)
                 {
-                    string stype = null;
-                    stype = STRead.ReadLine();
-                    if (stype == null) break;
-                    string[] tmp = stype.Split(';');
+                    string line = reader.ReadLine();
+                    if (line == null) break;
+                    string[] parts = line.Split(';');
                     DataRow newRow = m_data.NewRow();
-                    newRow[0] = tmp[0];
-                    newRow[1] = tmp[1];
-                    newRow[2] = tmp[2];
+                    newRow[0] = parts[0];
+                    newRow[1] = parts[1];
+                    newRow[2] = parts[2];
                     m_data.Rows.Add(newRow);
                 }
             }
