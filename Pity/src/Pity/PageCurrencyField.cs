@@ -14,8 +14,7 @@ namespace Pity
 			base(doc,r,p, regex)
 		{
 			m_type = Field.FieldType.Currency;
-			double v = 0;
-			SetValue(v);
+			SetValue(0d);
 		}
 		/// <summary>
 		/// Default pattern: one to seven digits, then an optional comma with up to two decimals,
@@ -25,8 +24,7 @@ namespace Pity
 			base(doc,r,p,@"^[0-9]{1,7}(,[0-9]{0,2})?$")
 		{
 			m_type = Field.FieldType.Currency;
-			double v = 0;
-			SetValue(v);
+			SetValue(0d);
 		}
 	}
 }

@@ -16,15 +16,13 @@ namespace Pity
 			base(doc,r,p,regex)
 		{
 			m_type = Field.FieldType.SignedCurrency;
-			double v = 0;
-			SetValue(v);
+			SetValue(0d);
 		}
 		public PageSignedCurrencyField(Document doc,RectangleF r,Page p):
 			base(doc,r,p,@"^-?[0-9]{1,7}(,[0-9]{0,2})?$")
 		{
 			m_type = Field.FieldType.SignedCurrency;
-			double v = 0;
-			SetValue(v);
+			SetValue(0d);
 		}
 		public override void SetValue(object v) 
 		{
@@ -33,29 +31,27 @@ namespace Pity
 			// and gives -12.5 on the second.
 			if(v.GetType() == typeof(string))
 			{
-				double a;
+				double result;
 				NumberFormatInfo nfi = new NumberFormatInfo();
 				nfi.NumberDecimalSeparator = ".";
 				string s = Convert.ToString(v);
-				if(Double.TryParse(s,NumberStyles.Float,nfi,out a))
+				if(Double.TryParse(s,NumberStyles.Float,nfi,out result))
 				{
-					m_value = a;
+					m_value = result;
 					UpdateTagFields(m_tag,m_value);
 					return;
 				}
 				nfi.NumberDecimalSeparator = ",";
-				s = Convert.ToString(v);
-				if(Double.TryParse(s,NumberStyles.Float,nfi,out a))
+				if(Double.TryParse(s,NumberStyles.Float,nfi,out result))
 				{
-					m_value = a;
+					m_value = result;
 					UpdateTagFields(m_tag,m_value);
 					return;
 				}
 			}
 			else
 			{
-				double w = Convert.ToDouble(v);
-				m_value  = w;
+				m_value = Convert.ToDouble(v);
 			}
 			UpdateTagFields(m_tag,m_value);
 		}
