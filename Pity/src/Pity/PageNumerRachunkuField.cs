@@ -41,7 +41,7 @@ namespace Pity
       numer = numer.Substring(2) + numer.Substring(0, 2);
 
       int suma = 0;
-      for (int i = 0; i < 30; i++)
+      for (int i = 0; i < wagi.Length; i++)
       {
         // Reads the string from the end, so wagi[0] pairs with the last digit; each weight is the
         // next power of ten mod 97 (1, 10, 100 % 97 = 3, 30, ...).

@@ -22,8 +22,7 @@ namespace Pity
 
         protected override float GetCharOffset(float scale)
         {
-            float offset = 26f / scale;
-            return offset;
+            return 26f / scale;
         }
 
         protected override void FieldXDraw(XGraphics g, float scale)

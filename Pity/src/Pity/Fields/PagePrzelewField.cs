@@ -21,8 +21,7 @@ namespace Pity.Fields
         {
             // The offset is divided by the scale, so it shrinks as scale grows; at scale 2 it is
             // 14.
-            float xoffset = 28f / scale;
-            return xoffset;
+            return 28f / scale;
         }
     }
 }
