@@ -33,7 +33,7 @@ namespace Pity
     /// </summary>
     public class OppSettings
     {
-        private static List<OppItem> m_Opp = new List<OppItem>();
+        private static List<OppItem> m_OppItems = new List<OppItem>();
         private static bool m_bOppEditable = true;
         private static bool m_bOppTargetDetailEditable = true;
 
@@ -46,7 +46,7 @@ namespace Pity
         {
             // Lists are cleared first so repeated calls do not accumulate entries. The editable
             // flags are not reset, so they keep values from an earlier load.
-            m_Opp.Clear();
+            m_OppItems.Clear();
             m_OppTargetDetail.Clear();
 
             Stream stream = null;
@@ -64,11 +64,11 @@ namespace Pity
                 document.Load(stream);
 
                 // Retrieve Opp list
-                XmlNode oppNode = document.DocumentElement.SelectSingleNode("Opp");
-                if (oppNode != null)
+                XmlNode section = document.DocumentElement.SelectSingleNode("Opp");
+                if (section != null)
                 {
-                    XmlNodeList nl = oppNode.SelectNodes("Opp-name");
-                    foreach (XmlNode node in nl)
+                    XmlNodeList nodes = section.SelectNodes("Opp-name");
+                    foreach (XmlNode node in nodes)
                     {
                         OppItem oppItem = new OppItem();
                         oppItem.Opp = node.InnerText;
@@ -76,36 +76,36 @@ namespace Pity
                         // loading, keeping entries added so far.
                         oppItem.Krs = node.Attributes["Krs"].InnerText;
 
-                        m_Opp.Add(oppItem);
+                        m_OppItems.Add(oppItem);
                         // Any listed entry makes the list fixed by default; an explicit Editable
                         // attribute afterwards can override this.
                         m_bOppEditable = false;
                     }
 
-                    XmlAttribute atr = oppNode.Attributes["Editable"];
-                    if (atr != null)
+                    XmlAttribute editable = section.Attributes["Editable"];
+                    if (editable != null)
                     {
                         // If the attribute text is not a valid bool, TryParse sets the flag to
                         // false.
-                        Boolean.TryParse(oppNode.Attributes["Editable"].InnerText, out m_bOppEditable);
+                        Boolean.TryParse(section.Attributes["Editable"].InnerText, out m_bOppEditable);
                     }
                 }
 
                 // Retrieve Manufacturer information.
-                oppNode = document.DocumentElement.SelectSingleNode("Manufacturer");
-                if (oppNode != null)
+                section = document.DocumentElement.SelectSingleNode("Manufacturer");
+                if (section != null)
                 {
-                    string val = oppNode.InnerText;
+                    string val = section.InnerText;
                     if (!String.IsNullOrEmpty(val))
                     {
                         m_Manufacturer = val;
                     }
                 }
 
-                oppNode = document.DocumentElement.SelectSingleNode("Company-url");
-                if (oppNode != null)
+                section = document.DocumentElement.SelectSingleNode("Company-url");
+                if (section != null)
                 {
-                    string val = oppNode.InnerText;
+                    string val = section.InnerText;
                     if (!String.IsNullOrEmpty(val))
                     {
                         m_CompanyUrl = val;
@@ -113,20 +113,20 @@ namespace Pity
                 }
 
                 // Retrieve list of Opp targets.
-                oppNode = document.DocumentElement.SelectSingleNode("Opp-targets");
-                if (oppNode != null)
+                section = document.DocumentElement.SelectSingleNode("Opp-targets");
+                if (section != null)
                 {
-                    XmlNodeList nl = oppNode.SelectNodes("Opp-target-detail");
-                    foreach (XmlNode node in nl)
+                    XmlNodeList nodes = section.SelectNodes("Opp-target-detail");
+                    foreach (XmlNode node in nodes)
                     {
                         m_OppTargetDetail.Add(node.InnerText);
                         m_bOppTargetDetailEditable = false;
                     }
 
-                    XmlAttribute atr = oppNode.Attributes["Editable"];
-                    if (atr != null)
+                    XmlAttribute editable = section.Attributes["Editable"];
+                    if (editable != null)
                     {
-                        Boolean.TryParse(oppNode.Attributes["Editable"].InnerText, out m_bOppTargetDetailEditable);
+                        Boolean.TryParse(section.Attributes["Editable"].InnerText, out m_bOppTargetDetailEditable);
                     }
                 }
             }
@@ -145,7 +145,7 @@ namespace Pity
         /// </summary>
         public static List<OppItem> GetOpp()
         {
-            return m_Opp;
+            return m_OppItems;
         }
 
         public static String GetManufacturer()
@@ -170,7 +170,7 @@ namespace Pity
         public static PageOppField.OppAttribute GetOppAttribute()
         {
             PageOppField.OppAttribute retVal = PageOppField.OppAttribute.Editable;
-            if (m_Opp.Count > 0)
+            if (m_OppItems.Count > 0)
             {
                 retVal = PageOppField.OppAttribute.List;
                 if (m_bOppEditable)
