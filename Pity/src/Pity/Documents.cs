@@ -100,14 +100,14 @@ namespace Pity
         /// </summary>
         public int GetDocumentTypeCount(DocType t)
         {
-            int index = 0;
+            int count = 0;
 
             foreach (Document doc in m_docItems)
             {
                 if (doc.DocType == t)
-                    ++index;
+                    ++count;
             }
-            return index;
+            return count;
         }
 
         /// <summary>
@@ -306,8 +306,7 @@ namespace Pity
         {
             for (int i = 0; i < m_docItems.Count; ++i)
             {
-                string cmp = m_docItems[i].GetTypeName();
-                if (cmp.CompareTo(name) == 0)
+                if (m_docItems[i].GetTypeName().CompareTo(name) == 0)
                 {
                     m_docItems[i].DocumentClear();
                     m_docItems.RemoveAt(i);
@@ -324,9 +323,7 @@ namespace Pity
         {
             for (int i = 0; i < m_docItems.Count; )
             {
-                string cmp = m_docItems[i].GetTypeName();
-
-                if (cmp.CompareTo(name) == 0)
+                if (m_docItems[i].GetTypeName().CompareTo(name) == 0)
                 {
                     m_docItems[i].DocumentClear();
                     m_docItems.RemoveAt(i);
@@ -379,8 +376,8 @@ namespace Pity
 
 
             // zapisz wszystko w xml
-            DataSetPodatnik obj = new DataSetPodatnik();
-            DataSetFile.ReadData(obj, "Podatnicy.xml");
+            DataSetPodatnik podatnicy = new DataSetPodatnik();
+            DataSetFile.ReadData(podatnicy, "Podatnicy.xml");
 
             string pesel = "";
             string year = "";
@@ -390,7 +387,6 @@ namespace Pity
             // taken.
             for (int i = 0; i < m_docItems.Count; ++i)
             {
-                string s = m_docItems[i].GetFriendlyName();
                 if (String.IsNullOrEmpty(pesel))
                     pesel = m_docItems[i].GetPodatnikPesel();
 
@@ -415,18 +411,18 @@ namespace Pity
 
             // Single quotes are doubled to escape the DataTable filter literal. For example,
             // O'Neil becomes O''Neil.
-            DataRow[] rows = obj.Zeznanie.Select(String.Format("Path = '{0}'", path.Replace("'", "''")));
+            DataRow[] rows = podatnicy.Zeznanie.Select(String.Format("Path = '{0}'", path.Replace("'", "''")));
             if (rows.Length > 0)
                 rows[0].Delete();
                         
-            rows = obj.Podatnik.Select(String.Format("Pesel = '{0}'", pesel.Replace("'", "''")));
+            rows = podatnicy.Podatnik.Select(String.Format("Pesel = '{0}'", pesel.Replace("'", "''")));
 
             // A taxpayer row is created only when the PESEL is not yet registered, and an existing
             // row is not updated. Values are taken from the first document, so it must carry these
             // tags, and the column order must match the Podatnik table.
             if (rows.Length == 0)
             {
-                obj.Podatnik.LoadDataRow(new object[]
+                podatnicy.Podatnik.LoadDataRow(new object[]
                     {
                         m_docItems[0].GetTagField("Podatnik.Name").Value, 
                         m_docItems[0].GetTagField("Podatnik.Surname").Value, 
@@ -446,27 +442,27 @@ namespace Pity
                     }, System.Data.LoadOption.PreserveChanges);
             }
 
-            DataSetPodatnik.ZeznanieRow rowZeznanie = obj.Zeznanie.NewZeznanieRow();
+            DataSetPodatnik.ZeznanieRow rowZeznanie = podatnicy.Zeznanie.NewZeznanieRow();
             rowZeznanie.Pesel = pesel;
             rowZeznanie.Path = path;
             rowZeznanie.Korekta = false;
             rowZeznanie.Name = m_strZeznanieTitle;
             rowZeznanie.Year = year;
             
-            obj.Zeznanie.AddZeznanieRow(rowZeznanie);
+            podatnicy.Zeznanie.AddZeznanieRow(rowZeznanie);
 
             // One detail row is written per document, linked to the new statement row.
             for (int i = 0; i < m_docItems.Count; ++i)
             {
                 string name = m_docItems[i].GetFriendlyName();
 
-                DataSetPodatnik.ZeznanieDetailRow rowDetail = obj.ZeznanieDetail.NewZeznanieDetailRow();
+                DataSetPodatnik.ZeznanieDetailRow rowDetail = podatnicy.ZeznanieDetail.NewZeznanieDetailRow();
                 rowDetail.ZeznanieRow = rowZeznanie;
                 rowDetail.PitName = name;
-                obj.ZeznanieDetail.AddZeznanieDetailRow(rowDetail);
+                podatnicy.ZeznanieDetail.AddZeznanieDetailRow(rowDetail);
             }
 
-            DataSetFile.WriteData(obj, "Podatnicy.xml");
+            DataSetFile.WriteData(podatnicy, "Podatnicy.xml");
         }
 
         public void Save()
