@@ -93,8 +93,7 @@ namespace Pity
         public float GetScaleFactor()
         {
             // Needs at least one page loaded; the first page's scale stands for the whole view.
-            PagePanel panel = (PagePanel)m_panelView.Controls[0];
-            return panel.ScaleFactor;
+            return ((PagePanel)m_panelView.Controls[0]).ScaleFactor;
         }
 
         public DocItemView()
@@ -116,7 +115,7 @@ namespace Pity
             m_panelView.ScrollToPagePoint(percent, page);
         }
 
-        void m_panelView_DocumentScroll(List<Int32> VisiblePagePanel, List<Rectangle> VisiblePagePanelRect)
+        void m_panelView_DocumentScroll(List<Int32> visiblePages, List<Rectangle> visibleRects)
         {
             // Index 0 is read below, so nothing is drawn until both panels hold pages.
             if (m_panelView.Controls.Count > 0 && m_panelPreview.Controls.Count > 0)
@@ -125,26 +124,25 @@ namespace Pity
                 // theirs.
                 for (Int32 i = 0; i < m_panelPreview.Controls.Count; i++)
                 {
-                    PagePanel thumbpanel = (PagePanel)m_panelPreview.Controls[i];
-                    thumbpanel.SetZoomRectangle(Rectangle.Empty);
+                    ((PagePanel)m_panelPreview.Controls[i]).SetZoomRectangle(Rectangle.Empty);
                 }
 
-                PagePanel ThumbPanel = (PagePanel)m_panelPreview.Controls[0];
-                PagePanel PagePanel = (PagePanel)m_panelView.Controls[0];
+                PagePanel firstThumb = (PagePanel)m_panelPreview.Controls[0];
+                PagePanel firstPage = (PagePanel)m_panelView.Controls[0];
 
                 // Maps main-view coordinates onto thumbnails, using the first page of each panel
                 // for every page. A thumbnail 100 high beside a page 500 high gives 0.2, so a
                 // visible rect of (0, 250, 400, 250) is outlined as (0, 50, 80, 50).
-                float factor = (float)ThumbPanel.ClientSize.Height / (float)PagePanel.ClientSize.Height;
+                float factor = (float)firstThumb.ClientSize.Height / (float)firstPage.ClientSize.Height;
 
-                for (Int32 i = 0; i < VisiblePagePanel.Count; i++)
+                for (Int32 i = 0; i < visiblePages.Count; i++)
                 {
                     // Visible indices follow page order, which thumbnails share because both
                     // panels are filled from the same page list. The rect list runs parallel to
                     // the index list.
-                    PagePanel panel = (PagePanel)m_panelPreview.Controls[VisiblePagePanel[i]];
+                    PagePanel panel = (PagePanel)m_panelPreview.Controls[visiblePages[i]];
 
-                    Rectangle r = VisiblePagePanelRect[i];
+                    Rectangle r = visibleRects[i];
                     Rectangle rect = new Rectangle();
 
                     float x = r.X * factor;
@@ -179,10 +177,8 @@ namespace Pity
         void m_toolStripPageLink_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
             e.ClickedItem.ForeColor = Color.Red;
-            Int32 index = 0;
-            String name = e.ClickedItem.Name;
             // Name holds the zero-based page index set when the links are built.
-            index = Convert.ToInt32(e.ClickedItem.Name);
+            Int32 index = Convert.ToInt32(e.ClickedItem.Name);
             m_panelView.ScrollControlIntoView(m_panelView.Controls[index]);
             // AutoScrollPosition reads negative but is set positive. Reading -1200 sets 1180,
             // moving the view 20 pixels back up after the page was scrolled into view.
@@ -213,14 +209,12 @@ namespace Pity
             
             foreach (var item in new System.Collections.ArrayList(m_panelView.Controls))
             {
-                Control ctrl = (Control)item;
-                ctrl.Dispose();
+                ((Control)item).Dispose();
             }
 
             foreach (var item in new System.Collections.ArrayList(m_panelPreview.Controls))
             {
-                Control ctrl = (Control)item;
-                ctrl.Dispose();
+                ((Control)item).Dispose();
             }
 
             m_panelView.Controls.Clear();

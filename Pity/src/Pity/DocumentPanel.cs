@@ -12,7 +12,7 @@ namespace Pity
     public class DocumentPanel : Panel
     {
         public delegate void DocumentThumbClickDelegate(float percent, int page);
-        public delegate void DocumentScrollDelegate(List<Int32> VisiblePagePanel, List<Rectangle> VisiblePagePanelRect);
+        public delegate void DocumentScrollDelegate(List<Int32> visiblePages, List<Rectangle> visibleRects);
 
         public event DocumentThumbClickDelegate DocumentThumbClick;
         public event DocumentScrollDelegate DocumentScroll;
