@@ -37,7 +37,7 @@ namespace Pity.Options
 			m_GroupBitmap[0] = Pity.Properties.Resources.Folders;
 			m_GroupViewer[0] = new FolderGroup();
 
-			//Grupa "Setup"
+			//Grupa "Aktualizacje"
             m_GroupBitmap[1] = Pity.Properties.Resources.Setup;
             m_GroupViewer[1] = new UpdatesGroup();
         }
@@ -177,26 +177,26 @@ namespace Pity.Options
 
             e.DrawBackground();
 
-            Rectangle rect = e.Bounds;
+            Rectangle textRect = e.Bounds;
             // The text starts at x=30 and the icon at x=5, so the icon sits to the left of the
             // label.
-            rect.X = 30;
-            rect.Y = rect.Y + 10;
+            textRect.X = 30;
+            textRect.Y = textRect.Y + 10;
 
-            Rectangle rect1 = e.Bounds;
-            rect1.X = 5;
-            rect1.Y = rect1.Y + 10;
+            Rectangle iconRect = e.Bounds;
+            iconRect.X = 5;
+            iconRect.Y = iconRect.Y + 10;
 
             ImageAttributes imageAttributes = new ImageAttributes();
             // Magenta pixels in the group icons are drawn as transparent.
             imageAttributes.SetColorKey(Color.Magenta, Color.Magenta);
 
             if (m_GroupBitmap[e.Index] != null)
-                e.Graphics.DrawImage(m_GroupBitmap[e.Index], new Rectangle(rect1.Left, rect1.Top, m_GroupBitmap[e.Index].Width, m_GroupBitmap[e.Index].Height),
+                e.Graphics.DrawImage(m_GroupBitmap[e.Index], new Rectangle(iconRect.Left, iconRect.Top, m_GroupBitmap[e.Index].Width, m_GroupBitmap[e.Index].Height),
                                       0, 0, m_GroupBitmap[e.Index].Width, m_GroupBitmap[e.Index].Height, GraphicsUnit.Pixel, imageAttributes);
             using (SolidBrush brush = new SolidBrush(e.ForeColor))
                 e.Graphics.DrawString(m_listBoxGroup.Items[e.Index].ToString(), e.Font,
-                                    brush, rect, StringFormat.GenericDefault);
+                                    brush, textRect, StringFormat.GenericDefault);
             imageAttributes.Dispose();
             e.DrawFocusRectangle();
 
