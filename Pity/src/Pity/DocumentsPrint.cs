@@ -47,7 +47,7 @@ namespace Pity
             RectangleF area = new RectangleF(m.X * 0.72f, m.Y * 0.72f, m.Width * 0.72f, m.Height * 0.72f);
             using (Image image = Image.FromFile(Document.GetPathToSoftware() + page.ImageName.Replace('\\', Path.DirectorySeparatorChar)))
             {
-                float width = Math.Min(area.Width, (float)area.Height * image.Width / image.Height);
+                float width = Math.Min(area.Width, area.Height * image.Width / image.Height);
                 e.Graphics.DrawImage(image, area.X, area.Y, width, width * image.Height / image.Width);
 
                 float scale = 1152f / width;

@@ -11,10 +11,9 @@ namespace Pity
     {
         protected override bool ProcessKeyMessage(ref Message m)
         {
-            IntPtr escVal = new IntPtr(27);
             // Message 258 is WM_CHAR. The Escape character is eaten here so the text box does not
             // beep or act on it.
-            if (m.Msg == 258 && m.WParam == escVal) //Escape key
+            if (m.Msg == 258 && m.WParam == new IntPtr((int)Keys.Escape)) //Escape key
             {
                 return true;
             }
