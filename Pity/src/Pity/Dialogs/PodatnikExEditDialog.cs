@@ -157,19 +157,19 @@ namespace Pity.Dialogs
             // The registered address is keyed by PESEL. When no row exists, the Meldunek fields
             // keep their designer defaults: country "Polska" and the province list with nothing
             // selected.
-            DataSetPodatnik.AdresZameldowaniaRow row = ((DataSetPodatnik)m_row.Table.DataSet).AdresZameldowania.FindByPesel(m_row.Pesel);
-            if (row != null)
+            DataSetPodatnik.AdresZameldowaniaRow rowAdres = ((DataSetPodatnik)m_row.Table.DataSet).AdresZameldowania.FindByPesel(m_row.Pesel);
+            if (rowAdres != null)
             {
-                countryTextBoxMeldunek.Text = row.Country;
-                powiatTextBoxMeldunek.Text = row.Powiat;
-                gminaTextBoxMeldunek.Text = row.Gmina;
-                streetTextBoxMeldunek.Text = row.Street;
-                nrDomuTextBoxMeldunek.Text = row.NrDomu;
-                nrLokaluTextBoxMeldunek.Text = row.NrLokalu;
-                cityTextBoxMeldunek.Text = row.City;
-                postCodeTextBoxMeldunek.Text = row.PostCode;
-                pocztaTextBoxMeldunek.Text = row.Poczta;
-                comboBoxWojewodztwoMeldunek.Text = row.Wojewodztwo;
+                countryTextBoxMeldunek.Text = rowAdres.Country;
+                powiatTextBoxMeldunek.Text = rowAdres.Powiat;
+                gminaTextBoxMeldunek.Text = rowAdres.Gmina;
+                streetTextBoxMeldunek.Text = rowAdres.Street;
+                nrDomuTextBoxMeldunek.Text = rowAdres.NrDomu;
+                nrLokaluTextBoxMeldunek.Text = rowAdres.NrLokalu;
+                cityTextBoxMeldunek.Text = rowAdres.City;
+                postCodeTextBoxMeldunek.Text = rowAdres.PostCode;
+                pocztaTextBoxMeldunek.Text = rowAdres.Poczta;
+                comboBoxWojewodztwoMeldunek.Text = rowAdres.Wojewodztwo;
             }
         }
 
@@ -217,27 +217,27 @@ namespace Pity.Dialogs
 
             // The address row kept under the old PESEL moves to the PESEL just typed; a new one is
             // created when there is none.
-            DataSetPodatnik.AdresZameldowaniaRow row = ((DataSetPodatnik)m_row.Table.DataSet).AdresZameldowania.FindByPesel(oldPesel);          
-            if (row==null)
+            DataSetPodatnik.AdresZameldowaniaRow rowAdres = ((DataSetPodatnik)m_row.Table.DataSet).AdresZameldowania.FindByPesel(oldPesel);          
+            if (rowAdres==null)
             {
-                row = ((DataSetPodatnik)m_row.Table.DataSet).AdresZameldowania.NewAdresZameldowaniaRow();
+                rowAdres = ((DataSetPodatnik)m_row.Table.DataSet).AdresZameldowania.NewAdresZameldowaniaRow();
                 // Pesel is set before the row is added, because the row is later looked up by that
                 // value.
-                row.Pesel = m_row.Pesel;
-                ((DataSetPodatnik)m_row.Table.DataSet).AdresZameldowania.AddAdresZameldowaniaRow(row);
+                rowAdres.Pesel = m_row.Pesel;
+                ((DataSetPodatnik)m_row.Table.DataSet).AdresZameldowania.AddAdresZameldowaniaRow(rowAdres);
             }
-            row.Pesel = m_row.Pesel;
+            rowAdres.Pesel = m_row.Pesel;
 
-            row.Country = countryTextBoxMeldunek.Text;
-            row.Powiat = powiatTextBoxMeldunek.Text;
-            row.Gmina = gminaTextBoxMeldunek.Text;
-            row.Street = streetTextBoxMeldunek.Text;
-            row.NrDomu = nrDomuTextBoxMeldunek.Text;
-            row.NrLokalu = nrLokaluTextBoxMeldunek.Text;
-            row.City = cityTextBoxMeldunek.Text;
-            row.PostCode = postCodeTextBoxMeldunek.Text;
-            row.Poczta = pocztaTextBoxMeldunek.Text;
-            row.Wojewodztwo = comboBoxWojewodztwoMeldunek.Text;
+            rowAdres.Country = countryTextBoxMeldunek.Text;
+            rowAdres.Powiat = powiatTextBoxMeldunek.Text;
+            rowAdres.Gmina = gminaTextBoxMeldunek.Text;
+            rowAdres.Street = streetTextBoxMeldunek.Text;
+            rowAdres.NrDomu = nrDomuTextBoxMeldunek.Text;
+            rowAdres.NrLokalu = nrLokaluTextBoxMeldunek.Text;
+            rowAdres.City = cityTextBoxMeldunek.Text;
+            rowAdres.PostCode = postCodeTextBoxMeldunek.Text;
+            rowAdres.Poczta = pocztaTextBoxMeldunek.Text;
+            rowAdres.Wojewodztwo = comboBoxWojewodztwoMeldunek.Text;
             
             // The whole DataSet is written, both taxpayers and registered addresses. The relative
             // file name resolves against the current working directory.
@@ -326,17 +326,17 @@ namespace Pity.Dialogs
             // still be selected and copied. The exact type test leaves TextBox subclasses disabled
             // instead. These changes are never undone, so this instance should not be reused for
             // editing.
-            foreach (Control c in m_tabControl.TabPages)
+            foreach (Control page in m_tabControl.TabPages)
             {
-                foreach (Control c1 in c.Controls)
+                foreach (Control control in page.Controls)
                 {
-                    if (c1.GetType()==typeof(TextBox))
+                    if (control.GetType()==typeof(TextBox))
                     {
-                        ((TextBox)c1).ReadOnly = true;
+                        ((TextBox)control).ReadOnly = true;
                     }
                     else
                     {
-                        c1.Enabled = false;
+                        control.Enabled = false;
                     }
                 }
             }
