@@ -239,8 +239,8 @@ namespace Pity.Dialogs
             rowAdres.Poczta = pocztaTextBoxMeldunek.Text;
             rowAdres.Wojewodztwo = comboBoxWojewodztwoMeldunek.Text;
             
-            // The whole DataSet is written, both taxpayers and registered addresses. The relative
-            // file name resolves against the current working directory.
+            // The whole DataSet is written (taxpayers, registered addresses and the list of saved
+            // statements) to Podatnicy.xml in the configured data folder.
             DataSetFile.WriteData(m_row.Table.DataSet, "Podatnicy.xml");
         }
         
