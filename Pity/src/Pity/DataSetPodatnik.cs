@@ -34,9 +34,9 @@ namespace Pity
         {
             foreach (string name in names)
             {
-                DataColumn c = table.Columns.Add(name, type);
+                DataColumn column = table.Columns.Add(name, type);
                 if (defaultValue != null)
-                    c.DefaultValue = defaultValue;
+                    column.DefaultValue = defaultValue;
             }
         }
 

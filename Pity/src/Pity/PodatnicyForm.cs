@@ -90,12 +90,12 @@ namespace Pity
 
         private void AddButton(string name, string text, EventHandler click)
         {
-            Button b = new Button();
-            b.Name = name;
-            b.Text = text;
-            b.Size = new Size(155, 25);
-            b.Click += click;
-            m_panelButtons.Controls.Add(b);
+            Button button = new Button();
+            button.Name = name;
+            button.Text = text;
+            button.Size = new Size(155, 25);
+            button.Click += click;
+            m_panelButtons.Controls.Add(button);
         }
 
         /// <summary>
