@@ -6,7 +6,7 @@ using Xunit;
 namespace Pity.Tests
 {
     /// <summary>
-    /// The main forms' jobs: typing with checks, computed boxes, check, save and open.
+    /// The main forms: typing with checks, computed boxes, check, save and open.
     /// </summary>
     public class StatementTests : PityTest, IDisposable
     {
