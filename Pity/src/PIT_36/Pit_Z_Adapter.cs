@@ -42,7 +42,7 @@ namespace PIT_36
 
             //PK samochód
             string rok = doc.GetField("28").Value.ToString();
-            // P_29 is sent only together with a description in P_28; without one both stay unset
+            // P_29 is sent only together with the year in P_28; without one both stay unset
             // and Specified stays false.
             if (!String.IsNullOrEmpty(rok))
             {

@@ -87,7 +87,7 @@ namespace Pity
                     {
                         // If the attribute text is not a valid bool, TryParse sets the flag to
                         // false.
-                        Boolean.TryParse(section.Attributes["Editable"].InnerText, out m_bOppEditable);
+                        Boolean.TryParse(editable.InnerText, out m_bOppEditable);
                     }
                 }
 
@@ -126,7 +126,7 @@ namespace Pity
                     XmlAttribute editable = section.Attributes["Editable"];
                     if (editable != null)
                     {
-                        Boolean.TryParse(section.Attributes["Editable"].InnerText, out m_bOppTargetDetailEditable);
+                        Boolean.TryParse(editable.InnerText, out m_bOppTargetDetailEditable);
                     }
                 }
             }
